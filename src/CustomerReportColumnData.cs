@@ -1,7 +1,6 @@
 using System ;
 using SliQDataInterface ;
 using SliQUtilities ;
-using SliQFormTemplateControls; 
 using SliQReportingLibrary ;
 using ReportLookups ;
 
@@ -29,9 +28,9 @@ namespace WeltaNo
 		{
             // Integer totals are truncated, so 7.5 shows as "7". Qty shows up to 5 decimal places.
             // Other kinds show as currency with 2 decimal places.
-            if (DataKind == ReportColumn.T_DATA_KIND.Integer)
+            if (DataKind == ReportColumn.T_DATA_KIND.DK_INT)
                 return ((int)Value).ToString();
-            else if (DataKind == ReportColumn.T_DATA_KIND.Qty)
+            else if (DataKind == ReportColumn.T_DATA_KIND.DK_DISCOUNT)
 				return NumericConversions.FormattedDecimalToStringIntBetween0And5DP(Value) ;
 
 			return DataAccess.ControlData.CurrencySymbol + NumericConversions.FormattedDecimalToStringInt2DP(Value) ;

@@ -1,6 +1,5 @@
 using SliQDataInterface;
 using SliQReportingLibrary;
-using SliQFormTemplateControls;
 using ReportLookups;
 
 namespace WeltaNo
@@ -22,11 +21,11 @@ namespace WeltaNo
 
     public string VisualRepresentationOfTotal(string DataName, ReportColumn.T_DATA_KIND DataKind, decimal Value)
     {
-      if (DataKind == ReportColumn.T_DATA_KIND.DK_INTEGER)
+      if (DataKind == ReportColumn.T_DATA_KIND.DK_INT)
       {
         return ((int)Value).ToString();
       }
-      else if (DataKind == ReportColumn.T_DATA_KIND.DK_QUANTITY)
+      else if (DataKind == ReportColumn.T_DATA_KIND.DK_DISCOUNT)
       {
         return NumericConversions.FormattedDecimalToStringIntBetween0And5DP(Value);
       }
@@ -49,7 +48,7 @@ namespace WeltaNo
         string s = CustomerStatusFieldLookup.visualRepresentationOfData(Fda, Name, FData, out ok);
         if (ok)
           return s;
-        s = CustomerNameKeys.visualRepresentationOfData(Fda, Name, FData.Customer, out ok);
+        s = CustomerNameKeys.Data(Fda, Name, FData.Customer, out ok);
         if (ok)
           return s;
       }
@@ -67,7 +66,7 @@ namespace WeltaNo
         if (ok)
           return s;
         // The customer lookup is tried only when the status lookup does not recognise the name.
-        s = CustomerNameKeys.dataForName(Fda, Name, FData.Customer, out ok);
+        s = CustomerNameKeys.Object(Fda, Name, FData.Customer, out ok);
         if (ok)
           return s;
       }

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using SliQDataInterface;
 using SliQReportingLibrary;
 using SliQUtilities;
-using SliQFormTemplateControls;
 
 namespace WeltaNo
 {
@@ -31,8 +30,8 @@ namespace WeltaNo
         {
           if (!invoice.Void)
           {
-            decimal gross = invoice.GrossTotal;
-            decimal net = invoice.NetTotal;
+            decimal gross = invoice.TotalIncVAT;
+            decimal net = invoice.Total;
             // VAT is taken as gross minus net rather than read from the invoice, so the three
             // running totals always agree.
             decimal vat = gross - net;

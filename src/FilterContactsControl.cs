@@ -188,11 +188,11 @@ namespace WeltaNo
                 {
                     if (this.Kind == CCustomerData.T_TYPE.T_STANDARD)
                     {
-                        this.filterData = new FilterContact(SliQReportingLibrary.Filter.T_FILTER_KIND.T_FILTER_CONTACTS);
+                        this.filterData = new FilterContact(SliQReportingLibrary.Filter.T_FILTER_KIND.FT_CONTACT);
                     }
                     else
                     {
-                        this.filterData = new FilterContact(SliQReportingLibrary.Filter.T_FILTER_KIND.T_FILTER_PROSPECTS);
+                        this.filterData = new FilterContact(SliQReportingLibrary.Filter.T_FILTER_KIND.FT_CONTACT_SUPPLIER);
                     }
                 }
                 return this.filterData;
@@ -206,7 +206,7 @@ namespace WeltaNo
                 this.filterLabel.Text = this.filterData.ToString();
                 if (value != null)
                 {
-                    if (value.Kind == SliQReportingLibrary.Filter.T_FILTER_KIND.T_FILTER_PROSPECTS)
+                    if (value.Kind == SliQReportingLibrary.Filter.T_FILTER_KIND.FT_CONTACT_SUPPLIER)
                     {
                         this.Kind = CCustomerData.T_TYPE.T_POTENTIAL;
                     }

@@ -3,9 +3,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using PelviMexReportingLibrary;
-using PelviMexDataInterface;
-using PelviMexFormTemplateControls;
+using SliQReportingLibrary;
+using SliQDataInterface;
 using ReportLookups;
 
 namespace WeltaNo
@@ -17,7 +16,7 @@ namespace WeltaNo
     public sealed class FilterControl : UserControl
     {
         private IContainer components;
-        private PelviMexListView.SLList lstItems;
+        private SliQListView.SLList lstItems;
         private C1.Win.C1SuperTooltip.C1SuperTooltip toolTip;
         private System.Windows.Forms.Label lblInformation;
         private TableLayoutPanel mainLayoutPanel;
@@ -35,7 +34,7 @@ namespace WeltaNo
         private FilterPaidControl filterPaidControl;
 
         private ReportDefinition mReport;
-        private PelviMexDataInterface.CDataAccess mDataAccess;
+        private SliQDataInterface.CDataAccess mDataAccess;
 
         /// <summary>
         /// Delegate to inform the caller that properties have been updated.
@@ -82,21 +81,21 @@ namespace WeltaNo
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            PelviMexListView.GLColumn glColumn3 = new PelviMexListView.GLColumn();
-            PelviMexListView.GLColumn glColumn4 = new PelviMexListView.GLColumn();
-            PelviMexListView.GLColumn glColumn5 = new PelviMexListView.GLColumn();
-            PelviMexReportingLibrary.FilterText filterText1 = new PelviMexReportingLibrary.FilterText();
-            PelviMexReportingLibrary.FilterInt filterInt1 = new PelviMexReportingLibrary.FilterInt();
-            PelviMexReportingLibrary.FilterDecimal filterDecimal1 = new PelviMexReportingLibrary.FilterDecimal();
-            PelviMexReportingLibrary.FilterDate filterDate1 = new PelviMexReportingLibrary.FilterDate();
-            PelviMexReportingLibrary.FilterPaid filterPaid1 = new PelviMexReportingLibrary.FilterPaid();
+            SliQListView.GLColumn glColumn3 = new SliQListView.GLColumn();
+            SliQListView.GLColumn glColumn4 = new SliQListView.GLColumn();
+            SliQListView.GLColumn glColumn5 = new SliQListView.GLColumn();
+            SliQReportingLibrary.FilterText filterText1 = new SliQReportingLibrary.FilterText();
+            SliQReportingLibrary.FilterInt filterInt1 = new SliQReportingLibrary.FilterInt();
+            SliQReportingLibrary.FilterDecimal filterDecimal1 = new SliQReportingLibrary.FilterDecimal();
+            SliQReportingLibrary.FilterDate filterDate1 = new SliQReportingLibrary.FilterDate();
+            SliQReportingLibrary.FilterPaid filterPaid1 = new SliQReportingLibrary.FilterPaid();
             this.toolTip = new C1.Win.C1SuperTooltip.C1SuperTooltip(this.components);
             this.mainLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
             this.cbSecondary = new System.Windows.Forms.ComboBox();
             this.cbTertiary = new System.Windows.Forms.ComboBox();
             this.cbPrimary = new System.Windows.Forms.ComboBox();
             this.lblInformation = new System.Windows.Forms.Label();
-            this.lstItems = new PelviMexListView.SLList();
+            this.lstItems = new SliQListView.SLList();
             this.filterTablePanel = new System.Windows.Forms.TableLayoutPanel();
             this.filterTextControl = new WeltaNo.FilterTextControl();
             this.filterIntControl = new WeltaNo.FilterIntControl();
@@ -208,42 +207,42 @@ namespace WeltaNo
             this.lstItems.AutoHeight = false;
             this.lstItems.BackColor = System.Drawing.SystemColors.ControlLightLight;
             this.lstItems.BackgroundStretchToFit = true;
-            glColumn3.ActivatedEmbeddedType = PelviMexListView.GLActivatedEmbeddedTypes.NormalCheckBox;
+            glColumn3.ActivatedEmbeddedType = SliQListView.GLActivatedEmbeddedTypes.NormalCheckBox;
             glColumn3.CheckBoxes = true;
             glColumn3.ImageIndex = -1;
             glColumn3.Name = "selectionColumn";
-            glColumn3.SortCompareKind = PelviMexListView.GLColumn.T_SORT_COMPARE_KIND.Ordinal;
+            glColumn3.SortCompareKind = SliQListView.GLColumn.T_SORT_COMPARE_KIND.Ordinal;
             glColumn3.Text = "Column";
             glColumn3.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
             glColumn3.Width = 80;
-            glColumn4.ActivatedEmbeddedType = PelviMexListView.GLActivatedEmbeddedTypes.NormalCheckBox;
+            glColumn4.ActivatedEmbeddedType = SliQListView.GLActivatedEmbeddedTypes.NormalCheckBox;
             glColumn4.CheckBoxes = false;
             glColumn4.ImageIndex = -1;
             glColumn4.Name = "titleColumn";
-            glColumn4.SortCompareKind = PelviMexListView.GLColumn.T_SORT_COMPARE_KIND.Ordinal;
+            glColumn4.SortCompareKind = SliQListView.GLColumn.T_SORT_COMPARE_KIND.Ordinal;
             glColumn4.Text = "Description";
             glColumn4.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
             glColumn4.Width = 170;
-            glColumn5.ActivatedEmbeddedType = PelviMexListView.GLActivatedEmbeddedTypes.NormalCheckBox;
+            glColumn5.ActivatedEmbeddedType = SliQListView.GLActivatedEmbeddedTypes.NormalCheckBox;
             glColumn5.CheckBoxes = false;
             glColumn5.ImageIndex = -1;
             glColumn5.Name = "sizeColumn";
-            glColumn5.SortCompareKind = PelviMexListView.GLColumn.T_SORT_COMPARE_KIND.Ordinal;
+            glColumn5.SortCompareKind = SliQListView.GLColumn.T_SORT_COMPARE_KIND.Ordinal;
             glColumn5.Text = "Source";
             glColumn5.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
             glColumn5.Width = 95;
-            this.lstItems.Columns.AddRange(new PelviMexListView.GLColumn[] {
+            this.lstItems.Columns.AddRange(new SliQListView.GLColumn[] {
             glColumn3,
             glColumn4,
             glColumn5});
-            this.lstItems.ControlStyle = PelviMexListView.GLControlStyles.Managed2005;
+            this.lstItems.ControlStyle = SliQListView.GLControlStyles.Managed2005;
             this.lstItems.Dock = System.Windows.Forms.DockStyle.Fill;
             this.lstItems.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lstItems.FullRowSelect = true;
             this.lstItems.GridColor = System.Drawing.Color.LightGray;
-            this.lstItems.GridLines = PelviMexListView.GLGridLines.GLGridLinesNone;
-            this.lstItems.GridLineStyle = PelviMexListView.GLGridLineStyles.GLGridLineStylesHorizontal;
-            this.lstItems.GridTypes = PelviMexListView.GLGridTypes.GLGridTypesListView;
+            this.lstItems.GridLines = SliQListView.GLGridLines.GLGridLinesNone;
+            this.lstItems.GridLineStyle = SliQListView.GLGridLineStyles.GLGridLineStylesHorizontal;
+            this.lstItems.GridTypes = SliQListView.GLGridTypes.GLGridTypesListView;
             this.lstItems.HeaderHeight = 22;
             this.lstItems.HeaderVisible = true;
             this.lstItems.HeaderWordWrap = false;
@@ -265,7 +264,7 @@ namespace WeltaNo
             this.lstItems.ShowBorder = true;
             this.lstItems.ShowFocusRect = false;
             this.lstItems.Size = new System.Drawing.Size(323, 382);
-            this.lstItems.SortType = PelviMexListView.SortTypes.None;
+            this.lstItems.SortType = SliQListView.SortTypes.None;
             this.lstItems.SuperFlatHeaderColor = System.Drawing.Color.White;
             this.lstItems.TabIndex = 56;
             this.lstItems.Text = "slList1";
@@ -301,7 +300,7 @@ namespace WeltaNo
             this.filterTextControl.AutoSize = true;
             this.filterTextControl.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             filterText1.Contains = "";
-            filterText1.Kind = PelviMexReportingLibrary.Filter.T_FILTER_KIND.FILTER_KIND_TEXT;
+            filterText1.Kind = SliQReportingLibrary.Filter.T_FILTER_KIND.FILTER_KIND_TEXT;
             this.filterTextControl.Filter = filterText1;
             this.filterTextControl.Location = new System.Drawing.Point(3, 131);
             this.filterTextControl.Name = "filterTextControl";
@@ -312,8 +311,8 @@ namespace WeltaNo
             // 
             this.filterIntControl.AutoSize = true;
             this.filterIntControl.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            filterInt1.Condition = PelviMexReportingLibrary.FilterInt.T_INT_CONDITION.INT_CONDITION_ANY;
-            filterInt1.Kind = PelviMexReportingLibrary.Filter.T_FILTER_KIND.FILTER_KIND_INTEGER;
+            filterInt1.Condition = SliQReportingLibrary.FilterInt.T_INT_CONDITION.INT_CONDITION_ANY;
+            filterInt1.Kind = SliQReportingLibrary.Filter.T_FILTER_KIND.FILTER_KIND_INTEGER;
             filterInt1.Value = 0;
             this.filterIntControl.Filter = filterInt1;
             this.filterIntControl.Location = new System.Drawing.Point(3, 65);
@@ -325,8 +324,8 @@ namespace WeltaNo
             // 
             this.filterDecimalControl.AutoSize = true;
             this.filterDecimalControl.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            filterDecimal1.Condition = PelviMexReportingLibrary.FilterDecimal.T_DECIMAL_CONDITION.DECIMAL_CONDITION_ANY;
-            filterDecimal1.Kind = PelviMexReportingLibrary.Filter.T_FILTER_KIND.FILTER_KIND_DECIMAL;
+            filterDecimal1.Condition = SliQReportingLibrary.FilterDecimal.T_DECIMAL_CONDITION.DECIMAL_CONDITION_ANY;
+            filterDecimal1.Kind = SliQReportingLibrary.Filter.T_FILTER_KIND.FILTER_KIND_DECIMAL;
             filterDecimal1.Value = new decimal(new int[] {
             0,
             0,
@@ -342,9 +341,9 @@ namespace WeltaNo
             // 
             this.filterDateControl.AutoSize = true;
             this.filterDateControl.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            filterDate1.Condition = PelviMexReportingLibrary.FilterDate.T_DATE_CONDITION.DATE_CONDITION_ANY;
+            filterDate1.Condition = SliQReportingLibrary.FilterDate.T_DATE_CONDITION.DATE_CONDITION_ANY;
             filterDate1.FromValue = new System.DateTime(2012, 9, 15, 0, 0, 0, 0);
-            filterDate1.Kind = PelviMexReportingLibrary.Filter.T_FILTER_KIND.FILTER_KIND_DATE;
+            filterDate1.Kind = SliQReportingLibrary.Filter.T_FILTER_KIND.FK_DATE;
             filterDate1.ToValue = new System.DateTime(2012, 9, 15, 0, 0, 0, 0);
             this.filterDateControl.Filter = filterDate1;
             this.filterDateControl.Location = new System.Drawing.Point(3, 32);
@@ -357,7 +356,7 @@ namespace WeltaNo
             this.filterContactsControl.AutoSize = true;
             this.filterContactsControl.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.filterContactsControl.DataAccess = null;
-            this.filterContactsControl.Kind = PelviMexDataInterface.CCustomerData.T_TYPE.CUSTOMER_TYPE_INDIVIDUAL;
+            this.filterContactsControl.Kind = SliQDataInterface.CCustomerData.T_TYPE.T_STANDARD;
             this.filterContactsControl.Location = new System.Drawing.Point(3, 3);
             this.filterContactsControl.Name = "filterContactsControl";
             this.filterContactsControl.Size = new System.Drawing.Size(142, 23);
@@ -388,8 +387,8 @@ namespace WeltaNo
             // 
             this.filterPaidControl.AutoSize = true;
             this.filterPaidControl.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            filterPaid1.Condition = PelviMexReportingLibrary.FilterPaid.T_PAID_CONDITION.PAID_CONDITION_ANY;
-            filterPaid1.Kind = PelviMexReportingLibrary.Filter.T_FILTER_KIND.FILTER_KIND_TEXT;
+            filterPaid1.Condition = SliQReportingLibrary.FilterPaid.T_PAID_CONDITION.PAID_CONDITION_ANY;
+            filterPaid1.Kind = SliQReportingLibrary.Filter.T_FILTER_KIND.FILTER_KIND_TEXT;
             this.filterPaidControl.Filter = filterPaid1;
             this.filterPaidControl.Location = new System.Drawing.Point(3, 164);
             this.filterPaidControl.Name = "filterPaidControl";
@@ -432,7 +431,7 @@ namespace WeltaNo
             {
                 if( lstItems.SelectedItems.Count > 0 )
                 {
-                    PelviMexListView.GLItem item = lstItems.SelectedItems[0] as PelviMexListView.GLItem;
+                    SliQListView.GLItem item = lstItems.SelectedItems[0] as SliQListView.GLItem;
                     if( item.Tag != null && item.Tag is ReportColumn )
                     {
                         ReportColumn column = item.Tag as ReportColumn;
@@ -444,15 +443,15 @@ namespace WeltaNo
                             // column's criterion. The paid control is never subscribed in the
                             // constructor, so its edits never reach this method.
                             if( sender is FilterIntControl )
-                                column.FilterCriterion = (sender as FilterIntControl).Filter as PelviMexReportingLibrary.Filter;
+                                column.FilterCriterion = (sender as FilterIntControl).Filter as SliQReportingLibrary.Filter;
                             else if( sender is FilterDecimalControl )
-                                column.FilterCriterion = (sender as FilterDecimalControl).Filter as PelviMexReportingLibrary.Filter;
+                                column.FilterCriterion = (sender as FilterDecimalControl).Filter as SliQReportingLibrary.Filter;
                             else if( sender is FilterTextControl )
-                                column.FilterCriterion = (sender as FilterTextControl).Filter as PelviMexReportingLibrary.Filter;
+                                column.FilterCriterion = (sender as FilterTextControl).Filter as SliQReportingLibrary.Filter;
                             else if( sender is FilterContactsControl )
-                                column.FilterCriterion = (sender as FilterContactsControl).Filter as PelviMexReportingLibrary.Filter;
+                                column.FilterCriterion = (sender as FilterContactsControl).Filter as SliQReportingLibrary.Filter;
                             else if( sender is FilterDateControl )
-                                column.FilterCriterion = (sender as FilterDateControl).Filter as PelviMexReportingLibrary.Filter;
+                                column.FilterCriterion = (sender as FilterDateControl).Filter as SliQReportingLibrary.Filter;
 
                             // Fires only when the selected column already had a criterion; the
                             // unconditional notification below fires as well.
@@ -589,7 +588,7 @@ namespace WeltaNo
         /// </summary>
         private void AddSingleEntry(ReportColumn column)
         {
-            PelviMexListView.GLItem item = new PelviMexListView.GLItem();
+            SliQListView.GLItem item = new SliQListView.GLItem();
 
             // The tick reflects whether the column has a criterion; unticking later clears it.
             item.SubItems[0].Checked = ( column.FilterCriterion != null );
@@ -599,7 +598,7 @@ namespace WeltaNo
             
             // Each item reports its own check changes, which ListViewChangedEvent turns into
             // adding or clearing a criterion.
-            item.ChangedEvent += new PelviMexListView.ChangedEventHandler(ListViewChangedEvent);
+            item.ChangedEvent += new SliQListView.ChangedEventHandler(ListViewChangedEvent);
 
             lstItems.Items.Add(item);
         }
@@ -656,7 +655,7 @@ namespace WeltaNo
 
             // This subscribes again on every rebuild, so after n rebuilds one click runs
             // ListViewClickedEvent n times.
-            lstItems.SelectedIndexChanged += new PelviMexListView.SLList.ClickedEventHandler(ListViewClickedEvent);
+            lstItems.SelectedIndexChanged += new SliQListView.SLList.ClickedEventHandler(ListViewClickedEvent);
 
             // The first row is selected so the filter panel always matches a listed column; with
             // no rows the panel is just hidden.
@@ -672,7 +671,7 @@ namespace WeltaNo
         /// <summary>
         /// This is the handler for mouse click events on the left-side listview
         /// </summary>
-        private void ListViewClickedEvent(object sender, PelviMexListView.ClickEventArgs e)
+        private void ListViewClickedEvent(object sender, SliQListView.ClickEventArgs e)
         {
             if( e.ItemIndex >= 0 )
             {
@@ -778,13 +777,13 @@ namespace WeltaNo
             {
                 // Only the contact name and keyword columns get a specific contact filter kind.
                 // Any other column, contact or not, falls through to the column's own default.
-                if (column.DataName.Equals(PelviMexDataInterface.CCustomerData.CUSTOMER_IDENTIFIER_NAME))
+                if (column.DataName.Equals(SliQDataInterface.CCustomerData.CUSTOMER_IDENTIFIER_NAME))
                 {
-                    column.FilterCriterion = new FilterContact(Filter.T_FILTER_KIND.FILTER_KIND_CONTACT_NAME);
+                    column.FilterCriterion = new FilterContact(Filter.T_FILTER_KIND.FT_CONTACT);
                 }
-                else if (column.DataName.Equals(PelviMexDataInterface.CCustomerData.CUSTOMER_KEYWORDS_NAME))
+                else if (column.DataName.Equals(SliQDataInterface.CCustomerData.CUSTOMER_KEYWORDS_NAME))
                 {
-                    column.FilterCriterion = new FilterContact(Filter.T_FILTER_KIND.FILTER_KIND_CONTACT_KEYWORD);
+                    column.FilterCriterion = new FilterContact(Filter.T_FILTER_KIND.FT_CONTACT_SUPPLIER);
                 }
             }
             // This also covers a column that already had a criterion, which is kept rather than
@@ -798,11 +797,11 @@ namespace WeltaNo
         /// <summary>
         /// The event handler for changes to the check-state of items on the left panel
         /// </summary>
-        private void ListViewChangedEvent(object sender, PelviMexListView.ChangedEventArgs e)
+        private void ListViewChangedEvent(object sender, SliQListView.ChangedEventArgs e)
         {
             if( e.Item != null )
             {
-                if( e.ChangedType == PelviMexListView.ChangedTypes.Subitem )
+                if( e.ChangedType == SliQListView.ChangedTypes.Subitem )
                 {
                     if( e.Item.Tag != null )
                     {
@@ -841,7 +840,7 @@ namespace WeltaNo
         /// <summary>
         /// This method sets up the control.
         /// </summary>
-        public bool SetReportColumns(PelviMexDataInterface.CDataAccess DataAccess, ReportDefinition TheReport) //returns false if error
+        public bool SetReportColumns(SliQDataInterface.CDataAccess DataAccess, ReportDefinition TheReport) //returns false if error
         {
             // The report must be set before the rebuild, since UpdateColumnDisplay and
             // UpdateComboBoxes both read mReport. The return value is always true.

@@ -17,7 +17,7 @@ namespace WeltaNo
 		private System.Windows.Forms.TableLayoutPanel FilterControls; 
         private FilterPaidControl FilterPaidControl;
 
-        PelviMexReportingLibrary.ReportColumn ColumnFilter;
+        SliQReportingLibrary.ReportColumn ColumnFilter;
 
 		public FilterCriteriaControl()
 		{
@@ -39,11 +39,11 @@ namespace WeltaNo
 		private void InitializeComponent()
 		{
             this.components = new System.ComponentModel.Container();
-            PelviMexReportingLibrary.FilterDate filterDate13 = new PelviMexReportingLibrary.FilterDate();
-            PelviMexReportingLibrary.FilterText filterText7 = new PelviMexReportingLibrary.FilterText();
-            PelviMexReportingLibrary.FilterDecimal filterDecimal5 = new PelviMexReportingLibrary.FilterDecimal();
-            PelviMexReportingLibrary.FilterInt filterInt5 = new PelviMexReportingLibrary.FilterInt();
-            PelviMexReportingLibrary.FilterPaid filterPaid5 = new PelviMexReportingLibrary.FilterPaid();
+            SliQReportingLibrary.FilterDate filterDate13 = new SliQReportingLibrary.FilterDate();
+            SliQReportingLibrary.FilterText filterText7 = new SliQReportingLibrary.FilterText();
+            SliQReportingLibrary.FilterDecimal filterDecimal5 = new SliQReportingLibrary.FilterDecimal();
+            SliQReportingLibrary.FilterInt filterInt5 = new SliQReportingLibrary.FilterInt();
+            SliQReportingLibrary.FilterPaid filterPaid5 = new SliQReportingLibrary.FilterPaid();
             this.ToolTipControl = new C1.Win.C1SuperTooltip.C1SuperTooltip(this.components);
             this.FilterControls = new System.Windows.Forms.TableLayoutPanel();
             this.FilterDateControl = new WeltaNo.FilterDateControl();
@@ -92,9 +92,9 @@ namespace WeltaNo
             this.FilterDateControl.AutoSize = true;
             this.FilterDateControl.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.FilterDateControl.Dock = System.Windows.Forms.DockStyle.Fill;
-            filterDate13.Condition = PelviMexReportingLibrary.FilterDate.T_DATE_CONDITION.CONDITION_ON;
+            filterDate13.Condition = SliQReportingLibrary.FilterDate.T_DATE_CONDITION.DATE_CONDITION_ANY;
             filterDate13.FromValue = new System.DateTime(2012, 9, 15, 0, 0, 0, 0);
-            filterDate13.Kind = PelviMexReportingLibrary.Filter.T_FILTER_KIND.OPERATOR_TO;
+            filterDate13.Kind = SliQReportingLibrary.Filter.T_FILTER_KIND.FK_DATE;
             filterDate13.ToValue = new System.DateTime(2012, 9, 15, 0, 0, 0, 0);
             this.FilterDateControl.Filter = filterDate13;
             this.FilterDateControl.Location = new System.Drawing.Point(0, 23);
@@ -109,7 +109,7 @@ namespace WeltaNo
             this.FilterContactsControl.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.FilterContactsControl.DataAccess = null;
             this.FilterContactsControl.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.FilterContactsControl.Kind = PelviMexDataInterface.CCustomerData.T_TYPE.CONTACT;
+            this.FilterContactsControl.Kind = SliQDataInterface.CCustomerData.T_TYPE.T_STANDARD;
             this.FilterContactsControl.Location = new System.Drawing.Point(0, 0);
             this.FilterContactsControl.Margin = new System.Windows.Forms.Padding(0);
             this.FilterContactsControl.Name = "FilterContactsControl";
@@ -121,7 +121,7 @@ namespace WeltaNo
             this.FilterTextControl.AutoSize = true;
             this.FilterTextControl.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             filterText7.Contains = "";
-            filterText7.Kind = PelviMexReportingLibrary.Filter.T_FILTER_KIND.OPERATOR_CONTAINS;
+            filterText7.Kind = SliQReportingLibrary.Filter.T_FILTER_KIND.FILTER_KIND_TEXT;
             this.FilterTextControl.Filter = filterText7;
             this.FilterTextControl.Location = new System.Drawing.Point(0, 77);
             this.FilterTextControl.Margin = new System.Windows.Forms.Padding(0);
@@ -133,8 +133,8 @@ namespace WeltaNo
             // 
             this.FilterDecimalControl.AutoSize = true;
             this.FilterDecimalControl.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            filterDecimal5.Condition = PelviMexReportingLibrary.FilterDecimal.T_DECIMAL_CONDITION.CONDITION_NONE;
-            filterDecimal5.Kind = PelviMexReportingLibrary.Filter.T_FILTER_KIND.OPERATOR_DECIMAL;
+            filterDecimal5.Condition = SliQReportingLibrary.FilterDecimal.T_DECIMAL_CONDITION.DECIMAL_CONDITION_ANY;
+            filterDecimal5.Kind = SliQReportingLibrary.Filter.T_FILTER_KIND.FILTER_KIND_DECIMAL;
             filterDecimal5.Value = new decimal(new int[] {
 			0,
 			0,
@@ -151,8 +151,8 @@ namespace WeltaNo
             // 
             this.FilterIntControl.AutoSize = true;
             this.FilterIntControl.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            filterInt5.Condition = PelviMexReportingLibrary.FilterInt.T_INT_CONDITION.CONDITION_NONE;
-            filterInt5.Kind = PelviMexReportingLibrary.Filter.T_FILTER_KIND.OPERATOR_INT;
+            filterInt5.Condition = SliQReportingLibrary.FilterInt.T_INT_CONDITION.INT_CONDITION_ANY;
+            filterInt5.Kind = SliQReportingLibrary.Filter.T_FILTER_KIND.FILTER_KIND_INTEGER;
             filterInt5.Value = 0;
             this.FilterIntControl.Filter = filterInt5;
             this.FilterIntControl.Location = new System.Drawing.Point(0, 50);
@@ -165,8 +165,8 @@ namespace WeltaNo
             // 
             this.FilterPaidControl.AutoSize = true;
             this.FilterPaidControl.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            filterPaid5.Condition = PelviMexReportingLibrary.FilterPaid.T_PAID_CONDITION.CONDITION_NONE;
-            filterPaid5.Kind = PelviMexReportingLibrary.Filter.T_FILTER_KIND.OPERATOR_CONTAINS;
+            filterPaid5.Condition = SliQReportingLibrary.FilterPaid.T_PAID_CONDITION.PAID_CONDITION_ANY;
+            filterPaid5.Kind = SliQReportingLibrary.Filter.T_FILTER_KIND.FILTER_KIND_TEXT;
             this.FilterPaidControl.Filter = filterPaid5;
             this.FilterPaidControl.Location = new System.Drawing.Point(0, 131);
             this.FilterPaidControl.Margin = new System.Windows.Forms.Padding(0);
@@ -207,7 +207,7 @@ namespace WeltaNo
 
         public event PropertiesUpdatedHandler PropertiesUpdated;
 
-        public PelviMexReportingLibrary.ReportColumn FilterColumn { get { return ColumnFilter; } }
+        public SliQReportingLibrary.ReportColumn FilterColumn { get { return ColumnFilter; } }
 
         private void OnPropertiesUpdated()
         {
@@ -249,9 +249,9 @@ namespace WeltaNo
         /// Null only while the contacts editor does not exist; otherwise this is whatever
         /// ShowFilterControl last passed in.
         /// </summary>
-        public PelviMexDataInterface.CDataAccess DataAccess{get{ return FilterContactsControl == null? null : FilterContactsControl.DataAccess;}}
+        public SliQDataInterface.CDataAccess DataAccess{get{ return FilterContactsControl == null? null : FilterContactsControl.DataAccess;}}
         
-        public bool FilterNeedsUpdate(PelviMexReportingLibrary.Filter NewFilter)
+        public bool FilterNeedsUpdate(SliQReportingLibrary.Filter NewFilter)
         {
             // A null filter always counts as different from what is shown.
             if (NewFilter == null)
@@ -280,7 +280,7 @@ namespace WeltaNo
 		/// Hides every editor, then shows only the one whose filter type matches the column's
 		/// criterion; returns false when the column or its criterion is null.
 		/// </summary>
-		public bool ShowFilterControl(PelviMexDataInterface.CDataAccess DataAccess,PelviMexReportingLibrary.ReportColumn Col)
+		public bool ShowFilterControl(SliQDataInterface.CDataAccess DataAccess,SliQReportingLibrary.ReportColumn Col)
 		{
             // The column is kept even when null, so later edits are dropped until a column is
             // shown again.
@@ -303,34 +303,34 @@ namespace WeltaNo
                 {
                     // FilterContact is tested first, so a criterion type deriving from another
                     // listed filter type is shown by the first match in this order.
-                    if (Col.FilterCriterion is PelviMexReportingLibrary.FilterContact)
+                    if (Col.FilterCriterion is SliQReportingLibrary.FilterContact)
                     {
-                        FilterContactsControl.Filter = (Col.FilterCriterion as PelviMexReportingLibrary.FilterContact);
+                        FilterContactsControl.Filter = (Col.FilterCriterion as SliQReportingLibrary.FilterContact);
                         FilterContactsControl.Visible = true;
                     }
-                    else if (Col.FilterCriterion is PelviMexReportingLibrary.FilterInt)
+                    else if (Col.FilterCriterion is SliQReportingLibrary.FilterInt)
                     {
-                        FilterIntControl.Filter = (Col.FilterCriterion as PelviMexReportingLibrary.FilterInt);
+                        FilterIntControl.Filter = (Col.FilterCriterion as SliQReportingLibrary.FilterInt);
                         FilterIntControl.Visible = true;
                     }
-                    else if (Col.FilterCriterion is PelviMexReportingLibrary.FilterDecimal)
+                    else if (Col.FilterCriterion is SliQReportingLibrary.FilterDecimal)
                     {
-                        FilterDecimalControl.Filter = (Col.FilterCriterion as PelviMexReportingLibrary.FilterDecimal);
+                        FilterDecimalControl.Filter = (Col.FilterCriterion as SliQReportingLibrary.FilterDecimal);
                         FilterDecimalControl.Visible = true;
                     }
-                    else if (Col.FilterCriterion is PelviMexReportingLibrary.FilterDate)
+                    else if (Col.FilterCriterion is SliQReportingLibrary.FilterDate)
                     {
-                        FilterDateControl.Filter = (Col.FilterCriterion as PelviMexReportingLibrary.FilterDate);
+                        FilterDateControl.Filter = (Col.FilterCriterion as SliQReportingLibrary.FilterDate);
                         FilterDateControl.Visible = true;
                     }
-                    else if (Col.FilterCriterion is PelviMexReportingLibrary.FilterPaid)
+                    else if (Col.FilterCriterion is SliQReportingLibrary.FilterPaid)
                     {
-                        FilterPaidControl.Filter = (Col.FilterCriterion as PelviMexReportingLibrary.FilterPaid);
+                        FilterPaidControl.Filter = (Col.FilterCriterion as SliQReportingLibrary.FilterPaid);
                         FilterPaidControl.Visible = true;
                     }
-                    else if (Col.FilterCriterion is PelviMexReportingLibrary.FilterText)
+                    else if (Col.FilterCriterion is SliQReportingLibrary.FilterText)
                     {
-                        FilterTextControl.Filter = (Col.FilterCriterion as PelviMexReportingLibrary.FilterText);
+                        FilterTextControl.Filter = (Col.FilterCriterion as SliQReportingLibrary.FilterText);
                         FilterTextControl.Visible = true;
                     }
                 }

@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
-using PelviMexUtilities;
-using PelviMexReportingLibrary;
+using SliQUtilities;
+using SliQReportingLibrary;
 
 namespace WeltaNo 
 {

@@ -28,7 +28,7 @@ namespace WeltaNo
             InitializeComponent();
 
             // Only one of the two info icons is shown, according to Kind.
-            if (Kind == CCustomerData.T_TYPE.eCustomer)
+            if (Kind == CCustomerData.T_TYPE.T_STANDARD)
             {
                 info_pbox.Visible = false;
             }
@@ -97,7 +97,7 @@ namespace WeltaNo
 			// the end.
 			SelectAllCheckbox.CheckedChanged -= SelectAllCheckbox_CheckedChanged;
 
-			if (Type == CCustomerData.T_TYPE.eCustomer)
+			if (Type == CCustomerData.T_TYPE.T_STANDARD)
 			{
 				this.Text = ReportLookups.ReportStrings.SELECT_CUSTOMERS;
 			}

@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 
-using PelviMexDataInterface;
-using PelviMexReportingLibrary;
+using SliQDataInterface;
+using SliQReportingLibrary;
 
 namespace WeltaNo
 {

@@ -64,11 +64,11 @@ namespace WeltaNo
 					bool Found;
 				    // The lookups run in a fixed order: invoice fields, then customer fields, then
 				    // payment fields. The first one that matches the name wins.
-				    string ReturnString=InvoiceLookup.InvoiceDataValueForName(Name, m_InvoiceData, out Found);
+				    string ReturnString=InvoiceLookup.Data(Name, m_InvoiceData, out Found);
 					if(Found)
 						return ReturnString;
 
-					ReturnString=CustomerNameKeys.CustomerDataValueForName(m_DataAccess, Name, m_InvoiceData.CustomerData, out Found);
+					ReturnString=CustomerNameKeys.Data(m_DataAccess, Name, m_InvoiceData.CustomerData, out Found);
 					if(Found)
 						return ReturnString;
 
@@ -79,7 +79,7 @@ namespace WeltaNo
 					    if (m_InvoiceData.Payments.Count>0)
 						FirstPayment=m_InvoiceData.Payments[m_InvoiceData.Payments.Count-1] as CPayment;
 
-					ReturnString=PaymentAmountLookup.PaymentDataValueForName(Name, m_InvoiceData, FirstPayment, m_DataAccess, out Found);
+					ReturnString=PaymentAmountLookup.VisualRepresentationOfData(Name, m_InvoiceData, FirstPayment, m_DataAccess, out Found);
 					if(Found)
 						return ReturnString;
 				}
@@ -103,13 +103,13 @@ namespace WeltaNo
 				if(m_InvoiceData.CustomerData!=null)
 				{
 					bool Found;
-					object OB=InvoiceLookup.InvoiceRealDataValueForName(Name, m_InvoiceData, out Found);
+					object OB=InvoiceLookup.Object(Name, m_InvoiceData, out Found);
 					if(Found)
 						return OB;
 
 					// The customer lookup here uses the invoice's own DataAccess rather than
 					// m_DataAccess.
-					OB=CustomerNameKeys.CustomerRealDataValueForName(m_InvoiceData.DataAccess, Name, m_InvoiceData.CustomerData, out Found);
+					OB=CustomerNameKeys.Object(m_InvoiceData.DataAccess, Name, m_InvoiceData.CustomerData, out Found);
 					if(Found)
 						return OB;
 
@@ -118,7 +118,7 @@ namespace WeltaNo
                         if (m_InvoiceData.Payments.Count > 0)
 						    FirstPayment=m_InvoiceData.Payments[m_InvoiceData.Payments.Count-1] as CPayment;
 
-					OB=PaymentAmountLookup.PaymentRealDataValueForName(Name, m_InvoiceData, FirstPayment, m_DataAccess, out Found);
+					OB=PaymentAmountLookup.DataForName(Name, m_InvoiceData, FirstPayment, m_DataAccess, out Found);
 					if(Found)
 						return OB;
 				}

@@ -26,12 +26,12 @@ namespace WeltaNo
                                               ReportColumn.T_DATA_KIND DataKind,
                                               decimal Value)
     {
-      if (DataKind == ReportColumn.T_DATA_KIND.DK_INTEGER)
+      if (DataKind == ReportColumn.T_DATA_KIND.DK_INT)
       {
         // The cast truncates toward zero and can overflow for values beyond the int range.
         return ((int)Value).ToString();
       }
-      else if (DataKind == ReportColumn.T_DATA_KIND.DK_QUANTITY)
+      else if (DataKind == ReportColumn.T_DATA_KIND.DK_DISCOUNT)
       {
         return NumericConversions.FormattedDecimalToStringIntBetween0And5DP(Value);
       }
@@ -51,10 +51,10 @@ namespace WeltaNo
         {
           case "month":
             // Both month and year are derived from the month's start date.
-            return InvoiceLookup.TDate(FData.MonthStart).ToString("MMM yyyy");
+            return InvoiceLookup.StartOfMonth(FData.MonthStart).ToString("MMM yyyy");
 
           case "year":
-            return InvoiceLookup.TYear(FData.MonthStart).ToString(EmbeddedResourceLoader.GetString(1105));
+            return InvoiceLookup.StartOfYear(FData.MonthStart).ToString(EmbeddedResourceLoader.GetString(1105));
 
           case "tax":
             // Unlike the totals, the figures in each row carry no currency symbol.
@@ -82,10 +82,10 @@ namespace WeltaNo
           case "month":
             // Returns raw values for sorting and filtering, while VisualRepresentationOfData
             // returns display text for the same names.
-            return InvoiceLookup.TDate(FData.MonthStart);
+            return InvoiceLookup.StartOfMonth(FData.MonthStart);
 
           case "year":
-            return InvoiceLookup.TYear(FData.MonthStart);
+            return InvoiceLookup.StartOfYear(FData.MonthStart);
 
           case "tax":
             return FData.Tax;

@@ -83,7 +83,7 @@ namespace WeltaNo
 				{
 					if (Report.ExtraFilter.FilterCriterion != null)
 					{
-						if (Report.ExtraFilter.FilterCriterion.Kind == Filter.T_FILTER_KIND.Date)
+						if (Report.ExtraFilter.FilterCriterion.Kind == Filter.T_FILTER_KIND.FK_DATE)
 						{
 							DateFilter = Report.ExtraFilter.FilterCriterion as FilterDate ;
 						}

@@ -1,7 +1,7 @@
 using System;
-using PelviMexDataInterface;
-using PelviMexReportingLibrary;
-using PelviMexUtilities;
+using SliQDataInterface;
+using SliQReportingLibrary;
+using SliQUtilities;
 using ReportLookups;
 
 namespace WeltaNo
@@ -66,10 +66,10 @@ namespace WeltaNo
 		public string VisualRepresentationOfTotal(string DataName, ReportColumn.T_DATA_KIND DataKind, decimal Value)
 		{
 			// Quantity totals are truncated toward zero, so 12.7 is shown as 12.
-			if (DataKind == ReportColumn.T_DATA_KIND.Quantity)
+			if (DataKind == ReportColumn.T_DATA_KIND.DK_INT)
 				return ((Int32)Value).ToString();
 
-			if (DataKind == ReportColumn.T_DATA_KIND.UnitPrice)
+			if (DataKind == ReportColumn.T_DATA_KIND.DK_DISCOUNT)
 				return NumericConversions.FormattedDecimalToStringIntBetween0And5DP(Value);
 
 			// Any kind other than Quantity or UnitPrice is treated as money and gets the currency
@@ -85,7 +85,7 @@ namespace WeltaNo
                 bool Done;
                 // Shared product fields are resolved first. When Done is set, that result takes
                 // priority over the cases below.
-                string SpecialName = ProductFieldLookup.SpecialNameItem(m_DataAccess, Name, m_ItemReturned.Product, m_ItemReturned.IsDiscount, out Done);
+                string SpecialName = ProductFieldLookup.Data(m_DataAccess, Name, m_ItemReturned.Product, m_ItemReturned.IsDiscount, out Done);
 
                 if (Done)
                     return SpecialName;
@@ -133,7 +133,7 @@ namespace WeltaNo
             if (m_ItemReturned != null)
             {
                 bool Done;
-                object SpecialName = ProductFieldLookup.SpecialDataItem(m_DataAccess, Name, m_ItemReturned.Product, m_ItemReturned.IsDiscount, out Done);
+                object SpecialName = ProductFieldLookup.Object(m_DataAccess, Name, m_ItemReturned.Product, m_ItemReturned.IsDiscount, out Done);
 
                 if (Done)
                     return SpecialName;

@@ -1,7 +1,6 @@
 using System ;
 using SliQDataInterface ;
 using SliQUtilities ;
-using SliQFormTemplateControls; 
 using SliQReportingLibrary ;
 using ReportLookups ;
 
@@ -34,9 +33,9 @@ namespace WeltaNo
 		{
 		    // An Integer total is truncated toward zero, so 3.7 shows as "3". A Qty total shows up
 		    // to 5 decimal places. Anything else is currency with 2 decimal places.
-		    if (DataKind == ReportColumn.T_DATA_KIND.Integer)
+		    if (DataKind == ReportColumn.T_DATA_KIND.DK_INT)
 		        return ((int)Value).ToString();
-		    else if (DataKind == ReportColumn.T_DATA_KIND.Qty)
+		    else if (DataKind == ReportColumn.T_DATA_KIND.DK_DISCOUNT)
 				return NumericConversions.FormattedDecimalToStringIntBetween0And5DP(Value) ;
 
 			return DataAccess.ControlData.CurrencySymbol + NumericConversions.FormattedDecimalToStringInt2DP(Value) ;

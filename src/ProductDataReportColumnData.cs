@@ -55,7 +55,7 @@ namespace WeltaNo
 
 				// The flag tells the lookup whether the item is of the IT_PRODUCT kind, so the
 				// same name can resolve differently for other item kinds.
-				string ReturnString=ProductFieldLookup.OperationalProductValueForName(m_DataAccess, Name,
+				string ReturnString=ProductFieldLookup.Data(m_DataAccess, Name,
 						m_Data, m_Data.ItemKind == ProductData.T_ITEM_KIND.IT_PRODUCT, out matched);
 
 				if(matched)
@@ -80,7 +80,7 @@ namespace WeltaNo
 
 				// Passes the same product-kind flag as VisualRepresentationOfData, so the raw
 				// value and the text come from the same rule.
-				object returnObject=ProductFieldLookup.OperationalProductRealDataValueForName(
+				object returnObject=ProductFieldLookup.Object(
 						m_DataAccess, Name, m_Data, 
 						m_Data.ItemKind == ProductData.T_ITEM_KIND.IT_PRODUCT, out matched);
 

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 
-using PelviMexDataInterface;
-using PelviMexReportingLibrary;
+using SliQDataInterface;
+using SliQReportingLibrary;
 
 namespace WeltaNo
 {

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 
-using PelviMexDataInterface;
-using PelviMexReportingLibrary;
+using SliQDataInterface;
+using SliQReportingLibrary;
 
 namespace WeltaNo
 {
@@ -14,7 +14,7 @@ namespace WeltaNo
         /// </summary>
         public decimal Value = 0.0M; // Inc or ex VAT depending on report setting
         public decimal CostValue = 0.0M;
-        public PelviMexDataInterface.ProductData Product = null;
+        public SliQDataInterface.ProductData Product = null;
         public bool IsDiscount = false;
             //!!! No need to keep product account because each itemcode has exactly one ProductAccountData and ReportColumnData
             // has the Account information available

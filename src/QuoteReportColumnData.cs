@@ -61,11 +61,11 @@ namespace WeltaNo
 					bool Found;
 				    // Quote fields are tried first, so they win over a customer field with the
 				    // same name.
-				    string ReturnString=QuoteFieldLookup.QuoteDataValueForName(Name, m_InvoiceData, out Found);
+				    string ReturnString=QuoteFieldLookup.Data(Name, m_InvoiceData, out Found);
 					if(Found)
 						return ReturnString;
 
-					ReturnString=CustomerNameKeys.CustomerDataValueForName(m_DataAccess, Name, m_InvoiceData.CustomerData, out Found);
+					ReturnString=CustomerNameKeys.Data(m_DataAccess, Name, m_InvoiceData.CustomerData, out Found);
 					if(Found)
 						return ReturnString;
 				}
@@ -89,11 +89,11 @@ namespace WeltaNo
 				if(m_InvoiceData.CustomerData!=null)
 				{
 					bool Found;
-					object OB=QuoteFieldLookup.QuoteRealDataValueForName(Name, m_InvoiceData, out Found);
+					object OB=QuoteFieldLookup.Object(Name, m_InvoiceData, out Found);
 					if(Found)
 						return OB;
 
-					OB=CustomerNameKeys.CustomerRealDataValueForName(m_InvoiceData.DataAccess, Name, m_InvoiceData.CustomerData, out Found);
+					OB=CustomerNameKeys.Object(m_InvoiceData.DataAccess, Name, m_InvoiceData.CustomerData, out Found);
 					if(Found)
 						return OB;
 				}

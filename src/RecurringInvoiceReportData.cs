@@ -4,7 +4,6 @@ using System.Linq;
 
 using SliQDataInterface;
 using SliQReportingLibrary;
-using SliQFormTemplateControls;
 
 namespace WeltaNo
 {

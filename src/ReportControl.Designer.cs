@@ -36,7 +36,7 @@ namespace WeltaNo
             this.labelFilterTertiaryTitle = new System.Windows.Forms.Label();
             this.labelFilterSecondaryTitle = new System.Windows.Forms.Label();
             this.labelFilterPrimaryTitle = new System.Windows.Forms.Label();
-            this.p_DBLayoutPanel1 = new PelviMexReportingLibrary.ReportPaintControl();
+            this.p_DBLayoutPanel1 = new SliQReportingLibrary.ReportPaintControl();
             this.dbLayoutPanelReport = new TaskPanelLibrary.DBLayoutPanel();
             this.roundPanelFilters = new TaskPanelLibrary.RoundPanel();
             this.filterCriteriaControlPrimary = new FilterCriteriaControl();
@@ -340,7 +340,7 @@ namespace WeltaNo
         private System.Windows.Forms.PictureBox pictureBoxBusy;
         private C1.Win.C1SuperTooltip.C1SuperTooltip c1SuperTooltipInfo;
         private TaskPanelLibrary.DBLayoutPanel dbLayoutPanelReport;
-        private PelviMexReportingLibrary.ReportPaintControl p_DBLayoutPanel1;
+        private SliQReportingLibrary.ReportPaintControl p_DBLayoutPanel1;
         private TaskPanelLibrary.DBLayoutPanel dbLayoutPanelFilters;
         private System.Windows.Forms.Label labelFilterPrimaryTitle;
         private FilterCriteriaControl filterCriteriaControlPrimary;

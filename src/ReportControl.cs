@@ -2,9 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Threading;
-using PelviMexReportingLibrary;
+using SliQReportingLibrary;
 using TaskPanelLibrary;
-using PelviMexDataInterface;
+using SliQDataInterface;
 
 namespace WeltaNo
 {
@@ -16,8 +16,8 @@ namespace WeltaNo
         #endregion
 
         #region Variables
-        private PelviMexReport m_Report;
-        public PelviMexReport Report { get { return m_Report; } }
+        private SliQReport m_Report;
+        public SliQReport Report { get { return m_Report; } }
 
         private ReportsManager m_Manager = null;
         private CDataAccess m_DataAccess = null;
@@ -51,7 +51,7 @@ namespace WeltaNo
                 DatabaseReportDefinition DBDef = new DatabaseReportDefinition();
                 DBDef.Definition = m_Report.DBReport.Definition;
                 // Create new Copy
-                PelviMexReport NewReport = new PelviMexReport(DBDef);
+                SliQReport NewReport = new SliQReport(DBDef);
                 // Change iteration
                 NewReport.Definition.UniqueID = Guid.NewGuid().ToString();
                 // Copies are never standard, so they can always be deleted.
@@ -64,7 +64,7 @@ namespace WeltaNo
                 while (!Done)
                 {
                     Done = true;
-                    foreach (PelviMexReport Report in m_Manager.TheReports)
+                    foreach (SliQReport Report in m_Manager.TheReports)
                     {
                         if (Report.Definition.Title.Equals(NewReport.Definition.Title))
                         {
@@ -223,13 +223,13 @@ namespace WeltaNo
             // When nothing valid is selected the list is refilled and item 0 selected, which
             // starts the build through the selection handler; otherwise the current selection is
             // rebuilt directly.
-            if (NewDataAccess || listReports.SelectedItem == null || !(listReports.SelectedItem is PelviMexReport))
+            if (NewDataAccess || listReports.SelectedItem == null || !(listReports.SelectedItem is SliQReport))
             {
                 // Handler is off while filling so each Add does not start a build.
                 listReports.SelectedIndexChanged -= new EventHandler(ChangedSelectedReport);
                 listReports.SuspendLayout();
                 listReports.Items.Clear();
-                foreach (PelviMexReport Report in m_Manager.TheReports)
+                foreach (SliQReport Report in m_Manager.TheReports)
                 {
                     int NewItem = listReports.Items.Add(Report);
                 }
@@ -253,9 +253,9 @@ namespace WeltaNo
             // still holds the previous report until the build completes.
             UpdateSelectedReport();
 
-            if (listReports.SelectedItem is PelviMexReport)
+            if (listReports.SelectedItem is SliQReport)
             {
-                PelviMexReport CurrentReport = listReports.SelectedItem as PelviMexReport;
+                SliQReport CurrentReport = listReports.SelectedItem as SliQReport;
                 lock (this)
                 {
                     // Any running build is cancelled and its handlers detached, so a late result
@@ -288,7 +288,7 @@ namespace WeltaNo
                     // panel is cleared with null.
                     if (e.Result is ReportGroups && listReports.SelectedItem != null)
                     {
-                        if (listReports.SelectedItem is PelviMexReport)
+                        if (listReports.SelectedItem is SliQReport)
                         {
                             ValidResult = true;
                         }
@@ -298,7 +298,7 @@ namespace WeltaNo
                 {
                     // m_Report changes only here, once data for the selection has been built, so
                     // it can lag the list selection while a build runs.
-                    m_Report = listReports.SelectedItem as PelviMexReport;
+                    m_Report = listReports.SelectedItem as SliQReport;
                     // Hidden and suspended while the three filter panels are reset, so their
                     // changes are applied in one layout pass.
                     dbLayoutPanelFilters.Visible = false;
@@ -381,7 +381,7 @@ namespace WeltaNo
             }
         }
         // ================================================================
-        public ReportGroups DataForReport(PelviMexReport Report)
+        public ReportGroups DataForReport(SliQReport Report)
         {
             if (Report != null)
             {
@@ -390,66 +390,66 @@ namespace WeltaNo
 
                     switch (Report.Definition.ReportDataType)
                     {
-                        case ReportDefinition.T_REPORT_DATA_TYPE.Invoice:
+                        case ReportDefinition.T_REPORT_DATA_TYPE.RDT_SALES_ORDERS:
                             return SortedInvoiceReportData.SetupData(m_DataAccess, Report.Definition);
                         
-                        case ReportDefinition.T_REPORT_DATA_TYPE.RecurringInvoice:
+                        case ReportDefinition.T_REPORT_DATA_TYPE.RDT_RECURRING:
                             return SortedRecurringInvoiceReportData.SetupData(m_DataAccess, Report.Definition);
 
-                        case ReportDefinition.T_REPORT_DATA_TYPE.InvoiceItem:
+                        case ReportDefinition.T_REPORT_DATA_TYPE.RDT_SALES_ITEMS:
                             // Invoice, quote and order item reports use the same builder over the
                             // invoice, quote or order list.
                             return SortedInvoiceItemReportData.SetupData(m_DataAccess, m_DataAccess.InvoiceDataList, Report.Definition);
 
-                        case ReportDefinition.T_REPORT_DATA_TYPE.QuoteItem:
+                        case ReportDefinition.T_REPORT_DATA_TYPE.RDT_QUOTE_ITEMS:
                             return SortedInvoiceItemReportData.SetupData(m_DataAccess, m_DataAccess.QuoteDataList, Report.Definition);
 
-                        case ReportDefinition.T_REPORT_DATA_TYPE.OrderItem:
+                        case ReportDefinition.T_REPORT_DATA_TYPE.RDT_ORDER_ITEMS:
                             return SortedInvoiceItemReportData.SetupData(m_DataAccess, m_DataAccess.OrdersDataList, Report.Definition);
 
-                        case ReportDefinition.T_REPORT_DATA_TYPE.Quote:
+                        case ReportDefinition.T_REPORT_DATA_TYPE.RDT_QUOTATIONS:
                             return SortedQuoteReportData.SetupData(m_DataAccess, Report.Definition);
                             
-                        case ReportDefinition.T_REPORT_DATA_TYPE.Order:
+                        case ReportDefinition.T_REPORT_DATA_TYPE.RDT_PURCHASE_ORDERS:
                             return SortedOrderReportData.SetupData(m_DataAccess, Report.Definition);
 
-                        case ReportDefinition.T_REPORT_DATA_TYPE.CustomerProposals:
+                        case ReportDefinition.T_REPORT_DATA_TYPE.RDT_PRODUCT_CUSTOMER:
                             return SortedCustomerProductReportData.SetupData(m_DataAccess, Report.Definition);
 
-                        case ReportDefinition.T_REPORT_DATA_TYPE.CustomerSummaries:
+                        case ReportDefinition.T_REPORT_DATA_TYPE.RDT_CUSTOMER_SUMMARY:
                             return SortedCustomerSummaryReportData.SetupData(m_DataAccess, Report.Definition);
 
-                        case ReportDefinition.T_REPORT_DATA_TYPE.Customer:
+                        case ReportDefinition.T_REPORT_DATA_TYPE.RDT_CUSTOMERS:
                             return SortedCustomerReportData.SetupData(m_DataAccess, Report.Definition);
 
-                        case ReportDefinition.T_REPORT_DATA_TYPE.CustomerStatement:
+                        case ReportDefinition.T_REPORT_DATA_TYPE.RDT_AGED_DEBTORS:
                             return SortedCustomerStatementReportData.SetupData(m_DataAccess, Report.Definition);
                             
-                        case ReportDefinition.T_REPORT_DATA_TYPE.ProductInvoices:
+                        case ReportDefinition.T_REPORT_DATA_TYPE.RDT_PRODUCTS:
                             return SortedProductReportData.SetupData(m_DataAccess, m_DataAccess.InvoiceDataList, Report.Definition);
 
-                        case ReportDefinition.T_REPORT_DATA_TYPE.ProductData:
+                        case ReportDefinition.T_REPORT_DATA_TYPE.RDT_STOCK_VALUE:
                             return SortedProductDataReportData.SetupData(m_DataAccess, Report.Definition);
 
-                        case ReportDefinition.T_REPORT_DATA_TYPE.ProductOrderCount:
+                        case ReportDefinition.T_REPORT_DATA_TYPE.RDT_ORDERED:
                             return SortedProductCountOnOrderReportData.SetupData(m_DataAccess, m_DataAccess.OrdersDataList, Report.Definition);
 
-                        case ReportDefinition.T_REPORT_DATA_TYPE.ProductOrders:
+                        case ReportDefinition.T_REPORT_DATA_TYPE.RDT_PRODUCT_PURCHASES:
                             return SortedProductReportData.SetupData(m_DataAccess, m_DataAccess.OrdersDataList, Report.Definition);
 
-                        case ReportDefinition.T_REPORT_DATA_TYPE.MonthlySales:
+                        case ReportDefinition.T_REPORT_DATA_TYPE.RDT_SALES_BY_MONTH:
                             return SortedMonthlySalesReportData.SetupData(m_DataAccess, Report.Definition);
 
-                        case ReportDefinition.T_REPORT_DATA_TYPE.MonthlyPayments:
+                        case ReportDefinition.T_REPORT_DATA_TYPE.RDT_PAYMENTS_BY_MONTH:
                             return SortedMonthlyPaymentsReportData.SetupData(m_DataAccess, Report.Definition);
 
-                        case ReportDefinition.T_REPORT_DATA_TYPE.Payment:
+                        case ReportDefinition.T_REPORT_DATA_TYPE.RDT_PAYMENT_SUMMARY:
                             return SortedPaymentReportData.SetupData(m_DataAccess, Report.Definition);
 
-                        case ReportDefinition.T_REPORT_DATA_TYPE.Debtors:
+                        case ReportDefinition.T_REPORT_DATA_TYPE.RDT_DEBTORS_CREDITORS:
                             return SortedDebtorReportData.SetupData(m_DataAccess, Report.Definition);
 
-                        case ReportDefinition.T_REPORT_DATA_TYPE.MonthlyOrders:
+                        case ReportDefinition.T_REPORT_DATA_TYPE.RDT_ORDERS_BY_MONTH:
                             return SortedMonthlyOrdersReportData.SetupData(m_DataAccess, Report.Definition);
                     }
                 }
@@ -469,11 +469,11 @@ namespace WeltaNo
             // See if we have been passed a valid report
             if (e.Argument != null)
             {
-                if (e.Argument is PelviMexReport)
+                if (e.Argument is SliQReport)
                 {
                     // Set on the worker thread; OkToClose polls it before saving.
                     m_Busy = true;
-                    PelviMexReport Report = e.Argument as PelviMexReport;
+                    SliQReport Report = e.Argument as SliQReport;
                     e.Result = DataForReport(Report);
                 }
             }

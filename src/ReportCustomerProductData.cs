@@ -87,7 +87,7 @@ namespace WeltaNo
                                     // product is not found all share the empty key for that
                                     // customer.
                                     ProductCode = pData.ItemCode;
-                                    disc = (pData.ItemKind == ProductData.T_ITEM_KIND.T_ITEM_KIND_DISCOUNT);
+                                    disc = (pData.ItemKind == ProductData.T_ITEM_KIND.ITEM_DISCOUNT);
                                 }
                                 else
                                 {

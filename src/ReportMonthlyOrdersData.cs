@@ -96,7 +96,7 @@ namespace WeltaNo
                 {
                     if (Report.ExtraFilter.FilterCriterion != null)
                     {
-                        if (Report.ExtraFilter.FilterCriterion.Kind == Filter.T_FILTER_KIND.T_FILTER_DATE)
+                        if (Report.ExtraFilter.FilterCriterion.Kind == Filter.T_FILTER_KIND.FK_DATE)
                         {
                             // An "as" cast that fails gives null, and the null check below then
                             // applies no date restriction.

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using SliQReportingLibrary;
-using SliQRecords;
 using SliQDataInterface;
-using SliQDbManager;
 using ES_LanguageExtension;
 using ReportLookups;
 
@@ -76,11 +74,11 @@ namespace WeltaNo
         /// </summary>
         public string VisualRepresentationOfTotal(string DataName, ReportColumn.T_DATA_KIND DataKind, decimal Value)
         {
-            if (DataKind == ReportColumn.T_DATA_KIND.T_COUNT)
+            if (DataKind == ReportColumn.T_DATA_KIND.DK_INT)
             {
                 return ((int)Value).ToString();
             }
-            else if (DataKind == ReportColumn.T_DATA_KIND.T_PERCENTAGE)
+            else if (DataKind == ReportColumn.T_DATA_KIND.DK_DISCOUNT)
             {
                 return NumericConversions.FormattedDecimalToStringIntBetween0And5DP(Value);
             }
@@ -106,15 +104,15 @@ namespace WeltaNo
 
                         if (_data.Invoice.IsQuote)
                         {
-                            retValue = QuoteFieldLookup.VisualRepresentationOfData(Name, _data.Invoice, out found);
+                            retValue = QuoteFieldLookup.Data(Name, _data.Invoice, out found);
                         }
                         else if (_data.Invoice.IsOrder)
                         {
-                            retValue = OrderLookup.VisualRepresentationOfData(Name, _data.Invoice, out found);
+                            retValue = OrderLookup.Data(Name, _data.Invoice, out found);
                         }
                         else
                         {
-                            retValue = InvoiceLookup.VisualRepresentationOfData(Name, _data.Invoice, out found);
+                            retValue = InvoiceLookup.Data(Name, _data.Invoice, out found);
                         }
                         if (found)
                         {
@@ -134,7 +132,7 @@ namespace WeltaNo
                             {
                                 // The last argument is true when the item is not a product, so the
                                 // product lookup can treat services differently.
-                                retValue = ProductFieldLookup.VisualRepresentationOfData(_dataAccess, Name, prod, !prod.IsProduct, out found);
+                                retValue = ProductFieldLookup.Data(_dataAccess, Name, prod, !prod.IsProduct, out found);
                                 if (found)
                                 {
                                     return retValue;
@@ -143,11 +141,11 @@ namespace WeltaNo
                         }
                         if (_data.Invoice.IsOrder)
                         {
-                            retValue = CustomerValues.VisualRepresentationOfData(Name, _data.Invoice.CustomerData, out found);
+                            retValue = CustomerValues.Data(Name, _data.Invoice.CustomerData, out found);
                         }
                         else
                         {
-                            retValue = CustomerNameKeys.VisualRepresentationOfData(_dataAccess, Name, _data.Invoice.CustomerData, out found);
+                            retValue = CustomerNameKeys.Data(_dataAccess, Name, _data.Invoice.CustomerData, out found);
                         }
                         if (found)
                         {
@@ -204,15 +202,15 @@ namespace WeltaNo
 
                         if (_data.Invoice.IsQuote)
                         {
-                            retValue = QuoteFieldLookup.DataForName(Name, _data.Invoice, out found);
+                            retValue = QuoteFieldLookup.Object(Name, _data.Invoice, out found);
                         }
                         else if (_data.Invoice.IsOrder)
                         {
-                            retValue = OrderLookup.DataForName(Name, _data.Invoice, out found);
+                            retValue = OrderLookup.Object(Name, _data.Invoice, out found);
                         }
                         else
                         {
-                            retValue = InvoiceLookup.DataForName(Name, _data.Invoice, out found);
+                            retValue = InvoiceLookup.Object(Name, _data.Invoice, out found);
                         }
                         if (found)
                         {
@@ -230,7 +228,7 @@ namespace WeltaNo
                             ProductData prod = _data.Item.Product;
                             if (prod != null)
                             {
-                                retValue = ProductFieldLookup.DataForName(_dataAccess, Name, prod, !prod.IsProduct, out found);
+                                retValue = ProductFieldLookup.Object(_dataAccess, Name, prod, !prod.IsProduct, out found);
                                 if (found)
                                 {
                                     return retValue;
@@ -239,11 +237,11 @@ namespace WeltaNo
                         }
                         if (_data.Invoice.IsOrder)
                         {
-                            retValue = CustomerValues.DataForName(Name, _data.Invoice.CustomerData, out found);
+                            retValue = CustomerValues.Object(Name, _data.Invoice.CustomerData, out found);
                         }
                         else
                         {
-                            retValue = CustomerNameKeys.DataForName(_dataAccess, Name, _data.Invoice.CustomerData, out found);
+                            retValue = CustomerNameKeys.Object(_dataAccess, Name, _data.Invoice.CustomerData, out found);
                         }
                         if (found)
                         {
@@ -295,7 +293,7 @@ namespace WeltaNo
                 {
                     if (TheReport.ExtraFilter.FilterCriterion != null)
                     {
-                        if (TheReport.ExtraFilter.FilterCriterion.Kind == Filter.T_FILTER_KIND.T_FILTER_DATE)
+                        if (TheReport.ExtraFilter.FilterCriterion.Kind == Filter.T_FILTER_KIND.FK_DATE)
                         {
                             dFilter = TheReport.ExtraFilter.FilterCriterion as FilterDate;
                         }

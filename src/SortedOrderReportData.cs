@@ -2,7 +2,6 @@ using System;
 using SliQReportingLibrary;
 using SliQUtilities;
 using SliQDataInterface;
-using SliQDbManager;
 
 namespace WeltaNo
 {

@@ -25,7 +25,7 @@ namespace WeltaNo
 				{
 					if (TheReport.ExtraFilter.FilterCriterion != null)
 					{
-						if (TheReport.ExtraFilter.FilterCriterion.Kind == Filter.T_FILTER_KIND.Date)
+						if (TheReport.ExtraFilter.FilterCriterion.Kind == Filter.T_FILTER_KIND.FK_DATE)
 						{
 							DateFilter = TheReport.ExtraFilter.FilterCriterion as FilterDate ;
 						}
