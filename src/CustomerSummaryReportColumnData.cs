@@ -49,29 +49,29 @@ namespace WeltaNo
 					bool Match  = false ;
 					string Value = "" ;
 
-					// Customer fields are checked first, so a customer field named "Net", "Gross",
-					// "Tax" or "UsedPercent" hides the figures below.
+					// Customer fields are checked first, so a customer field with the name of one of
+					// the figures below hides it.
 					Value = CustomerNameKeys.Data(DataAccess, Name, TheData.Customer, out Match) ;
 					if (Match) return Value ;
 					
 					// ------------------------------------------------------
 
-	            	if (Name == "Net")
+	            	if (Name == DataDictionary.CUSTOMER_NET)
 	            	{
 	            		if (TheData == null)	return "";
 	            		return NumericConversions.FormattedDecimalToStringIntBetween0And5DP(TheData.Net) ;
 	            	}
-	            	else if (Name == "Gross")
+	            	else if (Name == DataDictionary.CUSTOMER_GROSS)
 	            	{
 	            		if (TheData == null)	return "";
 	            		return NumericConversions.FormattedDecimalToStringIntBetween0And5DP(TheData.Gross) ;
 	            	}	
-	            	else if (Name == "Tax")
+	            	else if (Name == DataDictionary.CUSTOMER_TAX)
 	            	{
 	            		if (TheData == null)	return "";
 	            		return NumericConversions.FormattedDecimalToStringIntBetween0And5DP(TheData.Vat) ;
 	            	}	
-	            	else if (Name == "UsedPercent")
+	            	else if (Name == DataDictionary.CUSTOMER_PERCENT)
 	            	{
 	            		if (TheData == null)	return "";
 	            		return NumericConversions.FormattedDecimalToStringInt2DP(TheData.Percent) ;
@@ -100,22 +100,22 @@ namespace WeltaNo
 					
 					// ------------------------------------------------------
 
-	            	if (Name == "Net")
+	            	if (Name == DataDictionary.CUSTOMER_NET)
 	            	{
 	            		if (TheData == null)	return 0.0m ;
 	            		return TheData.Net ;
 	            	}
-	            	else if (Name == "Gross")
+	            	else if (Name == DataDictionary.CUSTOMER_GROSS)
 	            	{
 	            		if (TheData == null)	return 0.0m ;
 	            		return TheData.Gross ;
 	            	}	
-	            	else if (Name == "Tax")
+	            	else if (Name == DataDictionary.CUSTOMER_TAX)
 	            	{
 	            		if (TheData == null)	return 0.0m ;
 	            		return TheData.Vat ;
 	            	}	
-	            	else if (Name == "UsedPercent")
+	            	else if (Name == DataDictionary.CUSTOMER_PERCENT)
 	            	{
 	            		if (TheData == null)	return 0.0m ;
 	            		return TheData.Percent ;

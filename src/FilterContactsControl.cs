@@ -230,17 +230,17 @@ namespace WeltaNo
             if (this.filterData != null)
             {
                 FormSelectContacts dialog = new FormSelectContacts(this.DataAccess, this.Kind, this.filterData.Contacts);
-                // The dialog result is not checked, so the contacts are replaced with the dialog's
-                // selection however the dialog was closed.
+                // Only OK applies the dialog's selection; closing it otherwise changes nothing.
                 DialogResult dialogResult = dialog.ShowDialog();
+                if (dialogResult != DialogResult.OK)
+                    return;
                 this.filterData.Contacts = dialog.SelectedContacts;
                 this.filterLabel.Text = this.filterData.ToString();
 
                 // Invoke Back
                 if (this.onEvent != null)
                 {
-                    // Raised after every click that reaches the dialog, even when the selection
-                    // did not change.
+                    // Raised after every OK, even when the selection did not change.
                     this.onEvent(this, new EventArgs());
                 }
             }

@@ -58,6 +58,7 @@ namespace WeltaNo
             this.filterTextControl.Updated += new System.EventHandler(this.UpdatedHandler);
             this.filterDateControl.Updated += new System.EventHandler(this.UpdatedHandler);
             this.filterContactsControl.Updated += new System.EventHandler(this.UpdatedHandler);
+            this.filterPaidControl.Updated += new System.EventHandler(this.UpdatedHandler);
         }
 
 
@@ -123,7 +124,7 @@ namespace WeltaNo
             this.mainLayoutPanel.ColumnCount = 1;
             this.mainLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.mainLayoutPanel.Controls.Add(this.cbSecondary, 0, 8);
-            this.mainLayoutPanel.Controls.Add(this.cbTertiary, 0, 8);
+            this.mainLayoutPanel.Controls.Add(this.cbTertiary, 0, 9);
             this.mainLayoutPanel.Controls.Add(this.cbPrimary, 0, 7);
             this.mainLayoutPanel.Controls.Add(this.lblInformation, 0, 2);
             this.mainLayoutPanel.Controls.Add(this.lstItems, 0, 3);
@@ -440,12 +441,13 @@ namespace WeltaNo
                         if( column.FilterCriterion != null )
                         {
                             // The sender's type picks which child filter object becomes the
-                            // column's criterion. The paid control is never subscribed in the
-                            // constructor, so its edits never reach this method.
+                            // column's criterion.
                             if( sender is FilterIntControl )
                                 column.FilterCriterion = (sender as FilterIntControl).Filter as SliQReportingLibrary.Filter;
                             else if( sender is FilterDecimalControl )
                                 column.FilterCriterion = (sender as FilterDecimalControl).Filter as SliQReportingLibrary.Filter;
+                            else if( sender is FilterPaidControl )
+                                column.FilterCriterion = (sender as FilterPaidControl).Filter as SliQReportingLibrary.Filter;
                             else if( sender is FilterTextControl )
                                 column.FilterCriterion = (sender as FilterTextControl).Filter as SliQReportingLibrary.Filter;
                             else if( sender is FilterContactsControl )

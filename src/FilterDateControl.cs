@@ -264,6 +264,11 @@ namespace WeltaNo
             // Combo index is cast straight to the condition enum, so list order and enum order
             // must match.
             mFilterDate.SetConditionAndDates((FilterDate.T_DATE_CONDITION)cbDateSelection.SelectedIndex, dtFirstDate.Value, dtLastDate.Value);
+            // Subscribers are raised only once the new dates are stored in the filter.
+            if (FilterUpdated != null)
+            {
+                FilterUpdated(this, new EventArgs());
+            } //end if FilterUpdated != null
         } //end UpdateFilterChange
 
         private void FilterCriterionChanged(object sender, EventArgs e)
@@ -272,12 +277,6 @@ namespace WeltaNo
             {
                 UpdateFilterChange();
             }
-            // Subscribers are raised synchronously, before the posted update has stored the new
-            // dates in the filter.
-            if (FilterUpdated != null)
-            {
-                FilterUpdated(this, new EventArgs());
-            } //end if FilterUpdated != null
         } //end FilterCriterionChanged
 
         private void cbDateSelection_SelectedIndexChanged(object sender, EventArgs e)

@@ -58,19 +58,19 @@ namespace WeltaNo
 			{
 				switch(Name)
 				{
-					case "DateMonth":
+					case DataDictionary.REPORT_MONTH:
 						// The month and year fields are the start of the month or year containing
 						// MonthStart, formatted with the display patterns.
 						return InvoiceLookup.StartOfMonth(m_Data.MonthStart).ToString(Strings.DISPLAY_MONTH);
-					case "DateYear":
+					case DataDictionary.REPORT_YEAR:
 						return InvoiceLookup.StartOfYear(m_Data.MonthStart).ToString(Strings.DISPLAY_YEAR);
-					case "Tax":
+					case DataDictionary.TAX:
 						// Money values are shown with 2 decimal places and no currency symbol,
 						// unlike VisualRepresentationOfTotal.
 						return NumericConversions.FormattedDecimalToStringInt2DP(m_Data.Tax);
-					case "Net":
+					case DataDictionary.NET:
 						return NumericConversions.FormattedDecimalToStringInt2DP(m_Data.Net);
-					case "Gross":
+					case DataDictionary.GROSS:
 						return NumericConversions.FormattedDecimalToStringInt2DP(m_Data.Gross);
 					default:
 						break;
@@ -95,15 +95,15 @@ namespace WeltaNo
             {
                 switch (Name)
                 {
-                    case "DateMonth":
+                    case DataDictionary.REPORT_MONTH:
                         return InvoiceLookup.StartOfMonth(m_Data.MonthStart);
-                    case "DateYear":
+                    case DataDictionary.REPORT_YEAR:
                         return InvoiceLookup.StartOfYear(m_Data.MonthStart);
-                    case "Tax":
+                    case DataDictionary.TAX:
                         return m_Data.Tax;
-                    case "Net":
+                    case DataDictionary.NET:
                         return m_Data.Net;
-                    case "Gross":
+                    case DataDictionary.GROSS:
                         return m_Data.Gross;
                     default:
                         break;

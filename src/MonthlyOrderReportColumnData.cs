@@ -49,21 +49,21 @@ namespace WeltaNo
       {
         switch (Name)
         {
-          case "month":
+          case DataDictionary.REPORT_MONTH:
             // Both month and year are derived from the month's start date.
             return InvoiceLookup.StartOfMonth(FData.MonthStart).ToString("MMM yyyy");
 
-          case "year":
-            return InvoiceLookup.StartOfYear(FData.MonthStart).ToString(EmbeddedResourceLoader.GetString(1105));
+          case DataDictionary.REPORT_YEAR:
+            return InvoiceLookup.StartOfYear(FData.MonthStart).ToString(Strings.DISPLAY_YEAR);
 
-          case "tax":
+          case DataDictionary.TAX:
             // Unlike the totals, the figures in each row carry no currency symbol.
             return NumericConversions.FormattedDecimalToStringInt2DP(FData.Tax);
 
-          case "net":
+          case DataDictionary.NET:
             return NumericConversions.FormattedDecimalToStringInt2DP(FData.Net);
 
-          case "gross":
+          case DataDictionary.GROSS:
             return NumericConversions.FormattedDecimalToStringInt2DP(FData.Gross);
 
         }
@@ -79,21 +79,21 @@ namespace WeltaNo
       {
         switch (Name)
         {
-          case "month":
+          case DataDictionary.REPORT_MONTH:
             // Returns raw values for sorting and filtering, while VisualRepresentationOfData
             // returns display text for the same names.
             return InvoiceLookup.StartOfMonth(FData.MonthStart);
 
-          case "year":
+          case DataDictionary.REPORT_YEAR:
             return InvoiceLookup.StartOfYear(FData.MonthStart);
 
-          case "tax":
+          case DataDictionary.TAX:
             return FData.Tax;
 
-          case "net":
+          case DataDictionary.NET:
             return FData.Net;
 
-          case "gross":
+          case DataDictionary.GROSS:
             return FData.Gross;
 
         }

@@ -78,8 +78,8 @@ namespace WeltaNo
 			DateFilter.Condition = FilterDate.T_DATE_CONDITION.ThisMonth ;
 			if ((Report != null) && (Report.ExtraFilter != null))
 			{
-				// This report looks for an extra filter named "ShowDate", not "Date".
-				if (Report.ExtraFilter.DataName.Equals("ShowDate"))
+				// This report looks for an extra filter on the payment date.
+				if (Report.ExtraFilter.DataName.Equals(EmbeddedResourceLoader.bj(21989)))
 				{
 					if (Report.ExtraFilter.FilterCriterion != null)
 					{

@@ -53,10 +53,9 @@ namespace WeltaNo
 			{
 				bool matched;
 
-				// The flag tells the lookup whether the item is of the IT_PRODUCT kind, so the
-				// same name can resolve differently for other item kinds.
+				// The flag tells the lookup whether the item is a discount.
 				string ReturnString=ProductFieldLookup.Data(m_DataAccess, Name,
-						m_Data, m_Data.ItemKind == ProductData.T_ITEM_KIND.IT_PRODUCT, out matched);
+						m_Data, m_Data.ItemKind == ProductData.T_ITEM_KIND.ITEM_DISCOUNT, out matched);
 
 				if(matched)
 					return ReturnString;
@@ -82,7 +81,7 @@ namespace WeltaNo
 				// value and the text come from the same rule.
 				object returnObject=ProductFieldLookup.Object(
 						m_DataAccess, Name, m_Data, 
-						m_Data.ItemKind == ProductData.T_ITEM_KIND.IT_PRODUCT, out matched);
+						m_Data.ItemKind == ProductData.T_ITEM_KIND.ITEM_DISCOUNT, out matched);
 
 				if(matched)
 					return returnObject;

@@ -159,9 +159,8 @@ namespace WeltaNo
                                     CostValue = ProductDat.CostPrice;
                                     IsDiscount = ProductDat.ItemKind == ProductData.T_ITEM_KIND.ITEM_DISCOUNT;
                                 } //end else not no item ID
-                                // TotalInc is also passed in as an input, and it still holds the
-                                // previous line's value because it is reset only per invoice.
-                                InvoiceItem.Totals(InvoiceData.TaxInclusivePrices, TotalInc, out TotalInc, out TotalEx,
+                                // The zero is passed as the discount, as in the customer product report.
+                                InvoiceItem.Totals(InvoiceData.TaxInclusivePrices, 0.0M, out TotalInc, out TotalEx,
                                                 out Discount, out Vat, out TotalVat);
                                 // Subtotal lines are skipped so their amounts are not counted
                                 // twice.

@@ -114,6 +114,7 @@ namespace WeltaNo
                 {
                     // Delete it
                     m_DataAccess.DeleteReport(m_Report.DBReport);
+                    m_Manager.TheReports.Remove(m_Report);
                     // Remove it from the list
                     int SelectedIndex = listReports.SelectedIndex;
                     listReports.SuspendLayout();

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using SliQReportingLibrary;
 using SliQDataInterface;
-using ES_LanguageExtension;
+using ReportLookups;
 
 namespace WeltaNo
 {
@@ -92,7 +92,7 @@ namespace WeltaNo
             // this point.
             if (Report.ExtraFilter != null)
             {
-                if (Report.ExtraFilter.DataName.Equals(Language.SRD_A5_DATE))
+                if (Report.ExtraFilter.DataName.Equals(EmbeddedResourceLoader.bj(21970)))
                 {
                     if (Report.ExtraFilter.FilterCriterion != null)
                     {

@@ -130,9 +130,8 @@ namespace WeltaNo
                             ProductData prod = _data.Item.Product;
                             if (prod != null)
                             {
-                                // The last argument is true when the item is not a product, so the
-                                // product lookup can treat services differently.
-                                retValue = ProductFieldLookup.Data(_dataAccess, Name, prod, !prod.IsProduct, out found);
+                                // The last argument is true when the item is a discount.
+                                retValue = ProductFieldLookup.Data(_dataAccess, Name, prod, prod.ItemKind == ProductData.T_ITEM_KIND.ITEM_DISCOUNT, out found);
                                 if (found)
                                 {
                                     return retValue;
@@ -228,7 +227,7 @@ namespace WeltaNo
                             ProductData prod = _data.Item.Product;
                             if (prod != null)
                             {
-                                retValue = ProductFieldLookup.Object(_dataAccess, Name, prod, !prod.IsProduct, out found);
+                                retValue = ProductFieldLookup.Object(_dataAccess, Name, prod, prod.ItemKind == ProductData.T_ITEM_KIND.ITEM_DISCOUNT, out found);
                                 if (found)
                                 {
                                     return retValue;

@@ -44,8 +44,8 @@ namespace WeltaNo
 		{
 			if(Name!=null && Name!="")
 			{
-				// The pattern also matches empty brackets "()", because [0-9]* allows zero digits.
-				System.Text.RegularExpressions.Regex e=new System.Text.RegularExpressions.Regex(@"\([0-9]*\)$");
+				// At least one digit is needed, so "X ()" is not a copied name.
+				System.Text.RegularExpressions.Regex e=new System.Text.RegularExpressions.Regex(@"\([0-9]+\)$");
 				System.Text.RegularExpressions.Match M=e.Match(Name);
 
 				if(M.Success)

@@ -20,10 +20,10 @@ namespace WeltaNo
 			FilterDate	DateFilter = new FilterDate() ;
 			DateFilter.Condition = FilterDate.T_DATE_CONDITION.ThisMonth ;
 			// The date range defaults to this month; it is replaced only when the report's extra
-			// filter is named "Date" and holds a date criterion.
+			// filter is the invoice date one and holds a date criterion.
 			if (TheReport.ExtraFilter != null)
 			{
-				if (TheReport.ExtraFilter.DataName.Equals("Date"))
+				if (TheReport.ExtraFilter.DataName.Equals(ReportLookups.EmbeddedResourceLoader.bj(261)))
 				{
 					if (TheReport.ExtraFilter.FilterCriterion != null)
 					{

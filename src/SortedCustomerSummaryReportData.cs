@@ -11,7 +11,7 @@ namespace WeltaNo
     {
         /// <summary>
         /// Builds the customer summary groups. The date filter defaults to not-due and is replaced
-        /// only by a transaction-date criterion of date kind in the report's extra filter.
+        /// only by an invoice-date criterion of date kind in the report's extra filter.
         /// </summary>
         public static ReportGroups SetupData(CDataAccess DataAccess, ReportDefinition TheReport)
         {
@@ -19,7 +19,7 @@ namespace WeltaNo
             ReportDateFilter.Condition = FilterDate.T_DATE_CONDITION.DATE_NOT_DUE;
             if (TheReport.ExtraFilter != null)
             {
-                if (TheReport.ExtraFilter.DataName.Equals(CValueDefinitions.TransactionDate))
+                if (TheReport.ExtraFilter.DataName.Equals(ReportLookups.EmbeddedResourceLoader.bj(261)))
                 { // Report date
                     if (TheReport.ExtraFilter.FilterCriterion != null)
                     {
@@ -30,7 +30,7 @@ namespace WeltaNo
                             ReportDateFilter = TheReport.ExtraFilter.FilterCriterion as FilterDate;
                         }
                     } //end if FilterCriterion != null
-                } //end if TransactionDate
+                } //end if invoice date
             } //end if ExtraFilter != null
 
             // Get a new CustomerSummaryReportData, this filters the data

@@ -12,6 +12,7 @@ namespace WeltaNo
 	/// </summary>
 	internal sealed class TaskPanelControl : C1.Win.C1Command.C1DockingTabPage, System.IDisposable
 	{
+		public TaskPanelControl() { InitializeComponent(); }
 		#region Component Designer generated code
 
 		/// <summary>
