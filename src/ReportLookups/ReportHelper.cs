@@ -27,7 +27,8 @@ namespace ReportLookups
 
         /// <summary>
         /// One InvoiceItemData per line of the document, sub-total lines left out, numbered from 1;
-        /// null when the document has no item list.
+        /// a credit note's line values are negative, like its totals. Null when the document has
+        /// no item list.
         /// </summary>
         public static List<InvoiceItemData> ItemsOfInvoice(CInvoiceData Invoice, CDataAccess DataAccess)
         {
@@ -42,14 +43,15 @@ namespace ReportLookups
 
                 decimal Gross, Net, DiscountAmount, Tax, GrossTotal;
                 Item.Totals(Invoice.TaxInclusivePrices, 0.0M, out Gross, out Net, out DiscountAmount, out Tax, out GrossTotal);
+                decimal Sign = Invoice.IsCreditNote ? -1.0M : 1.0M;
 
                 InvoiceItemData Row = new InvoiceItemData();
                 Row.Invoice = Invoice;
                 Row.Item = Item;
                 Row.ItemNumber = Rows.Count + 1;
-                Row.IncVat = Gross;
-                Row.ExcVat = Net;
-                Row.Vat = Tax;
+                Row.IncVat = Sign * Gross;
+                Row.ExcVat = Sign * Net;
+                Row.Vat = Sign * Tax;
                 Rows.Add(Row);
             }
             return Rows;

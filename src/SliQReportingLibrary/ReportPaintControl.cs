@@ -217,6 +217,8 @@ namespace SliQReportingLibrary
 
         private static void DrawText(Graphics G, string Text, Font TextFont, Rectangle Bounds, Color Colour, bool RightAligned)
         {
+            // Text too wide for its cell starts at the left, so its beginning stays readable.
+            RightAligned &= TextRenderer.MeasureText(Text ?? "", TextFont).Width <= Bounds.Width;
             TextFormatFlags Flags = TextFormatFlags.SingleLine | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix
                 | (RightAligned ? TextFormatFlags.Right : TextFormatFlags.Left);
             TextRenderer.DrawText(G, Text ?? "", TextFont, Bounds, Colour, Flags);
