@@ -9,6 +9,7 @@ namespace WeltaNo.Tests
     /// <summary>
     /// Rows of the sales, orders and payments by month reports.
     /// </summary>
+    [Collection("WinForms")]
     public class MonthlyReportsTests
     {
         // {0} today, {1} two years ago. This month: two invoices, a credit note and a void invoice

@@ -11,6 +11,7 @@ namespace WeltaNo.Tests
     /// <summary>
     /// Rows of the product and item reports, built as the program builds them.
     /// </summary>
+    [Collection("WinForms")]
     public class ProductReportsTests
     {
         // {0} today, {1} two years ago. D1 is a discount item, G1 a product group, CN a credit

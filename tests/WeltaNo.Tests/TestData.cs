@@ -1,6 +1,9 @@
 using System;
 using System.IO;
 
+// Windows Forms under Mono runs one thread's controls at a time: the test classes run one after another.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace WeltaNo.Tests
 {
     /// <summary>
