@@ -176,8 +176,10 @@ namespace WeltaNo
 				textBoxValue.TextChanged -= new EventHandler(textBox1_TextChanged);
 
 				m_FilterToUse = value;
-				// value must not be null, because Contains is read from it straight away.
-				textBoxValue.Text = m_FilterToUse.Contains;
+				// value must not be null, because Contains is read from it straight away. The same
+				// text is not set again, so the caret stays where the user is typing.
+				if (textBoxValue.Text != m_FilterToUse.Contains)
+					textBoxValue.Text = m_FilterToUse.Contains;
 
 				comboBoxStringComparisonType.SelectedIndexChanged += new EventHandler(comboBox1_SelectedIndexChanged); 
 				textBoxValue.TextChanged += new EventHandler(textBox1_TextChanged);
