@@ -48,20 +48,11 @@ namespace WeltaNo
 
 		/// <summary>
 		/// Replaces all groups by one group holding a summary row per former group and the overall
-		/// totals.
+		/// totals: the same collapse as the payment report's.
 		/// </summary>
 		public static void CollapseGroups(ReportGroups Groups, CDataAccess DataAccess)
 		{
-			List<InterfaceReportColumnData> TheData = new List<InterfaceReportColumnData>();
-			foreach (ReportGroup TheGroup in Groups.Groups)
-				TheData.Add(new GroupReportColumnData(DataAccess, TheGroup));
-
-			ReportGroup TheNewGroup = new ReportGroup(Groups.Definition);
-			TheNewGroup.GroupData = TheData;
-			TheNewGroup.Totals = Groups.Totals;
-
-			Groups.Groups.Clear();
-			Groups.Groups.Add(TheNewGroup);
+			SortedPaymentReportData.CollapseGroups(Groups, DataAccess);
 		}
 	}
 }
