@@ -182,17 +182,17 @@ namespace WeltaNo
         } //end SetValueWithChecking
 
         /// <summary>
-        /// CloseUp handlers are detached while the pickers are set, so loading dates from the
+        /// ValueChanged handlers are detached while the pickers are set, so loading dates from the
         /// filter is not taken as a user change.
         /// </summary>
         private void UpdateDaterControls()
         {
-            dtFirstDate.CloseUp -= new EventHandler(this.FilterCriterionChanged);
-            dtLastDate.CloseUp -= new EventHandler(this.FilterCriterionChanged);
+            dtFirstDate.ValueChanged -= new EventHandler(this.FilterCriterionChanged);
+            dtLastDate.ValueChanged -= new EventHandler(this.FilterCriterionChanged);
             SetValueWithChecking(dtFirstDate, mFilterDate.FromValue);
             SetValueWithChecking(dtLastDate, mFilterDate.ToValue);
-            dtFirstDate.CloseUp += new EventHandler(this.FilterCriterionChanged);
-            dtLastDate.CloseUp += new EventHandler(this.FilterCriterionChanged);
+            dtFirstDate.ValueChanged += new EventHandler(this.FilterCriterionChanged);
+            dtLastDate.ValueChanged += new EventHandler(this.FilterCriterionChanged);
 
             // Set visibility of data controls
             bool VisibleFirstControl = true;
@@ -232,8 +232,8 @@ namespace WeltaNo
                 // Handlers are detached while the new filter is loaded so that assigning it raises
                 // no change event and does not write control values back into it.
                 this.cbDateSelection.SelectedIndexChanged -= new System.EventHandler(this.cbDateSelection_SelectedIndexChanged);
-                dtFirstDate.CloseUp -= new EventHandler(this.FilterCriterionChanged);
-                dtLastDate.CloseUp -= new EventHandler(this.FilterCriterionChanged);
+                dtFirstDate.ValueChanged -= new EventHandler(this.FilterCriterionChanged);
+                dtLastDate.ValueChanged -= new EventHandler(this.FilterCriterionChanged);
                 mFilterDate = value;
                 // The combo entries must stay in the same order as T_DATE_CONDITION, because the
                 // enum value is used directly as the list index.
@@ -241,8 +241,8 @@ namespace WeltaNo
                 cbDateSelection.SelectedIndex = CriterionIndex;
                 UpdateDaterControls();
                 this.cbDateSelection.SelectedIndexChanged += new System.EventHandler(this.cbDateSelection_SelectedIndexChanged);
-                dtFirstDate.CloseUp += new EventHandler(this.FilterCriterionChanged);
-                dtLastDate.CloseUp += new EventHandler(this.FilterCriterionChanged);
+                dtFirstDate.ValueChanged += new EventHandler(this.FilterCriterionChanged);
+                dtLastDate.ValueChanged += new EventHandler(this.FilterCriterionChanged);
             } //end Set
         } //end Filter
 

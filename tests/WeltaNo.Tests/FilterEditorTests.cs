@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using ReportLookups;
 using SliQDataInterface;
@@ -29,15 +28,13 @@ namespace WeltaNo.Tests
 
             Built(Reports, () => Find<ComboBox>(Editor).SelectedIndex = (int)FilterDate.T_DATE_CONDITION.DATE_BETWEEN);
             Assert.Empty(Numbers(Shown(Reports)));
-            List<DateTime> Seen = new List<DateTime>();
-            Editor.Updated += delegate { Seen.Add(Editor.Filter.FromValue); Seen.Add(Editor.Filter.ToValue); };
-            First.Value = DateTime.Today.AddDays(-25);
-            Last.Value = DateTime.Today.AddDays(-15);
-            // The calendar closing is what tells the editor a date was picked.
-            Built(Reports, () => typeof(DateTimePicker).GetMethod("OnCloseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Last, new object[] { EventArgs.Empty }));
+            // A day picked in the calendar sets the picker's Value; each pick rebuilds the report.
+            Built(Reports, () => First.Value = DateTime.Today.AddDays(-50));
+            Assert.Equal(new[] { "INV-2", "INV-3" }, Numbers(Shown(Reports)));
+            Built(Reports, () => Last.Value = DateTime.Today.AddDays(-30));
 
-            Assert.Equal(new[] { DateTime.Today.AddDays(-25), DateTime.Today.AddDays(-15) }, Seen.Distinct());
-            Assert.Equal(new[] { "INV-2" }, Numbers(Shown(Reports)));
+            Assert.Equal(new[] { DateTime.Today.AddDays(-50), DateTime.Today.AddDays(-30) }, new[] { Editor.Filter.FromValue, Editor.Filter.ToValue });
+            Assert.Equal(new[] { "INV-3" }, Numbers(Shown(Reports)));
         }
 
         [Theory]
