@@ -18,7 +18,7 @@ namespace ReportLookups
         /// </summary>
         public static void um(CDataAccess DataAccess, List<ReportColumn> Columns)
         {
-            Add(Columns, ReportStrings.DEFAULT_PRODUCT_COUNT_TITLE, 22435, ReportColumn.T_DATA_KIND.DK_FLOAT, ReportColumn.T_SOURCE.SRC_ORDER);
+            Add(Columns, ReportStrings.DEFAULT_PRODUCT_COUNT_TITLE, 22435, ReportColumn.T_DATA_KIND.DK_DISCOUNT, ReportColumn.T_SOURCE.SRC_ORDER);
         }
 
         /// <summary>

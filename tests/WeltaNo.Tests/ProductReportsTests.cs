@@ -108,6 +108,9 @@ namespace WeltaNo.Tests
             Assert.Equal(new[] { "A1", "A1", "B2" }, Column(Groups, 22101));
             Assert.Equal(4.0M, Column(Groups, 22435)[2]);
             Assert.Equal(19.0M, Total(Groups, 22435));
+            // The total is a quantity, drawn as ReportPaintControl draws it: no currency.
+            ReportColumn Quantity = Groups.Definition.Columns.ColumnWithDataName(EmbeddedResourceLoader.bj(22435));
+            Assert.Equal("19", Rows(Groups)[0].VisualRepresentationOfTotal(Quantity.DataName, Quantity.DataKind, Total(Groups, 22435).Value));
         }
 
         [Fact]
