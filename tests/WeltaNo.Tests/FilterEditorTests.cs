@@ -28,12 +28,15 @@ namespace WeltaNo.Tests
 
             Built(Reports, () => Find<ComboBox>(Editor).SelectedIndex = (int)FilterDate.T_DATE_CONDITION.DATE_BETWEEN);
             Assert.Empty(Numbers(Shown(Reports)));
+            List<DateTime> Seen = new List<DateTime>();
+            Editor.Updated += delegate { Seen.Add(Editor.Filter.FromValue); Seen.Add(Editor.Filter.ToValue); };
             // A day picked in the calendar sets the picker's Value; each pick rebuilds the report.
             Built(Reports, () => First.Value = DateTime.Today.AddDays(-50));
             Assert.Equal(new[] { "INV-2", "INV-3" }, Numbers(Shown(Reports)));
             Built(Reports, () => Last.Value = DateTime.Today.AddDays(-30));
 
-            Assert.Equal(new[] { DateTime.Today.AddDays(-50), DateTime.Today.AddDays(-30) }, new[] { Editor.Filter.FromValue, Editor.Filter.ToValue });
+            // Subscribers see each picked date from the first Updated on.
+            Assert.Equal(new[] { DateTime.Today.AddDays(-50), DateTime.Today, DateTime.Today.AddDays(-30) }, Seen.Distinct());
             Assert.Equal(new[] { "INV-3" }, Numbers(Shown(Reports)));
         }
 
