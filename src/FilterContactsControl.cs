@@ -202,8 +202,7 @@ namespace WeltaNo
             set
             {
                 this.filterData = value;
-                // The label is set before the null check, so assigning null throws here.
-                this.filterLabel.Text = this.filterData.ToString();
+                this.filterLabel.Text = value != null ? value.ToString() : "(No Filter)";
                 if (value != null)
                 {
                     if (value.Kind == SliQReportingLibrary.Filter.T_FILTER_KIND.FT_CONTACT_SUPPLIER)
@@ -232,9 +231,11 @@ namespace WeltaNo
                 FormSelectContacts dialog = new FormSelectContacts(this.DataAccess, this.Kind, this.filterData.Contacts);
                 // Only OK applies the dialog's selection; closing it otherwise changes nothing.
                 DialogResult dialogResult = dialog.ShowDialog();
+                List<string> selectedContacts = dialog.SelectedContacts;
+                dialog.Dispose();
                 if (dialogResult != DialogResult.OK)
                     return;
-                this.filterData.Contacts = dialog.SelectedContacts;
+                this.filterData.Contacts = selectedContacts;
                 this.filterLabel.Text = this.filterData.ToString();
 
                 // Invoke Back

@@ -455,17 +455,12 @@ namespace WeltaNo
                             else if( sender is FilterDateControl )
                                 column.FilterCriterion = (sender as FilterDateControl).Filter as SliQReportingLibrary.Filter;
 
-                            // Fires only when the selected column already had a criterion; the
-                            // unconditional notification below fires as well.
+                            // Fires only when the selected column already had a criterion.
                             SendUpdatedNotification();
                         }
                     }
                 }
             }
-            // This second notification fires on every child update, so a change to a selected,
-            // filtered column notifies the host twice; the host sees an update even when no column
-            // is selected.
-            SendUpdatedNotification();
         }
 
         private void UpdateOneCombo( ComboBox cb, ReportColumn proposed_sel, ReportColumn previous_sel )
@@ -655,8 +650,8 @@ namespace WeltaNo
             lstItems.ResumeLayout();
             lstItems.Refresh();
 
-            // This subscribes again on every rebuild, so after n rebuilds one click runs
-            // ListViewClickedEvent n times.
+            // Unsubscribed first, so a rebuild does not add a second subscription.
+            lstItems.SelectedIndexChanged -= new SliQListView.SLList.ClickedEventHandler(ListViewClickedEvent);
             lstItems.SelectedIndexChanged += new SliQListView.SLList.ClickedEventHandler(ListViewClickedEvent);
 
             // The first row is selected so the filter panel always matches a listed column; with

@@ -197,11 +197,14 @@ namespace WeltaNo
             // Set visibility of data controls
             bool VisibleFirstControl = true;
             bool VisibleSecondControl = true;
-            // Only DATE_ON and DATE_BETWEEN show pickers: DATE_ON shows only the second picker and
-            // its label, DATE_BETWEEN shows both, every other condition shows none.
+            // Only DATE_ON, DATE_BEFORE, DATE_AFTER and DATE_BETWEEN show pickers: the first three
+            // show only the second picker and its label, DATE_BETWEEN shows both, every other
+            // condition shows none.
             switch (mFilterDate.Condition)
             {
                 case FilterDate.T_DATE_CONDITION.DATE_ON:
+                case FilterDate.T_DATE_CONDITION.DATE_BEFORE:
+                case FilterDate.T_DATE_CONDITION.DATE_AFTER:
                     VisibleFirstControl = false;
                     break;
                 case FilterDate.T_DATE_CONDITION.DATE_BETWEEN:
@@ -239,10 +242,9 @@ namespace WeltaNo
                 // enum value is used directly as the list index.
                 int CriterionIndex = (int)mFilterDate.Condition;
                 cbDateSelection.SelectedIndex = CriterionIndex;
+                // UpdateDaterControls attaches the pickers' handlers again, once.
                 UpdateDaterControls();
                 this.cbDateSelection.SelectedIndexChanged += new System.EventHandler(this.cbDateSelection_SelectedIndexChanged);
-                dtFirstDate.ValueChanged += new EventHandler(this.FilterCriterionChanged);
-                dtLastDate.ValueChanged += new EventHandler(this.FilterCriterionChanged);
             } //end Set
         } //end Filter
 

@@ -219,9 +219,7 @@ namespace WeltaNo
                                         PReportItem.Product = ProductDat;
                                         PReportItem.Quantity += InvoiceItem.Quantity;
                                         PReportItem.Value += TotalInc;
-                                        // CostValue adds the unit cost once per line, not
-                                        // multiplied by quantity.
-                                        PReportItem.CostValue += CostValue;
+                                        PReportItem.CostValue += CostValue * InvoiceItem.Quantity;
                                     } //end if an item to add to
                                 } //end if not IsSubTotal
                             } //end if not item is zero carriage which is not zero priced

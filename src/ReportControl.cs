@@ -116,13 +116,15 @@ namespace WeltaNo
                     m_DataAccess.DeleteReport(m_Report.DBReport);
                     m_Manager.TheReports.Remove(m_Report);
                     // Remove it from the list
-                    int SelectedIndex = listReports.SelectedIndex;
+                    int SelectedIndex = listReports.Items.IndexOf(m_Report);
                     listReports.SuspendLayout();
                     // Unhooked while removing so the removal does not trigger a rebuild and a save
                     // of the report being deleted.
                     listReports.SelectedIndexChanged -= new EventHandler(ChangedSelectedReport);
-                    listReports.Items.RemoveAt(listReports.SelectedIndex);
+                    listReports.Items.Remove(m_Report);
                     listReports.SelectedIndexChanged += new EventHandler(ChangedSelectedReport);
+                    // Cleared so the next rebuild does not save the deleted report back.
+                    m_Report = null;
                     // Keep the same position, which now holds the next report; setting
                     // SelectedIndex with the handler re-attached starts a rebuild for it.
                     if (SelectedIndex < listReports.Items.Count)
@@ -137,8 +139,8 @@ namespace WeltaNo
                         }
                         else
                         {
-                            // The list is now empty, so no rebuild runs and nothing else clears
-                            // the current report or raises the event; both are done here.
+                            // The list is now empty, so no rebuild runs and nothing else raises
+                            // the event; it is raised here.
                             m_Report = null;
                             if (SelectedReportChanged != null)
                             {
@@ -216,6 +218,8 @@ namespace WeltaNo
             if (DataAccess != m_DataAccess)
             {
                 NewDataAccess = true;
+                // The shown report's changes are saved into its own data access first.
+                UpdateSelectedReport();
             }
             m_Manager = Manager;
             m_DataAccess = DataAccess;

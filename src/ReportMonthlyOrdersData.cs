@@ -88,9 +88,7 @@ namespace WeltaNo
             // column.
             dFilter.Condition = FilterDate.T_DATE_CONDITION.T_YEAR_TO_DATE; // Default
 
-            // Report is dereferenced here before the null check below, so a null report throws at
-            // this point.
-            if (Report.ExtraFilter != null)
+            if ((Report != null) && (Report.ExtraFilter != null))
             {
                 if (Report.ExtraFilter.DataName.Equals(EmbeddedResourceLoader.bj(21970)))
                 {

@@ -246,9 +246,8 @@ namespace WeltaNo
                         {
                             return retValue;
                         }
+                        if (!_data.Invoice.IsQuote && !_data.Invoice.IsOrder) // As in the visual version
                         {
-                            // Unlike the visual version, payment lookup runs for quotes and orders
-                            // too.
                             CPayment payment = null;
                             if (_data.Invoice.Payments != null)
                             {

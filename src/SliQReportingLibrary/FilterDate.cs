@@ -4,8 +4,8 @@ using SliQUtilities;
 namespace SliQReportingLibrary
 {
     /// <summary>
-    /// Date criterion: a condition and, for 'dated on' and 'dated between', one or two dates.
-    /// Dates are compared by their date part only.
+    /// Date criterion: a condition and, for 'dated on', 'before', 'after' and 'between', one or
+    /// two dates. Dates are compared by their date part only.
     /// </summary>
     public class FilterDate : Filter
     {
@@ -27,9 +27,9 @@ namespace SliQReportingLibrary
             DATE_TODAY = 1,
             /// <summary>Dated on ToValue.</summary>
             DATE_ON = 2,
-            /// <summary>Dated before today.</summary>
+            /// <summary>Dated before ToValue.</summary>
             DATE_BEFORE = 3,
-            /// <summary>Dated after today.</summary>
+            /// <summary>Dated after ToValue.</summary>
             DATE_AFTER = 4,
             /// <summary>Dated from FromValue to ToValue, both included.</summary>
             DATE_BETWEEN = 5,
@@ -69,7 +69,7 @@ namespace SliQReportingLibrary
         public DateTime FromValue { get; set; }
 
         /// <summary>
-        /// Date of 'dated on', last date of 'dated between'.
+        /// Date of 'dated on', 'before' and 'after', last date of 'dated between'.
         /// </summary>
         public DateTime ToValue { get; set; }
 
@@ -84,7 +84,8 @@ namespace SliQReportingLibrary
         }
 
         /// <summary>
-        /// True when the date satisfies the condition (date part only, against today's date).
+        /// True when the date satisfies the condition (date part only, against the filter's dates
+        /// or today's date).
         /// </summary>
         public bool DateMatches(DateTime Date)
         {
@@ -97,10 +98,11 @@ namespace SliQReportingLibrary
                 case T_DATE_CONDITION.DATE_ON:
                     return Day == ToValue.Date;
                 case T_DATE_CONDITION.DATE_BEFORE:
+                    return Day < ToValue.Date;
                 case T_DATE_CONDITION.DATE_OVERDUE:
                     return Day < Today;
                 case T_DATE_CONDITION.DATE_AFTER:
-                    return Day > Today;
+                    return Day > ToValue.Date;
                 case T_DATE_CONDITION.DATE_BETWEEN:
                     return Day >= FromValue.Date && Day <= ToValue.Date;
                 case T_DATE_CONDITION.DATE_CURRENT_UNPAID:

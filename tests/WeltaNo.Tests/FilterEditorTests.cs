@@ -35,9 +35,14 @@ namespace WeltaNo.Tests
             Assert.Equal(new[] { "INV-2", "INV-3" }, Numbers(Shown(Reports)));
             Built(Reports, () => Last.Value = DateTime.Today.AddDays(-30));
 
-            // Subscribers see each picked date from the first Updated on.
-            Assert.Equal(new[] { DateTime.Today.AddDays(-50), DateTime.Today, DateTime.Today.AddDays(-30) }, Seen.Distinct());
+            // Subscribers see each picked date from the first Updated on, raised once a pick.
+            Assert.Equal(new[] { DateTime.Today.AddDays(-50), DateTime.Today, DateTime.Today.AddDays(-50), DateTime.Today.AddDays(-30) }, Seen);
             Assert.Equal(new[] { "INV-3" }, Numbers(Shown(Reports)));
+
+            // 'Dated before' takes its date from the second picker.
+            Built(Reports, () => Find<ComboBox>(Editor).SelectedIndex = (int)FilterDate.T_DATE_CONDITION.DATE_BEFORE);
+            Assert.True(Last.Visible);
+            Assert.Equal(new[] { "INV-1", "INV-3" }, Numbers(Shown(Reports)));
         }
 
         [Theory]
@@ -96,6 +101,10 @@ namespace WeltaNo.Tests
 
             Assert.Equal(Ok ? 1 : 0, Updates);
             Assert.Equal(Expected, Numbers(SortedInvoiceReportData.SetupData(DataAccess, Report)));
+
+            // A cleared filter shows as no filter.
+            Find<FilterContactsControl>(Panel).Filter = null;
+            Assert.Equal("(No Filter)", Find<Label>(Find<FilterContactsControl>(Panel)).Text);
         }
 
         [Fact]

@@ -59,6 +59,12 @@ namespace WeltaNo.Tests
             Assert.Equal(new object[] { (decimal)Gross }, ProductReportsTests.Column(Groups, 469));
         }
 
+        [Fact]
+        public void OrdersWithoutAReportAreListedOneByOne()
+        {
+            Assert.Equal(3, new MonthlyOrdersReportData(ProductReportsTests.Data(Company), null).Count);
+        }
+
         [Theory]
         [InlineData(22137, 358, 327)]
         [InlineData(22256, 358, 327)]

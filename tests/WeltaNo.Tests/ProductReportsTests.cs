@@ -41,8 +41,7 @@ namespace WeltaNo.Tests
         /// </summary>
         internal static ReportGroups Build(string Xml, int ReportID, Action<ReportDefinition> Change = null)
         {
-            DateTime Today = DateTime.Today;
-            CDataAccess DataAccess = new CDataAccess(TestData.Company(string.Format(Xml, Today.ToString("yyyy-MM-dd"), Today.AddYears(-2).ToString("yyyy-MM-dd"))));
+            CDataAccess DataAccess = Data(Xml);
             ReportsManager Manager = new ReportsManager(DataAccess, new DefaultReportDefinitions(DataAccess));
             SliQReport Report = Manager.TheReports.Single(R => R.Definition.UniqueID == EmbeddedResourceLoader.bj(ReportID));
             Change?.Invoke(Report.Definition);
@@ -51,6 +50,15 @@ namespace WeltaNo.Tests
             ReportControl Control = new ReportControl();
             Control.Initialise(Manager, DataAccess);
             return Control.DataForReport(Report);
+        }
+
+        /// <summary>
+        /// The company of the XML with {0} as today and {1} as two years ago.
+        /// </summary>
+        internal static CDataAccess Data(string Xml)
+        {
+            DateTime Today = DateTime.Today;
+            return new CDataAccess(TestData.Company(string.Format(Xml, Today.ToString("yyyy-MM-dd"), Today.AddYears(-2).ToString("yyyy-MM-dd"))));
         }
 
         internal static List<InterfaceReportColumnData> Rows(ReportGroups Groups)
@@ -87,6 +95,13 @@ namespace WeltaNo.Tests
             Assert.Equal((decimal)SecondQuantity, Column(Groups, 21368)[1]);
             Assert.Equal((decimal)SecondAverage, Column(Groups, 21900)[1]);
             Assert.Equal(120.0M, Total(Groups, 21399));
+        }
+
+        [Fact]
+        public void CostValueCountsEachUnitSold()
+        {
+            // A1: 3 sold, 4 sold two years ago, 1 credited, at a cost of 6 each.
+            Assert.Equal(36.0M, new ProductReportData(Data(Company), null, null, false).Sales["A1"].CostValue);
         }
 
         [Fact]

@@ -231,6 +231,43 @@ namespace WeltaNo.Tests
         }
 
         [Fact]
+        public void DeleteTakesTheShownReportWhileAnotherIsBuilt()
+        {
+            string FileName = Company();
+            ReportControl Reports = Open(FileName, out _);
+            ListBox List = Find<ListBox>(Reports);
+            Built(Reports, () => Reports.CopyReport());
+            string Copy = Reports.Report.Definition.Title;
+            SliQReport Other = List.Items.Cast<SliQReport>().First(R => R.Definition.UniqueID == SalesByInvoice);
+            // Another report is picked and, before it is built, the copy still shown is deleted
+            // with unsaved changes.
+            Built(Reports, () =>
+            {
+                List.SelectedItem = Other;
+                Reports.Dirty = true;
+                Assert.True(Reports.DeleteReport());
+            });
+
+            Assert.Contains(Other.Definition.Title, Titles(Reports));
+            Assert.DoesNotContain(Copy, Titles(Reports));
+            Assert.DoesNotContain(Copy, Titles(Open(FileName, out _)));
+        }
+
+        [Fact]
+        public void ChangesAreSavedToTheCompanyTheyWereMadeIn()
+        {
+            string First = Company(), Second = Company();
+            ReportControl Reports = Open(First, out _);
+            Reports.Report.Definition.Title = "Mine";
+            Reports.Dirty = true;
+            CDataAccess Data = new CDataAccess(Second);
+            Built(Reports, () => Reports.Initialise(new ReportsManager(Data, new DefaultReportDefinitions(Data)), Data));
+
+            Assert.Contains("Mine", Titles(Open(First, out _)));
+            Assert.DoesNotContain("Mine", Titles(Open(Second, out _)));
+        }
+
+        [Fact]
         public void RestoreGivesBackTheShippedReport()
         {
             string FileName = Company();

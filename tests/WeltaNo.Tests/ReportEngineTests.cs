@@ -16,16 +16,17 @@ namespace WeltaNo.Tests
     {
         [Theory]
         // Anchor 0 = today, 1 = 1 January of this year, 2 = first of this month; the date is
-        // anchor + Days at 13:00. 'Between' runs from today -10 to today -5 ('on' uses the -5).
+        // anchor + Days at 13:00. 'Between' runs from today -10 to today -5 ('on', 'before' and
+        // 'after' use the -5).
         [InlineData(FilterDate.T_DATE_CONDITION.DATE_CONDITION_ANY, 0, -400, true)]
         [InlineData(FilterDate.T_DATE_CONDITION.DATE_TODAY, 0, 0, true)]
         [InlineData(FilterDate.T_DATE_CONDITION.DATE_TODAY, 0, -1, false)]
         [InlineData(FilterDate.T_DATE_CONDITION.DATE_ON, 0, -5, true)]
         [InlineData(FilterDate.T_DATE_CONDITION.DATE_ON, 0, -10, false)]
-        [InlineData(FilterDate.T_DATE_CONDITION.DATE_BEFORE, 0, -1, true)]
-        [InlineData(FilterDate.T_DATE_CONDITION.DATE_BEFORE, 0, 0, false)]
-        [InlineData(FilterDate.T_DATE_CONDITION.DATE_AFTER, 0, 1, true)]
-        [InlineData(FilterDate.T_DATE_CONDITION.DATE_AFTER, 0, 0, false)]
+        [InlineData(FilterDate.T_DATE_CONDITION.DATE_BEFORE, 0, -6, true)]
+        [InlineData(FilterDate.T_DATE_CONDITION.DATE_BEFORE, 0, -5, false)]
+        [InlineData(FilterDate.T_DATE_CONDITION.DATE_AFTER, 0, -4, true)]
+        [InlineData(FilterDate.T_DATE_CONDITION.DATE_AFTER, 0, -5, false)]
         [InlineData(FilterDate.T_DATE_CONDITION.DATE_BETWEEN, 0, -10, true)]
         [InlineData(FilterDate.T_DATE_CONDITION.DATE_BETWEEN, 0, -5, true)]
         [InlineData(FilterDate.T_DATE_CONDITION.DATE_BETWEEN, 0, -11, false)]
