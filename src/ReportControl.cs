@@ -141,7 +141,6 @@ namespace WeltaNo
                         {
                             // The list is now empty, so no rebuild runs and nothing else raises
                             // the event; it is raised here.
-                            m_Report = null;
                             if (SelectedReportChanged != null)
                             {
                                 SelectedReportChanged(this);
