@@ -470,8 +470,8 @@ namespace WeltaNo
             ReportColumns Columns = new ReportColumns();
             // The true flag sets up the invoice columns for recurring invoices. The other invoice
             // reports pass false.
-            InvoiceLookup.tg(DataAccess, Columns.Columns, true);
-            CustomerNameKeys.qy(DataAccess, Columns.Columns);
+            InvoiceLookup.AddColumns(DataAccess, Columns.Columns, true);
+            CustomerNameKeys.AddColumns(DataAccess, Columns.Columns);
 
             ReportDefinition ReportDef = new ReportDefinition();
             ReportDef.Columns = Columns;
@@ -497,9 +497,9 @@ namespace WeltaNo
         private static ReportDefinition CreateInvoiceReport(CDataAccess DataAccess, String sTitle, String sID, bool StandardReport)
         {
             ReportColumns Columns = new ReportColumns();
-            InvoiceLookup.tg(DataAccess, Columns.Columns, false);
-            CustomerNameKeys.qy(DataAccess, Columns.Columns);
-            PaymentAmountLookup.tq(DataAccess, Columns.Columns);
+            InvoiceLookup.AddColumns(DataAccess, Columns.Columns, false);
+            CustomerNameKeys.AddColumns(DataAccess, Columns.Columns);
+            PaymentAmountLookup.AddColumns(DataAccess, Columns.Columns);
 
             ReportDefinition ReportDef = new ReportDefinition();
             ReportDef.Columns = Columns;
@@ -527,8 +527,8 @@ namespace WeltaNo
         {
 	        ReportColumns Columns = new ReportColumns();
 
-	        QuoteFieldLookup.az(DataAccess, Columns.Columns);
-	        CustomerNameKeys.qy(DataAccess, Columns.Columns);
+	        QuoteFieldLookup.AddColumns(DataAccess, Columns.Columns);
+	        CustomerNameKeys.AddColumns(DataAccess, Columns.Columns);
 
 	        ReportDefinition ReportDef = new ReportDefinition();
 	        ReportDef.Columns = Columns;
@@ -553,8 +553,8 @@ namespace WeltaNo
         private static ReportDefinition CreateOrderReport(CDataAccess DataAccess, String sTitle, String sID, bool StandardReport)
         {
             ReportColumns Columns = new ReportColumns();
-            OrderLookup.sy(DataAccess, Columns.Columns);
-            CustomerValues.bf(DataAccess, Columns.Columns);
+            OrderLookup.AddColumns(DataAccess, Columns.Columns);
+            CustomerValues.AddColumns(DataAccess, Columns.Columns);
 
             ReportDefinition ReportDef = new ReportDefinition();
             ReportDef.Columns = Columns;
@@ -580,7 +580,7 @@ namespace WeltaNo
         {
 	        ReportColumns Columns = new ReportColumns();
 	
-	        CustomerNameKeys.qy(DataAccess, Columns.Columns);
+	        CustomerNameKeys.AddColumns(DataAccess, Columns.Columns);
 
 	        ReportDefinition ReportDef = new ReportDefinition();
 	        ReportDef.Columns = Columns;
@@ -598,8 +598,8 @@ namespace WeltaNo
         private static ReportDefinition CreateAgedDebtorsReport(CDataAccess DataAccess, String sTitle, String sID, bool StandardReport)
         {
 	        ReportColumns Columns = new ReportColumns();
-	        CustomerStatusFieldLookup.ug(DataAccess, Columns.Columns);
-	        CustomerNameKeys.qy(DataAccess, Columns.Columns);
+	        CustomerStatusFieldLookup.AddColumns(DataAccess, Columns.Columns);
+	        CustomerNameKeys.AddColumns(DataAccess, Columns.Columns);
 
 	        ReportDefinition ReportDef = new ReportDefinition();
 	        ReportDef.Columns = Columns;
@@ -617,12 +617,12 @@ namespace WeltaNo
         private static ReportDefinition CreateCustomerProductSalesReport(CDataAccess DataAccess, String sTitle, String sID, bool StandardReport)
         {
 	        ReportColumns Columns = new ReportColumns();
-	        ProductFieldLookup.sk(DataAccess, Columns.Columns);
+	        ProductFieldLookup.AddColumns(DataAccess, Columns.Columns);
 	        // These collected columns are added after the product lookup, so their names must not
 	        // clash with names the lookup already uses.
 	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_PRODUCT_QUANTITY_TITLE, ReportStrings.DEFAULT_PRODUCT_QUANTITY_TITLE, EmbeddedResourceLoader.bj(21368), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_FLOAT, ReportColumn.T_SOURCE.SRC_COLLECTED, true));
 	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_PRODUCT_VALUE_TITLE, ReportStrings.DEFAULT_PRODUCT_VALUE_TITLE, EmbeddedResourceLoader.bj(21399), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_DECIMAL, ReportColumn.T_SOURCE.SRC_COLLECTED, true));
-	        CustomerNameKeys.qy(DataAccess, Columns.Columns);
+	        CustomerNameKeys.AddColumns(DataAccess, Columns.Columns);
 
 	        ReportDefinition ReportDef = new ReportDefinition();
 	        ReportDef.Columns = Columns;
@@ -652,7 +652,7 @@ namespace WeltaNo
         private static ReportDefinition CreateCustomerSummaryReport(CDataAccess DataAccess, String sTitle, String sID, bool StandardReport)
         {
 	        ReportColumns Columns = new ReportColumns();
-            CustomerNameKeys.qy(DataAccess, Columns.Columns);
+            CustomerNameKeys.AddColumns(DataAccess, Columns.Columns);
 
 	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_CUSTOMER_GROSS_TITLE, ReportStrings.DEFAULT_CUSTOMER_GROSS_TITLE, EmbeddedResourceLoader.bj(21796), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_FLOAT, ReportColumn.T_SOURCE.SRC_COLLECTED, true));
 	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_CUSTOMER_NET_TITLE, ReportStrings.DEFAULT_CUSTOMER_NET_TITLE, EmbeddedResourceLoader.bj(21823), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_FLOAT, ReportColumn.T_SOURCE.SRC_COLLECTED, true));
@@ -688,7 +688,7 @@ namespace WeltaNo
         private static ReportDefinition CreateProductSalesReport(CDataAccess DataAccess, String sTitle, String sID, bool StandardReport)
         {
 	        ReportColumns Columns = new ReportColumns();
-	        ProductFieldLookup.sk(DataAccess, Columns.Columns);
+	        ProductFieldLookup.AddColumns(DataAccess, Columns.Columns);
 	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_PRODUCT_QUANTITY_TITLE, ReportStrings.DEFAULT_PRODUCT_QUANTITY_TITLE, EmbeddedResourceLoader.bj(21368), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_FLOAT, ReportColumn.T_SOURCE.SRC_COLLECTED, true));
 	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_PRODUCT_VALUE_TITLE, ReportStrings.DEFAULT_PRODUCT_VALUE_TITLE, EmbeddedResourceLoader.bj(21399), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_DECIMAL, ReportColumn.T_SOURCE.SRC_COLLECTED, true));
 	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_PRODUCT_AVERAGE_SALES_PRICE_TITLE, ReportStrings.DEFAULT_PRODUCT_AVERAGE_SALES_PRICE_TITLE, EmbeddedResourceLoader.bj(21900), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_FLOAT, ReportColumn.T_SOURCE.SRC_COLLECTED, true));
@@ -721,10 +721,10 @@ namespace WeltaNo
         private static ReportDefinition CreateProductsOnOrderReport(CDataAccess DataAccess, String sTitle, String sID, bool StandardReport)
         {
 	        ReportColumns Columns = new ReportColumns();
-	        ProductFieldLookup.sk(DataAccess, Columns.Columns);
-	        ReportColumnHelpers.um(DataAccess, Columns.Columns);
-	        OrderLookup.sy(DataAccess, Columns.Columns);
-	        CustomerValues.bf(DataAccess, Columns.Columns);
+	        ProductFieldLookup.AddColumns(DataAccess, Columns.Columns);
+	        ReportColumnHelpers.AddColumns(DataAccess, Columns.Columns);
+	        OrderLookup.AddColumns(DataAccess, Columns.Columns);
+	        CustomerValues.AddColumns(DataAccess, Columns.Columns);
 
 	        ReportDefinition ReportDef = new ReportDefinition();
 	        ReportDef.Columns = Columns;
@@ -753,7 +753,7 @@ namespace WeltaNo
         private static ReportDefinition CreateProductPurchasesReport(CDataAccess DataAccess, String sTitle, String sID, bool StandardReport)
         {
 	        ReportColumns Columns = new ReportColumns();
-	        ProductFieldLookup.sk(DataAccess, Columns.Columns);
+	        ProductFieldLookup.AddColumns(DataAccess, Columns.Columns);
 	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_PRODUCT_QUANTITY_TITLE, ReportStrings.DEFAULT_PRODUCT_QUANTITY_TITLE, EmbeddedResourceLoader.bj(21368), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_FLOAT, ReportColumn.T_SOURCE.SRC_COLLECTED, true));
 	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_PRODUCT_VALUE_TITLE, ReportStrings.DEFAULT_PRODUCT_VALUE_TITLE, EmbeddedResourceLoader.bj(21399), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_DECIMAL, ReportColumn.T_SOURCE.SRC_COLLECTED, true));
 	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_PRODUCT_AVERAGE_PURCHASE_PRICE_TITLE, ReportStrings.DEFAULT_PRODUCT_AVERAGE_PURCHASE_PRICE_TITLE, EmbeddedResourceLoader.bj(21900), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_FLOAT, ReportColumn.T_SOURCE.SRC_COLLECTED, true));
@@ -854,9 +854,9 @@ namespace WeltaNo
         private static ReportDefinition CreatePaymentSummaryReport(CDataAccess DataAccess, String sTitle, String sID, bool StandardReport)
         {
             ReportColumns Columns = new ReportColumns();
-            PaymentAmountLookup.tq(DataAccess, Columns.Columns);
-            InvoiceLookup.tg(DataAccess, Columns.Columns, false);
-            CustomerNameKeys.qy(DataAccess, Columns.Columns);
+            PaymentAmountLookup.AddColumns(DataAccess, Columns.Columns);
+            InvoiceLookup.AddColumns(DataAccess, Columns.Columns, false);
+            CustomerNameKeys.AddColumns(DataAccess, Columns.Columns);
 
             ReportDefinition ReportDef = new ReportDefinition();
             ReportDef.Columns = Columns;
@@ -881,11 +881,11 @@ namespace WeltaNo
         private static ReportDefinition CreateInvoiceItemReport(CDataAccess DataAccess, String sTitle, String sID, bool StandardReport)
         {
 	        ReportColumns Columns = new ReportColumns();
-	        InvoiceLookup.tg(DataAccess, Columns.Columns, false);
-	        ReportHelper.om(DataAccess, Columns.Columns, ReportColumn.T_SOURCE.SRC_INVOICE_ITEM);
-	        ProductFieldLookup.sk(DataAccess, Columns.Columns);
-	        CustomerNameKeys.qy(DataAccess, Columns.Columns);
-	        PaymentAmountLookup.tq(DataAccess, Columns.Columns);
+	        InvoiceLookup.AddColumns(DataAccess, Columns.Columns, false);
+	        ReportHelper.AddColumns(DataAccess, Columns.Columns, ReportColumn.T_SOURCE.SRC_INVOICE_ITEM);
+	        ProductFieldLookup.AddColumns(DataAccess, Columns.Columns);
+	        CustomerNameKeys.AddColumns(DataAccess, Columns.Columns);
+	        PaymentAmountLookup.AddColumns(DataAccess, Columns.Columns);
 
 	        ReportDefinition ReportDef = new ReportDefinition();
 	        ReportDef.Columns = Columns;
@@ -910,10 +910,10 @@ namespace WeltaNo
         private static ReportDefinition CreateQuoteItemReport(CDataAccess DataAccess, String sTitle, String sID, bool StandardReport)
         {
 	        ReportColumns Columns = new ReportColumns();
-	        QuoteFieldLookup.az(DataAccess, Columns.Columns);
-	        ReportHelper.om(DataAccess, Columns.Columns, ReportColumn.T_SOURCE.SRC_QUOTE_DATE);
-	        ProductFieldLookup.sk(DataAccess, Columns.Columns);
-	        CustomerNameKeys.qy(DataAccess, Columns.Columns);
+	        QuoteFieldLookup.AddColumns(DataAccess, Columns.Columns);
+	        ReportHelper.AddColumns(DataAccess, Columns.Columns, ReportColumn.T_SOURCE.SRC_QUOTE_DATE);
+	        ProductFieldLookup.AddColumns(DataAccess, Columns.Columns);
+	        CustomerNameKeys.AddColumns(DataAccess, Columns.Columns);
 
 	        ReportDefinition ReportDef = new ReportDefinition();
 	        ReportDef.Columns = Columns;
@@ -938,10 +938,10 @@ namespace WeltaNo
         private static ReportDefinition CreateOrderItemReport(CDataAccess DataAccess, String sTitle, String sID, bool StandardReport)
         {
 	        ReportColumns Columns = new ReportColumns();
-	        OrderLookup.sy(DataAccess, Columns.Columns);
-	        ReportHelper.om(DataAccess, Columns.Columns, ReportColumn.T_SOURCE.SRC_ORDER);
-	        ProductFieldLookup.sk(DataAccess, Columns.Columns);
-	        CustomerValues.bf(DataAccess, Columns.Columns);
+	        OrderLookup.AddColumns(DataAccess, Columns.Columns);
+	        ReportHelper.AddColumns(DataAccess, Columns.Columns, ReportColumn.T_SOURCE.SRC_ORDER);
+	        ProductFieldLookup.AddColumns(DataAccess, Columns.Columns);
+	        CustomerValues.AddColumns(DataAccess, Columns.Columns);
 
             ReportDefinition ReportDef = new ReportDefinition();
 	        ReportDef.Columns = Columns;
@@ -966,7 +966,7 @@ namespace WeltaNo
         private static ReportDefinition CreateStockValueReport(CDataAccess DataAccess, String sTitle, String sID, bool StandardReport)
         {
 	        ReportColumns Columns = new ReportColumns();
-	        ProductFieldLookup.sk(DataAccess, Columns.Columns);
+	        ProductFieldLookup.AddColumns(DataAccess, Columns.Columns);
 
 	        ReportDefinition ReportDef = new ReportDefinition();
 	        ReportDef.Columns = Columns;
@@ -986,8 +986,8 @@ namespace WeltaNo
 	        ReportColumns Columns = new ReportColumns();
 	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_DEBT_OUTSTANDING_TITLE, ReportStrings.DEFAULT_DEBT_OUTSTANDING_TITLE, EmbeddedResourceLoader.bj(21424), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_DECIMAL, ReportColumn.T_SOURCE.SRC_COLLECTED, true));
 	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_PAYMENTS_TITLE, ReportStrings.DEFAULT_PAYMENTS_TITLE, EmbeddedResourceLoader.bj(21455), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_DECIMAL, ReportColumn.T_SOURCE.SRC_COLLECTED, true));
-	        InvoiceLookup.tg(DataAccess, Columns.Columns, false);
-	        CustomerNameKeys.qy(DataAccess, Columns.Columns);
+	        InvoiceLookup.AddColumns(DataAccess, Columns.Columns, false);
+	        CustomerNameKeys.AddColumns(DataAccess, Columns.Columns);
 
 	        ReportDefinition ReportDef = new ReportDefinition();
 	        ReportDef.Columns = Columns;

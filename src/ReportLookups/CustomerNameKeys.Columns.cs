@@ -10,7 +10,7 @@ namespace ReportLookups
         /// <summary>
         /// Adds the customer columns.
         /// </summary>
-        public static void qy(CDataAccess DataAccess, List<ReportColumn> Columns)
+        public static void AddColumns(CDataAccess DataAccess, List<ReportColumn> Columns)
         {
             ReportColumn.T_SOURCE Source = ReportColumn.T_SOURCE.SRC_INVOICE;
             ReportColumnHelpers.Add(Columns, ReportStrings.DEFAULT_CUSTOMER_NAME_TITLE, 416, ReportColumn.T_DATA_KIND.DATA_KIND_CONTACT, Source);

@@ -13,7 +13,7 @@ namespace ReportLookups
         /// <summary>
         /// Adds the aged debt columns: balance, amount not yet due and the overdue amounts by age.
         /// </summary>
-        public static void ug(CDataAccess DataAccess, List<ReportColumn> Columns)
+        public static void AddColumns(CDataAccess DataAccess, List<ReportColumn> Columns)
         {
             ReportColumn.T_SOURCE Source = ReportColumn.T_SOURCE.SRC_INVOICE;
             ReportColumn.T_DATA_KIND Kind = ReportColumn.T_DATA_KIND.DK_DECIMAL;

@@ -13,7 +13,7 @@ namespace ReportLookups
         /// <summary>
         /// Adds the supplier columns.
         /// </summary>
-        public static void bf(CDataAccess DataAccess, List<ReportColumn> Columns)
+        public static void AddColumns(CDataAccess DataAccess, List<ReportColumn> Columns)
         {
             ReportColumnHelpers.Add(Columns, ReportStrings.DEFAULT_SUPPLIER_NAME_TITLE, 1225, ReportColumn.T_DATA_KIND.DATA_KIND_CONTACT, ReportColumn.T_SOURCE.SRC_ORDER);
         }

@@ -15,7 +15,7 @@ namespace ReportLookups
         /// <summary>
         /// Adds the invoice columns; Recurring picks the columns of recurring invoice templates.
         /// </summary>
-        public static void tg(CDataAccess DataAccess, List<ReportColumn> Columns, bool Recurring)
+        public static void AddColumns(CDataAccess DataAccess, List<ReportColumn> Columns, bool Recurring)
         {
             ReportColumn.T_SOURCE Source = ReportColumn.T_SOURCE.SRC_INVOICE;
             if (Recurring)

@@ -13,7 +13,7 @@ namespace ReportLookups
         /// <summary>
         /// Adds the order columns.
         /// </summary>
-        public static void sy(CDataAccess DataAccess, List<ReportColumn> Columns)
+        public static void AddColumns(CDataAccess DataAccess, List<ReportColumn> Columns)
         {
             ReportColumn.T_SOURCE Source = ReportColumn.T_SOURCE.SRC_ORDER;
             ReportColumnHelpers.Add(Columns, ReportStrings.DEFAULT_ID_TITLE, 22024, ReportColumn.T_DATA_KIND.DK_TEXT, Source);

@@ -14,7 +14,7 @@ namespace ReportLookups
         /// <summary>
         /// Adds the payment columns.
         /// </summary>
-        public static void tq(CDataAccess DataAccess, List<ReportColumn> Columns)
+        public static void AddColumns(CDataAccess DataAccess, List<ReportColumn> Columns)
         {
             ReportColumn.T_SOURCE Source = ReportColumn.T_SOURCE.SRC_PAYMENT;
             ReportColumnHelpers.Add(Columns, ReportStrings.DEFAULT_PAYMENT_DATE_TITLE, 21989, ReportColumn.T_DATA_KIND.DK_DATE, Source);

@@ -13,7 +13,7 @@ namespace ReportLookups
         /// <summary>
         /// Adds the product columns: item code, prices, stock level and stock values.
         /// </summary>
-        public static void sk(CDataAccess DataAccess, List<ReportColumn> Columns)
+        public static void AddColumns(CDataAccess DataAccess, List<ReportColumn> Columns)
         {
             ReportColumn.T_SOURCE Source = ReportColumn.T_SOURCE.SRC_INVOICE_ITEM;
             ReportColumnHelpers.Add(Columns, ReportStrings.DEFAULT_PRODUCT_ITEM_CODE_TITLE, 22101, ReportColumn.T_DATA_KIND.DK_TEXT, Source);

@@ -13,7 +13,7 @@ namespace ReportLookups
         /// <summary>
         /// Adds the quote columns.
         /// </summary>
-        public static void az(CDataAccess DataAccess, List<ReportColumn> Columns)
+        public static void AddColumns(CDataAccess DataAccess, List<ReportColumn> Columns)
         {
             ReportColumn.T_SOURCE Source = ReportColumn.T_SOURCE.SRC_INVOICE;
             ReportColumnHelpers.Add(Columns, ReportStrings.DEFAULT_QUOTE_TITLE, 291, ReportColumn.T_DATA_KIND.DK_TEXT, Source);

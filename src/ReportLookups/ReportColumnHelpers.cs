@@ -16,7 +16,7 @@ namespace ReportLookups
         /// <summary>
         /// Adds the ProductCount columns: the quantity on order.
         /// </summary>
-        public static void um(CDataAccess DataAccess, List<ReportColumn> Columns)
+        public static void AddColumns(CDataAccess DataAccess, List<ReportColumn> Columns)
         {
             Add(Columns, ReportStrings.DEFAULT_PRODUCT_COUNT_TITLE, 22435, ReportColumn.T_DATA_KIND.DK_DISCOUNT, ReportColumn.T_SOURCE.SRC_ORDER);
         }

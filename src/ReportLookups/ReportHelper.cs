@@ -15,7 +15,7 @@ namespace ReportLookups
         /// <summary>
         /// Adds the line columns with the given source.
         /// </summary>
-        public static void om(CDataAccess DataAccess, List<ReportColumn> Columns, ReportColumn.T_SOURCE Source)
+        public static void AddColumns(CDataAccess DataAccess, List<ReportColumn> Columns, ReportColumn.T_SOURCE Source)
         {
             ReportColumnHelpers.Add(Columns, ReportStrings.DEFAULT_ITEM_DESCRIPTION_TITLE, 22266, ReportColumn.T_DATA_KIND.DK_TEXT, Source);
             ReportColumnHelpers.Add(Columns, ReportStrings.DEFAULT_ITEM_QUANTITY_TITLE, 22299, ReportColumn.T_DATA_KIND.DK_FLOAT, Source);
