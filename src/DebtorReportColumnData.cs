@@ -9,8 +9,8 @@ namespace WeltaNo
 	/// </summary>
 	public sealed class DebtorReportColumnData : InterfaceReportColumnData
 	{
-		private static readonly string OUTSTANDING = EmbeddedResourceLoader.bj(21424);
-		private static readonly string PAYMENTS = EmbeddedResourceLoader.bj(21455);
+		private static readonly string OUTSTANDING = EmbeddedResourceLoader.GetString(21424);
+		private static readonly string PAYMENTS = EmbeddedResourceLoader.GetString(21455);
 
 		private PaymentData m_Data;
 		private CDataAccess m_DataAccess;

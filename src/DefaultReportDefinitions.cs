@@ -479,7 +479,7 @@ namespace WeltaNo
 
             // Lookups may not supply this column, so each named-column step below is guarded by a
             // null check.
-            ReportColumn Column = ReportDef.Columns.ColumnWithDataName(EmbeddedResourceLoader.bj(21779));
+            ReportColumn Column = ReportDef.Columns.ColumnWithDataName(EmbeddedResourceLoader.GetString(21779));
             if (Column != null)
             {
                 Column.SortDirection = ReportColumn.T_SORT_DIRECTION.SD_ASCENDING;
@@ -507,11 +507,11 @@ namespace WeltaNo
 
             // PrimaryFilterDataName is set only when the date column exists, so a report without
             // it has no primary filter.
-            ReportColumn Column = ReportDef.Columns.ColumnWithDataName(EmbeddedResourceLoader.bj(306));
+            ReportColumn Column = ReportDef.Columns.ColumnWithDataName(EmbeddedResourceLoader.GetString(306));
             if (Column != null)
             {
                 Column.FilterCriterion = new FilterDate();
-                ReportDef.PrimaryFilterDataName = EmbeddedResourceLoader.bj(306);
+                ReportDef.PrimaryFilterDataName = EmbeddedResourceLoader.GetString(306);
             }
 
             ReportDef.Title = sTitle;
@@ -534,11 +534,11 @@ namespace WeltaNo
 	        ReportDef.Columns = Columns;
 	        ReportDef.ReportDataType = ReportDefinition.T_REPORT_DATA_TYPE.RDT_QUOTATIONS;
 
-	        ReportColumn Column = ReportDef.Columns.ColumnWithDataName(EmbeddedResourceLoader.bj(306));
+	        ReportColumn Column = ReportDef.Columns.ColumnWithDataName(EmbeddedResourceLoader.GetString(306));
 	        if (Column != null)
 	        {
 		        Column.FilterCriterion = new FilterDate();
-		        ReportDef.PrimaryFilterDataName = EmbeddedResourceLoader.bj(306);
+		        ReportDef.PrimaryFilterDataName = EmbeddedResourceLoader.GetString(306);
 	        }
 
 	        ReportDef.Title = sTitle;
@@ -560,11 +560,11 @@ namespace WeltaNo
             ReportDef.Columns = Columns;
             ReportDef.ReportDataType = ReportDefinition.T_REPORT_DATA_TYPE.RDT_PURCHASE_ORDERS;
 
-            ReportColumn Column = ReportDef.Columns.ColumnWithDataName(EmbeddedResourceLoader.bj(306));
+            ReportColumn Column = ReportDef.Columns.ColumnWithDataName(EmbeddedResourceLoader.GetString(306));
             if (Column != null)
             {
                 Column.FilterCriterion = new FilterDate();
-                ReportDef.PrimaryFilterDataName = EmbeddedResourceLoader.bj(306);
+                ReportDef.PrimaryFilterDataName = EmbeddedResourceLoader.GetString(306);
             }
 
             ReportDef.Title = sTitle;
@@ -620,8 +620,8 @@ namespace WeltaNo
 	        ProductFieldLookup.AddColumns(DataAccess, Columns.Columns);
 	        // These collected columns are added after the product lookup, so their names must not
 	        // clash with names the lookup already uses.
-	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_PRODUCT_QUANTITY_TITLE, ReportStrings.DEFAULT_PRODUCT_QUANTITY_TITLE, EmbeddedResourceLoader.bj(21368), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_FLOAT, ReportColumn.T_SOURCE.SRC_COLLECTED, true));
-	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_PRODUCT_VALUE_TITLE, ReportStrings.DEFAULT_PRODUCT_VALUE_TITLE, EmbeddedResourceLoader.bj(21399), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_DECIMAL, ReportColumn.T_SOURCE.SRC_COLLECTED, true));
+	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_PRODUCT_QUANTITY_TITLE, ReportStrings.DEFAULT_PRODUCT_QUANTITY_TITLE, EmbeddedResourceLoader.GetString(21368), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_FLOAT, ReportColumn.T_SOURCE.SRC_COLLECTED, true));
+	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_PRODUCT_VALUE_TITLE, ReportStrings.DEFAULT_PRODUCT_VALUE_TITLE, EmbeddedResourceLoader.GetString(21399), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_DECIMAL, ReportColumn.T_SOURCE.SRC_COLLECTED, true));
 	        CustomerNameKeys.AddColumns(DataAccess, Columns.Columns);
 
 	        ReportDefinition ReportDef = new ReportDefinition();
@@ -634,11 +634,11 @@ namespace WeltaNo
 	        PrimaryProductFilter.Condition = FilterDate.T_DATE_CONDITION.DC_DOESNT_MATTER;
 	        ReportDef.ExtraFilter.Title = ReportStrings.DEFAULT_INVOICE_DATE_TITLE;
 	        ReportDef.ExtraFilter.DataKind = ReportColumn.T_DATA_KIND.DK_DATE;
-	        ReportDef.ExtraFilter.DataName = EmbeddedResourceLoader.bj(261);
+	        ReportDef.ExtraFilter.DataName = EmbeddedResourceLoader.GetString(261);
 	        ReportDef.ExtraFilter.FilterCriterion = PrimaryProductFilter;
 	        ReportDef.ExtraFilter.Source = ReportColumn.T_SOURCE.SRC_INVOICE;
 
-	        ReportDef.PrimaryFilterDataName = EmbeddedResourceLoader.bj(261);
+	        ReportDef.PrimaryFilterDataName = EmbeddedResourceLoader.GetString(261);
 
 	        ReportDef.Title = sTitle;
 	        ReportDef.UniqueID = sID;
@@ -654,12 +654,12 @@ namespace WeltaNo
 	        ReportColumns Columns = new ReportColumns();
             CustomerNameKeys.AddColumns(DataAccess, Columns.Columns);
 
-	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_CUSTOMER_GROSS_TITLE, ReportStrings.DEFAULT_CUSTOMER_GROSS_TITLE, EmbeddedResourceLoader.bj(21796), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_FLOAT, ReportColumn.T_SOURCE.SRC_COLLECTED, true));
-	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_CUSTOMER_NET_TITLE, ReportStrings.DEFAULT_CUSTOMER_NET_TITLE, EmbeddedResourceLoader.bj(21823), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_FLOAT, ReportColumn.T_SOURCE.SRC_COLLECTED, true));
+	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_CUSTOMER_GROSS_TITLE, ReportStrings.DEFAULT_CUSTOMER_GROSS_TITLE, EmbeddedResourceLoader.GetString(21796), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_FLOAT, ReportColumn.T_SOURCE.SRC_COLLECTED, true));
+	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_CUSTOMER_NET_TITLE, ReportStrings.DEFAULT_CUSTOMER_NET_TITLE, EmbeddedResourceLoader.GetString(21823), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_FLOAT, ReportColumn.T_SOURCE.SRC_COLLECTED, true));
 	        // The tax column title is the company's tax name, so it changes with the company
 	        // setting.
-	        Columns.Columns.Add(new ReportColumn(DataAccess.ControlData.TaxName, DataAccess.ControlData.TaxName, EmbeddedResourceLoader.bj(21846), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_FLOAT, ReportColumn.T_SOURCE.SRC_COLLECTED, true));
-	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_CUSTOMER_PERCENT_TITLE, ReportStrings.DEFAULT_CUSTOMER_PERCENT_TITLE, EmbeddedResourceLoader.bj(21869), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_FLOAT, ReportColumn.T_SOURCE.SRC_COLLECTED, true));
+	        Columns.Columns.Add(new ReportColumn(DataAccess.ControlData.TaxName, DataAccess.ControlData.TaxName, EmbeddedResourceLoader.GetString(21846), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_FLOAT, ReportColumn.T_SOURCE.SRC_COLLECTED, true));
+	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_CUSTOMER_PERCENT_TITLE, ReportStrings.DEFAULT_CUSTOMER_PERCENT_TITLE, EmbeddedResourceLoader.GetString(21869), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_FLOAT, ReportColumn.T_SOURCE.SRC_COLLECTED, true));
 
 	        ReportDefinition ReportDef = new ReportDefinition();
 	        ReportDef.Columns = Columns;
@@ -670,11 +670,11 @@ namespace WeltaNo
 	        PrimaryProductFilter.Condition = FilterDate.T_DATE_CONDITION.DC_DOESNT_MATTER;
 	        ReportDef.ExtraFilter.Title = ReportStrings.DEFAULT_INVOICE_DATE_TITLE;
 	        ReportDef.ExtraFilter.DataKind = ReportColumn.T_DATA_KIND.DK_DATE;
-	        ReportDef.ExtraFilter.DataName = EmbeddedResourceLoader.bj(261);
+	        ReportDef.ExtraFilter.DataName = EmbeddedResourceLoader.GetString(261);
 	        ReportDef.ExtraFilter.FilterCriterion = PrimaryProductFilter;
 	        ReportDef.ExtraFilter.Source = ReportColumn.T_SOURCE.SRC_INVOICE;
 
-	        ReportDef.PrimaryFilterDataName = EmbeddedResourceLoader.bj(261);
+	        ReportDef.PrimaryFilterDataName = EmbeddedResourceLoader.GetString(261);
 
 	        ReportDef.Title = sTitle;
 	        ReportDef.UniqueID = sID;
@@ -689,10 +689,10 @@ namespace WeltaNo
         {
 	        ReportColumns Columns = new ReportColumns();
 	        ProductFieldLookup.AddColumns(DataAccess, Columns.Columns);
-	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_PRODUCT_QUANTITY_TITLE, ReportStrings.DEFAULT_PRODUCT_QUANTITY_TITLE, EmbeddedResourceLoader.bj(21368), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_FLOAT, ReportColumn.T_SOURCE.SRC_COLLECTED, true));
-	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_PRODUCT_VALUE_TITLE, ReportStrings.DEFAULT_PRODUCT_VALUE_TITLE, EmbeddedResourceLoader.bj(21399), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_DECIMAL, ReportColumn.T_SOURCE.SRC_COLLECTED, true));
-	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_PRODUCT_AVERAGE_SALES_PRICE_TITLE, ReportStrings.DEFAULT_PRODUCT_AVERAGE_SALES_PRICE_TITLE, EmbeddedResourceLoader.bj(21900), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_FLOAT, ReportColumn.T_SOURCE.SRC_COLLECTED, true));
-	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_PRODUCT_PERCENT_OF_TOTAL_SALES_TITLE, ReportStrings.DEFAULT_PRODUCT_PERCENT_OF_TOTAL_SALES_TITLE, EmbeddedResourceLoader.bj(21935), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_FLOAT, ReportColumn.T_SOURCE.SRC_COLLECTED, true));
+	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_PRODUCT_QUANTITY_TITLE, ReportStrings.DEFAULT_PRODUCT_QUANTITY_TITLE, EmbeddedResourceLoader.GetString(21368), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_FLOAT, ReportColumn.T_SOURCE.SRC_COLLECTED, true));
+	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_PRODUCT_VALUE_TITLE, ReportStrings.DEFAULT_PRODUCT_VALUE_TITLE, EmbeddedResourceLoader.GetString(21399), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_DECIMAL, ReportColumn.T_SOURCE.SRC_COLLECTED, true));
+	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_PRODUCT_AVERAGE_SALES_PRICE_TITLE, ReportStrings.DEFAULT_PRODUCT_AVERAGE_SALES_PRICE_TITLE, EmbeddedResourceLoader.GetString(21900), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_FLOAT, ReportColumn.T_SOURCE.SRC_COLLECTED, true));
+	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_PRODUCT_PERCENT_OF_TOTAL_SALES_TITLE, ReportStrings.DEFAULT_PRODUCT_PERCENT_OF_TOTAL_SALES_TITLE, EmbeddedResourceLoader.GetString(21935), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_FLOAT, ReportColumn.T_SOURCE.SRC_COLLECTED, true));
 
 	        ReportDefinition ReportDef = new ReportDefinition();
 	        ReportDef.Columns = Columns;
@@ -703,11 +703,11 @@ namespace WeltaNo
 	        PrimaryProductFilter.Condition = FilterDate.T_DATE_CONDITION.DC_DOESNT_MATTER;
 	        ReportDef.ExtraFilter.Title = ReportStrings.DEFAULT_INVOICE_DATE_TITLE;
 	        ReportDef.ExtraFilter.DataKind = ReportColumn.T_DATA_KIND.DK_DATE;
-	        ReportDef.ExtraFilter.DataName = EmbeddedResourceLoader.bj(261);
+	        ReportDef.ExtraFilter.DataName = EmbeddedResourceLoader.GetString(261);
 	        ReportDef.ExtraFilter.FilterCriterion = PrimaryProductFilter;
 	        ReportDef.ExtraFilter.Source = ReportColumn.T_SOURCE.SRC_INVOICE;
 
-	        ReportDef.PrimaryFilterDataName = EmbeddedResourceLoader.bj(261);
+	        ReportDef.PrimaryFilterDataName = EmbeddedResourceLoader.GetString(261);
 
 	        ReportDef.Title = sTitle;
 	        ReportDef.UniqueID = sID;
@@ -735,11 +735,11 @@ namespace WeltaNo
 	        PrimaryProductFilter.Condition = FilterDate.T_DATE_CONDITION.DC_DOESNT_MATTER;
 	        ReportDef.ExtraFilter.Title = ReportStrings.DEFAULT_INVOICE_DATE_TITLE;
 	        ReportDef.ExtraFilter.DataKind = ReportColumn.T_DATA_KIND.DK_DATE;
-	        ReportDef.ExtraFilter.DataName = EmbeddedResourceLoader.bj(261);
+	        ReportDef.ExtraFilter.DataName = EmbeddedResourceLoader.GetString(261);
 	        ReportDef.ExtraFilter.FilterCriterion = PrimaryProductFilter;
 	        ReportDef.ExtraFilter.Source = ReportColumn.T_SOURCE.SRC_INVOICE;
 
-	        ReportDef.PrimaryFilterDataName = EmbeddedResourceLoader.bj(261);
+	        ReportDef.PrimaryFilterDataName = EmbeddedResourceLoader.GetString(261);
 
 	        ReportDef.Title = sTitle;
 	        ReportDef.UniqueID = sID;
@@ -754,10 +754,10 @@ namespace WeltaNo
         {
 	        ReportColumns Columns = new ReportColumns();
 	        ProductFieldLookup.AddColumns(DataAccess, Columns.Columns);
-	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_PRODUCT_QUANTITY_TITLE, ReportStrings.DEFAULT_PRODUCT_QUANTITY_TITLE, EmbeddedResourceLoader.bj(21368), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_FLOAT, ReportColumn.T_SOURCE.SRC_COLLECTED, true));
-	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_PRODUCT_VALUE_TITLE, ReportStrings.DEFAULT_PRODUCT_VALUE_TITLE, EmbeddedResourceLoader.bj(21399), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_DECIMAL, ReportColumn.T_SOURCE.SRC_COLLECTED, true));
-	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_PRODUCT_AVERAGE_PURCHASE_PRICE_TITLE, ReportStrings.DEFAULT_PRODUCT_AVERAGE_PURCHASE_PRICE_TITLE, EmbeddedResourceLoader.bj(21900), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_FLOAT, ReportColumn.T_SOURCE.SRC_COLLECTED, true));
-	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_PRODUCT_PERCENT_OF_TOTAL_PURCHASES_TITLE, ReportStrings.DEFAULT_PRODUCT_PERCENT_OF_TOTAL_PURCHASES_TITLE, EmbeddedResourceLoader.bj(21935), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_FLOAT, ReportColumn.T_SOURCE.SRC_COLLECTED, true));
+	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_PRODUCT_QUANTITY_TITLE, ReportStrings.DEFAULT_PRODUCT_QUANTITY_TITLE, EmbeddedResourceLoader.GetString(21368), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_FLOAT, ReportColumn.T_SOURCE.SRC_COLLECTED, true));
+	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_PRODUCT_VALUE_TITLE, ReportStrings.DEFAULT_PRODUCT_VALUE_TITLE, EmbeddedResourceLoader.GetString(21399), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_DECIMAL, ReportColumn.T_SOURCE.SRC_COLLECTED, true));
+	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_PRODUCT_AVERAGE_PURCHASE_PRICE_TITLE, ReportStrings.DEFAULT_PRODUCT_AVERAGE_PURCHASE_PRICE_TITLE, EmbeddedResourceLoader.GetString(21900), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_FLOAT, ReportColumn.T_SOURCE.SRC_COLLECTED, true));
+	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_PRODUCT_PERCENT_OF_TOTAL_PURCHASES_TITLE, ReportStrings.DEFAULT_PRODUCT_PERCENT_OF_TOTAL_PURCHASES_TITLE, EmbeddedResourceLoader.GetString(21935), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_FLOAT, ReportColumn.T_SOURCE.SRC_COLLECTED, true));
 
 	        ReportDefinition ReportDef = new ReportDefinition();
 	        ReportDef.Columns = Columns;
@@ -768,11 +768,11 @@ namespace WeltaNo
 	        PrimaryProductFilter.Condition = FilterDate.T_DATE_CONDITION.DC_DOESNT_MATTER;
 	        ReportDef.ExtraFilter.Title = ReportStrings.DEFAULT_ORDER_DATE_TITLE;
 	        ReportDef.ExtraFilter.DataKind = ReportColumn.T_DATA_KIND.DK_DATE;
-	        ReportDef.ExtraFilter.DataName = EmbeddedResourceLoader.bj(261);
+	        ReportDef.ExtraFilter.DataName = EmbeddedResourceLoader.GetString(261);
 	        ReportDef.ExtraFilter.FilterCriterion = PrimaryProductFilter;
 	        ReportDef.ExtraFilter.Source = ReportColumn.T_SOURCE.SRC_INVOICE;
 
-	        ReportDef.PrimaryFilterDataName = EmbeddedResourceLoader.bj(261);
+	        ReportDef.PrimaryFilterDataName = EmbeddedResourceLoader.GetString(261);
 
 	        ReportDef.Title = sTitle;
 	        ReportDef.UniqueID = sID;
@@ -786,11 +786,11 @@ namespace WeltaNo
         private static ReportDefinition CreateSalesByMonthReport(CDataAccess DataAccess, String sTitle, String sID, bool StandardReport)
         {
             ReportColumns Columns = new ReportColumns();
-	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_YEAR_RAISED_TITLE, ReportStrings.DEFAULT_YEAR_RAISED_TITLE, EmbeddedResourceLoader.bj(358), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_DATE, ReportColumn.T_SOURCE.SRC_MONTHLY, true));
-	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_MONTH_RAISED_TITLE, ReportStrings.DEFAULT_MONTH_RAISED_TITLE, EmbeddedResourceLoader.bj(327), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_DATE, ReportColumn.T_SOURCE.SRC_MONTHLY, true));
-	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_NET_TOTAL_TITLE, ReportStrings.DEFAULT_NET_TOTAL_TITLE, EmbeddedResourceLoader.bj(452), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_DECIMAL, ReportColumn.T_SOURCE.SRC_MONTHLY, true));
-	        Columns.Columns.Add(new ReportColumn(DataAccess.ControlData.TaxName, DataAccess.ControlData.TaxName, EmbeddedResourceLoader.bj(284), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_DECIMAL, ReportColumn.T_SOURCE.SRC_MONTHLY, true));
-	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_GROSS_TOTAL_TITLE, ReportStrings.DEFAULT_GROSS_TOTAL_TITLE, EmbeddedResourceLoader.bj(469), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_DECIMAL, ReportColumn.T_SOURCE.SRC_MONTHLY, true));
+	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_YEAR_RAISED_TITLE, ReportStrings.DEFAULT_YEAR_RAISED_TITLE, EmbeddedResourceLoader.GetString(358), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_DATE, ReportColumn.T_SOURCE.SRC_MONTHLY, true));
+	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_MONTH_RAISED_TITLE, ReportStrings.DEFAULT_MONTH_RAISED_TITLE, EmbeddedResourceLoader.GetString(327), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_DATE, ReportColumn.T_SOURCE.SRC_MONTHLY, true));
+	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_NET_TOTAL_TITLE, ReportStrings.DEFAULT_NET_TOTAL_TITLE, EmbeddedResourceLoader.GetString(452), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_DECIMAL, ReportColumn.T_SOURCE.SRC_MONTHLY, true));
+	        Columns.Columns.Add(new ReportColumn(DataAccess.ControlData.TaxName, DataAccess.ControlData.TaxName, EmbeddedResourceLoader.GetString(284), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_DECIMAL, ReportColumn.T_SOURCE.SRC_MONTHLY, true));
+	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_GROSS_TOTAL_TITLE, ReportStrings.DEFAULT_GROSS_TOTAL_TITLE, EmbeddedResourceLoader.GetString(469), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_DECIMAL, ReportColumn.T_SOURCE.SRC_MONTHLY, true));
 
             ReportDefinition ReportDef = new ReportDefinition();
             ReportDef.Columns = Columns;
@@ -803,11 +803,11 @@ namespace WeltaNo
             PrimaryReportFilter.Condition = FilterDate.T_DATE_CONDITION.DC_DOESNT_MATTER;
             ReportDef.ExtraFilter.Title = ReportStrings.DEFAULT_INVOICE_DATE_TITLE;
             ReportDef.ExtraFilter.DataKind = ReportColumn.T_DATA_KIND.DK_DATE;
-            ReportDef.ExtraFilter.DataName = EmbeddedResourceLoader.bj(261);
+            ReportDef.ExtraFilter.DataName = EmbeddedResourceLoader.GetString(261);
             ReportDef.ExtraFilter.FilterCriterion = PrimaryReportFilter;
             ReportDef.ExtraFilter.Source = ReportColumn.T_SOURCE.SRC_INVOICE;
 
-            ReportDef.PrimaryFilterDataName = EmbeddedResourceLoader.bj(261);
+            ReportDef.PrimaryFilterDataName = EmbeddedResourceLoader.GetString(261);
 
             ReportDef.UniqueID = sID;
             ReportDef.StandardReport = StandardReport;
@@ -820,11 +820,11 @@ namespace WeltaNo
         private static ReportDefinition CreateOrdersByMonthReport(CDataAccess DataAccess, String sTitle, String sID, bool StandardReport)
         {
             ReportColumns Columns = new ReportColumns();
-	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_YEAR_RAISED_TITLE, ReportStrings.DEFAULT_YEAR_RAISED_TITLE, EmbeddedResourceLoader.bj(358), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_DATE, ReportColumn.T_SOURCE.SRC_MONTHLY, true));
-	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_MONTH_RAISED_TITLE, ReportStrings.DEFAULT_MONTH_RAISED_TITLE, EmbeddedResourceLoader.bj(327), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_DATE, ReportColumn.T_SOURCE.SRC_MONTHLY, true));
-	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_NET_TOTAL_TITLE, ReportStrings.DEFAULT_NET_TOTAL_TITLE, EmbeddedResourceLoader.bj(452), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_DECIMAL, ReportColumn.T_SOURCE.SRC_MONTHLY, true));
-	        Columns.Columns.Add(new ReportColumn(DataAccess.ControlData.TaxName, DataAccess.ControlData.TaxName, EmbeddedResourceLoader.bj(284), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_DECIMAL, ReportColumn.T_SOURCE.SRC_MONTHLY, true));
-	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_GROSS_TOTAL_TITLE, ReportStrings.DEFAULT_GROSS_TOTAL_TITLE, EmbeddedResourceLoader.bj(469), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_DECIMAL, ReportColumn.T_SOURCE.SRC_MONTHLY, true));
+	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_YEAR_RAISED_TITLE, ReportStrings.DEFAULT_YEAR_RAISED_TITLE, EmbeddedResourceLoader.GetString(358), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_DATE, ReportColumn.T_SOURCE.SRC_MONTHLY, true));
+	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_MONTH_RAISED_TITLE, ReportStrings.DEFAULT_MONTH_RAISED_TITLE, EmbeddedResourceLoader.GetString(327), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_DATE, ReportColumn.T_SOURCE.SRC_MONTHLY, true));
+	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_NET_TOTAL_TITLE, ReportStrings.DEFAULT_NET_TOTAL_TITLE, EmbeddedResourceLoader.GetString(452), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_DECIMAL, ReportColumn.T_SOURCE.SRC_MONTHLY, true));
+	        Columns.Columns.Add(new ReportColumn(DataAccess.ControlData.TaxName, DataAccess.ControlData.TaxName, EmbeddedResourceLoader.GetString(284), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_DECIMAL, ReportColumn.T_SOURCE.SRC_MONTHLY, true));
+	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_GROSS_TOTAL_TITLE, ReportStrings.DEFAULT_GROSS_TOTAL_TITLE, EmbeddedResourceLoader.GetString(469), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_DECIMAL, ReportColumn.T_SOURCE.SRC_MONTHLY, true));
 
             ReportDefinition ReportDef = new ReportDefinition();
             ReportDef.Columns = Columns;
@@ -837,11 +837,11 @@ namespace WeltaNo
             PrimaryReportFilter.Condition = FilterDate.T_DATE_CONDITION.DC_DOESNT_MATTER;
             ReportDef.ExtraFilter.Title = ReportStrings.DEFAULT_ORDER_DATE_TITLE;
             ReportDef.ExtraFilter.DataKind = ReportColumn.T_DATA_KIND.DK_DATE;
-            ReportDef.ExtraFilter.DataName = EmbeddedResourceLoader.bj(21970);
+            ReportDef.ExtraFilter.DataName = EmbeddedResourceLoader.GetString(21970);
             ReportDef.ExtraFilter.FilterCriterion = PrimaryReportFilter;
             ReportDef.ExtraFilter.Source = ReportColumn.T_SOURCE.SRC_ORDER_SC;
 
-            ReportDef.PrimaryFilterDataName = EmbeddedResourceLoader.bj(21970);
+            ReportDef.PrimaryFilterDataName = EmbeddedResourceLoader.GetString(21970);
 
             ReportDef.UniqueID = sID;
             ReportDef.StandardReport = StandardReport;
@@ -862,11 +862,11 @@ namespace WeltaNo
             ReportDef.Columns = Columns;
             ReportDef.ReportDataType = ReportDefinition.T_REPORT_DATA_TYPE.RDT_PAYMENT_SUMMARY;
 
-            ReportColumn Column = ReportDef.Columns.ColumnWithDataName(EmbeddedResourceLoader.bj(21989));
+            ReportColumn Column = ReportDef.Columns.ColumnWithDataName(EmbeddedResourceLoader.GetString(21989));
             if (Column != null)
             {
                 Column.FilterCriterion = new FilterDate();
-                ReportDef.PrimaryFilterDataName = EmbeddedResourceLoader.bj(21989);
+                ReportDef.PrimaryFilterDataName = EmbeddedResourceLoader.GetString(21989);
             }
 
             ReportDef.Title = sTitle;
@@ -891,11 +891,11 @@ namespace WeltaNo
 	        ReportDef.Columns = Columns;
 	        ReportDef.ReportDataType = ReportDefinition.T_REPORT_DATA_TYPE.RDT_SALES_ITEMS;
 
-	        ReportColumn Column = ReportDef.Columns.ColumnWithDataName(EmbeddedResourceLoader.bj(306));
+	        ReportColumn Column = ReportDef.Columns.ColumnWithDataName(EmbeddedResourceLoader.GetString(306));
 	        if (Column != null)
 	        {
 		        Column.FilterCriterion = new FilterDate();
-		        ReportDef.PrimaryFilterDataName = EmbeddedResourceLoader.bj(306);
+		        ReportDef.PrimaryFilterDataName = EmbeddedResourceLoader.GetString(306);
 	        }
 
 	        ReportDef.Title = sTitle;
@@ -919,11 +919,11 @@ namespace WeltaNo
 	        ReportDef.Columns = Columns;
 	        ReportDef.ReportDataType = ReportDefinition.T_REPORT_DATA_TYPE.RDT_QUOTE_ITEMS;
 
-	        ReportColumn Column = ReportDef.Columns.ColumnWithDataName(EmbeddedResourceLoader.bj(306));
+	        ReportColumn Column = ReportDef.Columns.ColumnWithDataName(EmbeddedResourceLoader.GetString(306));
 	        if (Column != null)
 	        {
 		        Column.FilterCriterion = new FilterDate();
-		        ReportDef.PrimaryFilterDataName = EmbeddedResourceLoader.bj(306);
+		        ReportDef.PrimaryFilterDataName = EmbeddedResourceLoader.GetString(306);
 	        }
 
 	        ReportDef.Title = sTitle;
@@ -947,11 +947,11 @@ namespace WeltaNo
 	        ReportDef.Columns = Columns;
 	        ReportDef.ReportDataType = ReportDefinition.T_REPORT_DATA_TYPE.RDT_ORDER_ITEMS;
 
-	        ReportColumn Column = ReportDef.Columns.ColumnWithDataName(EmbeddedResourceLoader.bj(306));
+	        ReportColumn Column = ReportDef.Columns.ColumnWithDataName(EmbeddedResourceLoader.GetString(306));
 	        if (Column != null)
 	        {
 		        Column.FilterCriterion = new FilterDate();
-		        ReportDef.PrimaryFilterDataName = EmbeddedResourceLoader.bj(306);
+		        ReportDef.PrimaryFilterDataName = EmbeddedResourceLoader.GetString(306);
 	        }
 
 	        ReportDef.Title = sTitle;
@@ -984,15 +984,15 @@ namespace WeltaNo
         private static ReportDefinition CreateDebtorReport(CDataAccess DataAccess, String sTitle, String sID, bool StandardReport)
         {
 	        ReportColumns Columns = new ReportColumns();
-	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_DEBT_OUTSTANDING_TITLE, ReportStrings.DEFAULT_DEBT_OUTSTANDING_TITLE, EmbeddedResourceLoader.bj(21424), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_DECIMAL, ReportColumn.T_SOURCE.SRC_COLLECTED, true));
-	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_PAYMENTS_TITLE, ReportStrings.DEFAULT_PAYMENTS_TITLE, EmbeddedResourceLoader.bj(21455), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_DECIMAL, ReportColumn.T_SOURCE.SRC_COLLECTED, true));
+	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_DEBT_OUTSTANDING_TITLE, ReportStrings.DEFAULT_DEBT_OUTSTANDING_TITLE, EmbeddedResourceLoader.GetString(21424), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_DECIMAL, ReportColumn.T_SOURCE.SRC_COLLECTED, true));
+	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_PAYMENTS_TITLE, ReportStrings.DEFAULT_PAYMENTS_TITLE, EmbeddedResourceLoader.GetString(21455), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_DECIMAL, ReportColumn.T_SOURCE.SRC_COLLECTED, true));
 	        InvoiceLookup.AddColumns(DataAccess, Columns.Columns, false);
 	        CustomerNameKeys.AddColumns(DataAccess, Columns.Columns);
 
 	        ReportDefinition ReportDef = new ReportDefinition();
 	        ReportDef.Columns = Columns;
 
-	        ReportColumn Column = ReportDef.Columns.ColumnWithDataName(EmbeddedResourceLoader.bj(306));
+	        ReportColumn Column = ReportDef.Columns.ColumnWithDataName(EmbeddedResourceLoader.GetString(306));
 	        if (Column != null)
 	        {
 		        Column.SortDirection = ReportColumn.T_SORT_DIRECTION.SD_ASCENDING;
@@ -1003,13 +1003,13 @@ namespace WeltaNo
 	        PrimaryProductFilter.Condition = FilterDate.T_DATE_CONDITION.DC_DOESNT_MATTER;
 	        ReportDef.ExtraFilter.Title = ReportStrings.DEFAULT_REPORT_DATE_TITLE;
 	        ReportDef.ExtraFilter.DataKind = ReportColumn.T_DATA_KIND.DK_DATE;
-	        ReportDef.ExtraFilter.DataName = EmbeddedResourceLoader.bj(21989);
+	        ReportDef.ExtraFilter.DataName = EmbeddedResourceLoader.GetString(21989);
 	        ReportDef.ExtraFilter.FilterCriterion = PrimaryProductFilter;
 	        ReportDef.ExtraFilter.Source = ReportColumn.T_SOURCE.SRC_PAYMENT;
 
 	        ReportDef.ReportDataType = ReportDefinition.T_REPORT_DATA_TYPE.RDT_DEBTORS_CREDITORS;
 
-	        ReportDef.PrimaryFilterDataName = EmbeddedResourceLoader.bj(21989);
+	        ReportDef.PrimaryFilterDataName = EmbeddedResourceLoader.GetString(21989);
 
 	        ReportDef.Title = sTitle;
 	        ReportDef.UniqueID = sID;
@@ -1024,11 +1024,11 @@ namespace WeltaNo
         {
 	        ReportColumns Columns = new ReportColumns();
 
-	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_YEAR_RAISED_TITLE, ReportStrings.DEFAULT_YEAR_RAISED_TITLE, EmbeddedResourceLoader.bj(1202), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_DATE, ReportColumn.T_SOURCE.SRC_PAID_IN, true));
-	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_MONTH_RAISED_TITLE, ReportStrings.DEFAULT_MONTH_RAISED_TITLE, EmbeddedResourceLoader.bj(1177), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_DATE, ReportColumn.T_SOURCE.SRC_PAID_IN, true));
-	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_NET_TOTAL_TITLE, ReportStrings.DEFAULT_NET_TOTAL_TITLE, EmbeddedResourceLoader.bj(452), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_DECIMAL, ReportColumn.T_SOURCE.SRC_PAID_IN, true));
-	        Columns.Columns.Add(new ReportColumn(DataAccess.ControlData.TaxName, DataAccess.ControlData.TaxName, EmbeddedResourceLoader.bj(284), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_DECIMAL, ReportColumn.T_SOURCE.SRC_PAID_IN, true));
-	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_GROSS_TOTAL_TITLE, ReportStrings.DEFAULT_GROSS_TOTAL_TITLE, EmbeddedResourceLoader.bj(469), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_DECIMAL, ReportColumn.T_SOURCE.SRC_PAID_IN, true));
+	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_YEAR_RAISED_TITLE, ReportStrings.DEFAULT_YEAR_RAISED_TITLE, EmbeddedResourceLoader.GetString(1202), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_DATE, ReportColumn.T_SOURCE.SRC_PAID_IN, true));
+	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_MONTH_RAISED_TITLE, ReportStrings.DEFAULT_MONTH_RAISED_TITLE, EmbeddedResourceLoader.GetString(1177), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_DATE, ReportColumn.T_SOURCE.SRC_PAID_IN, true));
+	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_NET_TOTAL_TITLE, ReportStrings.DEFAULT_NET_TOTAL_TITLE, EmbeddedResourceLoader.GetString(452), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_DECIMAL, ReportColumn.T_SOURCE.SRC_PAID_IN, true));
+	        Columns.Columns.Add(new ReportColumn(DataAccess.ControlData.TaxName, DataAccess.ControlData.TaxName, EmbeddedResourceLoader.GetString(284), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_DECIMAL, ReportColumn.T_SOURCE.SRC_PAID_IN, true));
+	        Columns.Columns.Add(new ReportColumn(ReportStrings.DEFAULT_GROSS_TOTAL_TITLE, ReportStrings.DEFAULT_GROSS_TOTAL_TITLE, EmbeddedResourceLoader.GetString(469), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, ReportColumn.T_DATA_KIND.DK_DECIMAL, ReportColumn.T_SOURCE.SRC_PAID_IN, true));
 
 	        ReportDefinition ReportDef = new ReportDefinition();
 	        ReportDef.Columns = Columns;
@@ -1041,11 +1041,11 @@ namespace WeltaNo
 	        PrimaryReportFilter.Condition = FilterDate.T_DATE_CONDITION.DC_DOESNT_MATTER;
 	        ReportDef.ExtraFilter.Title = ReportStrings.DEFAULT_PAYMENT_DATE_TITLE;
 	        ReportDef.ExtraFilter.DataKind = ReportColumn.T_DATA_KIND.DK_DATE;
-	        ReportDef.ExtraFilter.DataName = EmbeddedResourceLoader.bj(21989);
+	        ReportDef.ExtraFilter.DataName = EmbeddedResourceLoader.GetString(21989);
 	        ReportDef.ExtraFilter.FilterCriterion = PrimaryReportFilter;
 	        ReportDef.ExtraFilter.Source = ReportColumn.T_SOURCE.SRC_PAYMENT;
 
-	        ReportDef.PrimaryFilterDataName = EmbeddedResourceLoader.bj(21989);
+	        ReportDef.PrimaryFilterDataName = EmbeddedResourceLoader.GetString(21989);
 
 	        ReportDef.UniqueID = sID;
 	        ReportDef.StandardReport = StandardReport;
@@ -1226,7 +1226,7 @@ namespace WeltaNo
         /// </summary>
         private void SetCustomerFilters(ReportDefinition ReportDefinition, bool bTertiary = true, bool bSecondary = true)
         {
-	        ReportColumn NamedColumn = ReportDefinition.Columns.ColumnWithDataName(EmbeddedResourceLoader.bj(416));
+	        ReportColumn NamedColumn = ReportDefinition.Columns.ColumnWithDataName(EmbeddedResourceLoader.GetString(416));
 	        if (NamedColumn != null)
 	        {
 		        FilterContact ContactFilter = new FilterContact(Filter.T_FILTER_KIND.FT_CONTACT);
@@ -1235,7 +1235,7 @@ namespace WeltaNo
 	        }
 	        if (bSecondary)
             {
-		        NamedColumn = ReportDefinition.Columns.ColumnWithDataName(EmbeddedResourceLoader.bj(306));
+		        NamedColumn = ReportDefinition.Columns.ColumnWithDataName(EmbeddedResourceLoader.GetString(306));
 		        if (NamedColumn != null)
 		        {
 			        FilterDate DateFilter = new FilterDate();
@@ -1249,7 +1249,7 @@ namespace WeltaNo
 
 	        if (bTertiary)
             {
-		        NamedColumn = ReportDefinition.Columns.ColumnWithDataName(EmbeddedResourceLoader.bj(22012));
+		        NamedColumn = ReportDefinition.Columns.ColumnWithDataName(EmbeddedResourceLoader.GetString(22012));
 		        if (NamedColumn != null)
 		        {
 			        FilterPaid YesNoFilter = new FilterPaid();
@@ -1268,7 +1268,7 @@ namespace WeltaNo
         /// </summary>
         private void SetSupplierFilters(ReportDefinition ReportDefinition)
         {
-	        ReportColumn NamedColumn = ReportDefinition.Columns.ColumnWithDataName(EmbeddedResourceLoader.bj(1225));
+	        ReportColumn NamedColumn = ReportDefinition.Columns.ColumnWithDataName(EmbeddedResourceLoader.GetString(1225));
 	        if (NamedColumn != null)
 	        {
 		        FilterContact ContactFilter = new FilterContact(Filter.T_FILTER_KIND.FT_CONTACT_SUPPLIER);
@@ -1276,7 +1276,7 @@ namespace WeltaNo
 		        ReportDefinition.Columns.PrimaryFilterDataName = NamedColumn.DataName;
 	        }
 
-	        NamedColumn = ReportDefinition.Columns.ColumnWithDataName(EmbeddedResourceLoader.bj(306));
+	        NamedColumn = ReportDefinition.Columns.ColumnWithDataName(EmbeddedResourceLoader.GetString(306));
 	        if (NamedColumn != null)
 	        {
 		        FilterDate DateFilter = new FilterDate();
@@ -1285,7 +1285,7 @@ namespace WeltaNo
 		        ReportDefinition.Columns.SecondaryFilterDataName = NamedColumn.DataName;
 	        }
 
-	        NamedColumn = ReportDefinition.Columns.ColumnWithDataName(EmbeddedResourceLoader.bj(22012));
+	        NamedColumn = ReportDefinition.Columns.ColumnWithDataName(EmbeddedResourceLoader.GetString(22012));
 	        if (NamedColumn != null)
 	        {
 		        FilterPaid YesNoFilter = new FilterPaid();
@@ -1303,7 +1303,7 @@ namespace WeltaNo
         /// </summary>
         private void InitialiseDefaultReports()
         {
-	        SalesByInvoiceReportDefinition = CreateInvoiceReport(m_DataAccess,ReportStrings.SALES_BY_INVOICE_TITLE,EmbeddedResourceLoader.bj(22021),true);
+	        SalesByInvoiceReportDefinition = CreateInvoiceReport(m_DataAccess,ReportStrings.SALES_BY_INVOICE_TITLE,EmbeddedResourceLoader.GetString(22021),true);
 
 	        SetReportColours(SalesByInvoiceReportDefinition);
 
@@ -1314,29 +1314,29 @@ namespace WeltaNo
             // two cases.
             if (m_DataAccess.CompanyData.VATRegistered)
             {
-		        SetVisibleColumns(SalesByInvoiceReportDefinition,new String[] { EmbeddedResourceLoader.bj(22024), EmbeddedResourceLoader.bj(22033), EmbeddedResourceLoader.bj(306), EmbeddedResourceLoader.bj(416), EmbeddedResourceLoader.bj(452), EmbeddedResourceLoader.bj(284), EmbeddedResourceLoader.bj(469) },"");
+		        SetVisibleColumns(SalesByInvoiceReportDefinition,new String[] { EmbeddedResourceLoader.GetString(22024), EmbeddedResourceLoader.GetString(22033), EmbeddedResourceLoader.GetString(306), EmbeddedResourceLoader.GetString(416), EmbeddedResourceLoader.GetString(452), EmbeddedResourceLoader.GetString(284), EmbeddedResourceLoader.GetString(469) },"");
 	        }
 	        else
 	        {
-		        SetVisibleColumns(SalesByInvoiceReportDefinition,new String[] { EmbeddedResourceLoader.bj(22024), EmbeddedResourceLoader.bj(22033), EmbeddedResourceLoader.bj(306), EmbeddedResourceLoader.bj(416), EmbeddedResourceLoader.bj(469) },"");
+		        SetVisibleColumns(SalesByInvoiceReportDefinition,new String[] { EmbeddedResourceLoader.GetString(22024), EmbeddedResourceLoader.GetString(22033), EmbeddedResourceLoader.GetString(306), EmbeddedResourceLoader.GetString(416), EmbeddedResourceLoader.GetString(469) },"");
 	        }
 
 	        // Uses the default arguments, so the contact, date and paid filters are all set where
 	        // their columns exist.
 	        SetCustomerFilters(SalesByInvoiceReportDefinition);
 
-	        SalesByDueDateReportDefinition = CreateInvoiceReport(m_DataAccess,ReportStrings.SALES_BY_DUE_DATE_TITLE,EmbeddedResourceLoader.bj(22052),true);
+	        SalesByDueDateReportDefinition = CreateInvoiceReport(m_DataAccess,ReportStrings.SALES_BY_DUE_DATE_TITLE,EmbeddedResourceLoader.GetString(22052),true);
 	        SalesByDueDateReportDefinition.ExtraPrimaryMerged = true;
 
 	        // CreateInvoiceReport made the invoice date the filter column. This report filters on
 	        // due date instead, so the date filter is removed first to leave a single date filter.
-	        ReportColumn Column = SalesByDueDateReportDefinition.Columns.ColumnWithDataName(EmbeddedResourceLoader.bj(306));
+	        ReportColumn Column = SalesByDueDateReportDefinition.Columns.ColumnWithDataName(EmbeddedResourceLoader.GetString(306));
 	        if (Column != null)
 	        {
 		        Column.FilterCriterion = null;
 	        }
 
-	        Column = SalesByDueDateReportDefinition.Columns.ColumnWithDataName(EmbeddedResourceLoader.bj(503));
+	        Column = SalesByDueDateReportDefinition.Columns.ColumnWithDataName(EmbeddedResourceLoader.GetString(503));
 	        if (Column != null)
 	        {
 		        Column.FilterCriterion = new FilterDate();
@@ -1344,62 +1344,62 @@ namespace WeltaNo
 		        DueDate.Condition = FilterDate.T_DATE_CONDITION.DC_DOESNT_MATTER;
 		        // This replaces the primary filter that CreateInvoiceReport set to the invoice
 		        // date.
-		        SalesByDueDateReportDefinition.PrimaryFilterDataName = EmbeddedResourceLoader.bj(503);
+		        SalesByDueDateReportDefinition.PrimaryFilterDataName = EmbeddedResourceLoader.GetString(503);
 	        }
 
 	        SetReportColours(SalesByDueDateReportDefinition);
 
             if (m_DataAccess.CompanyData.VATRegistered)
             {
-		        SetVisibleColumns(SalesByDueDateReportDefinition,new String[] { EmbeddedResourceLoader.bj(503), EmbeddedResourceLoader.bj(22024), EmbeddedResourceLoader.bj(22033), EmbeddedResourceLoader.bj(306), EmbeddedResourceLoader.bj(416), EmbeddedResourceLoader.bj(452), EmbeddedResourceLoader.bj(284), EmbeddedResourceLoader.bj(469) }, "");
+		        SetVisibleColumns(SalesByDueDateReportDefinition,new String[] { EmbeddedResourceLoader.GetString(503), EmbeddedResourceLoader.GetString(22024), EmbeddedResourceLoader.GetString(22033), EmbeddedResourceLoader.GetString(306), EmbeddedResourceLoader.GetString(416), EmbeddedResourceLoader.GetString(452), EmbeddedResourceLoader.GetString(284), EmbeddedResourceLoader.GetString(469) }, "");
 	        }
 	        else
 	        {
-		        SetVisibleColumns(SalesByDueDateReportDefinition,new String[] { EmbeddedResourceLoader.bj(503), EmbeddedResourceLoader.bj(22024), EmbeddedResourceLoader.bj(22033), EmbeddedResourceLoader.bj(306), EmbeddedResourceLoader.bj(416), EmbeddedResourceLoader.bj(469) }, "");
+		        SetVisibleColumns(SalesByDueDateReportDefinition,new String[] { EmbeddedResourceLoader.GetString(503), EmbeddedResourceLoader.GetString(22024), EmbeddedResourceLoader.GetString(22033), EmbeddedResourceLoader.GetString(306), EmbeddedResourceLoader.GetString(416), EmbeddedResourceLoader.GetString(469) }, "");
 	        }
 	
 	        // Due date is the first sort key and the second key orders invoices within the same
 	        // due date. No group column is given, so only these two columns are sorted.
-	        SetColumnSort(SalesByDueDateReportDefinition,EmbeddedResourceLoader.bj(503),ReportColumn.T_SORT_DIRECTION.SD_ASCENDING);
-	        SetColumnSort(SalesByDueDateReportDefinition,EmbeddedResourceLoader.bj(22033),ReportColumn.T_SORT_DIRECTION.SD_ASCENDING);
+	        SetColumnSort(SalesByDueDateReportDefinition,EmbeddedResourceLoader.GetString(503),ReportColumn.T_SORT_DIRECTION.SD_ASCENDING);
+	        SetColumnSort(SalesByDueDateReportDefinition,EmbeddedResourceLoader.GetString(22033),ReportColumn.T_SORT_DIRECTION.SD_ASCENDING);
 
-	        OverdueInvoicesReportDefinition = CreateInvoiceReport(m_DataAccess,ReportStrings.OVERDUE_INVOICES_TITLE,EmbeddedResourceLoader.bj(22055),true);
+	        OverdueInvoicesReportDefinition = CreateInvoiceReport(m_DataAccess,ReportStrings.OVERDUE_INVOICES_TITLE,EmbeddedResourceLoader.GetString(22055),true);
 	        SetReportColours(OverdueInvoicesReportDefinition);
 	        OverdueInvoicesReportDefinition.ExtraPrimaryMerged = true;
 	        // Grouped by customer, so the customer column is placed first and sorted ascending
 	        // even though it is not in the list.
-	        SetVisibleColumns(OverdueInvoicesReportDefinition,new String[] { EmbeddedResourceLoader.bj(22024), EmbeddedResourceLoader.bj(22033), EmbeddedResourceLoader.bj(306), EmbeddedResourceLoader.bj(503),
-			        EmbeddedResourceLoader.bj(1154), EmbeddedResourceLoader.bj(697) }, EmbeddedResourceLoader.bj(416));
+	        SetVisibleColumns(OverdueInvoicesReportDefinition,new String[] { EmbeddedResourceLoader.GetString(22024), EmbeddedResourceLoader.GetString(22033), EmbeddedResourceLoader.GetString(306), EmbeddedResourceLoader.GetString(503),
+			        EmbeddedResourceLoader.GetString(1154), EmbeddedResourceLoader.GetString(697) }, EmbeddedResourceLoader.GetString(416));
 	
 	        // Only rows whose overdue-days value is greater than 1 pass. A value of exactly 1 is
 	        // excluded.
 	        FilterInt DaysOverdueFilter = new FilterInt();
 	        DaysOverdueFilter.Condition = FilterInt.T_INT_CONDITION.IC_GREATER_THAN;
 	        DaysOverdueFilter.Value = 1;
-	        SetColumnFilter(OverdueInvoicesReportDefinition,EmbeddedResourceLoader.bj(1154),DaysOverdueFilter);
+	        SetColumnFilter(OverdueInvoicesReportDefinition,EmbeddedResourceLoader.GetString(1154),DaysOverdueFilter);
 
 	        // This sorts by date within each customer group. The group column's own ascending sort
 	        // was set by SetVisibleColumns.
-	        Column = OverdueInvoicesReportDefinition.Columns.ColumnWithDataName(EmbeddedResourceLoader.bj(306));
+	        Column = OverdueInvoicesReportDefinition.Columns.ColumnWithDataName(EmbeddedResourceLoader.GetString(306));
 	        if (Column != null)
 	        {
 		        Column.SortDirection = ReportColumn.T_SORT_DIRECTION.SD_ASCENDING;
 	        }
 
-	        SalesByCustomerReportDefinition = CreateInvoiceReport(m_DataAccess,ReportStrings.SALES_BY_CUSTOMER_TITLE,EmbeddedResourceLoader.bj(22058),true);
+	        SalesByCustomerReportDefinition = CreateInvoiceReport(m_DataAccess,ReportStrings.SALES_BY_CUSTOMER_TITLE,EmbeddedResourceLoader.GetString(22058),true);
 	        SetReportColours(SalesByCustomerReportDefinition);
 	        SalesByCustomerReportDefinition.ExtraPrimaryMerged = true;
 
             if (m_DataAccess.CompanyData.VATRegistered)
             {
-		        SetVisibleColumns(SalesByCustomerReportDefinition,new String[] { EmbeddedResourceLoader.bj(22024), EmbeddedResourceLoader.bj(22033), EmbeddedResourceLoader.bj(306), EmbeddedResourceLoader.bj(452), EmbeddedResourceLoader.bj(284), EmbeddedResourceLoader.bj(469) } ,EmbeddedResourceLoader.bj(416));
+		        SetVisibleColumns(SalesByCustomerReportDefinition,new String[] { EmbeddedResourceLoader.GetString(22024), EmbeddedResourceLoader.GetString(22033), EmbeddedResourceLoader.GetString(306), EmbeddedResourceLoader.GetString(452), EmbeddedResourceLoader.GetString(284), EmbeddedResourceLoader.GetString(469) } ,EmbeddedResourceLoader.GetString(416));
 	        }
 	        else
 	        {
-		        SetVisibleColumns(SalesByCustomerReportDefinition,new String[] { EmbeddedResourceLoader.bj(22024), EmbeddedResourceLoader.bj(22033), EmbeddedResourceLoader.bj(306), EmbeddedResourceLoader.bj(469) } ,EmbeddedResourceLoader.bj(416));
+		        SetVisibleColumns(SalesByCustomerReportDefinition,new String[] { EmbeddedResourceLoader.GetString(22024), EmbeddedResourceLoader.GetString(22033), EmbeddedResourceLoader.GetString(306), EmbeddedResourceLoader.GetString(469) } ,EmbeddedResourceLoader.GetString(416));
 	        }
 	
-	        Column = SalesByCustomerReportDefinition.Columns.ColumnWithDataName(EmbeddedResourceLoader.bj(306));
+	        Column = SalesByCustomerReportDefinition.Columns.ColumnWithDataName(EmbeddedResourceLoader.GetString(306));
 	        if (Column != null)
 	        {
 		        Column.SortDirection = ReportColumn.T_SORT_DIRECTION.SD_ASCENDING;
@@ -1409,20 +1409,20 @@ namespace WeltaNo
 
 	        // Grouped by salesperson. The customer appears as an ordinary visible column instead
 	        // of as the group.
-	        SalesBySalesPersonReportDefinition = CreateInvoiceReport(m_DataAccess,ReportStrings.SALES_BY_SALESPERSON_TITLE,EmbeddedResourceLoader.bj(22061),true);
+	        SalesBySalesPersonReportDefinition = CreateInvoiceReport(m_DataAccess,ReportStrings.SALES_BY_SALESPERSON_TITLE,EmbeddedResourceLoader.GetString(22061),true);
 	        SetReportColours(SalesBySalesPersonReportDefinition);
 	        SalesBySalesPersonReportDefinition.ExtraPrimaryMerged = true;
 
             if (m_DataAccess.CompanyData.VATRegistered)
             {
-		        SetVisibleColumns(SalesBySalesPersonReportDefinition,new String[] { EmbeddedResourceLoader.bj(22024), EmbeddedResourceLoader.bj(22033), EmbeddedResourceLoader.bj(306), EmbeddedResourceLoader.bj(416), EmbeddedResourceLoader.bj(452), EmbeddedResourceLoader.bj(284), EmbeddedResourceLoader.bj(469) }, EmbeddedResourceLoader.bj(653));
+		        SetVisibleColumns(SalesBySalesPersonReportDefinition,new String[] { EmbeddedResourceLoader.GetString(22024), EmbeddedResourceLoader.GetString(22033), EmbeddedResourceLoader.GetString(306), EmbeddedResourceLoader.GetString(416), EmbeddedResourceLoader.GetString(452), EmbeddedResourceLoader.GetString(284), EmbeddedResourceLoader.GetString(469) }, EmbeddedResourceLoader.GetString(653));
 	        }
 	        else
 	        {
-		        SetVisibleColumns(SalesBySalesPersonReportDefinition,new String[] { EmbeddedResourceLoader.bj(22024), EmbeddedResourceLoader.bj(22033), EmbeddedResourceLoader.bj(306), EmbeddedResourceLoader.bj(416), EmbeddedResourceLoader.bj(469) }, EmbeddedResourceLoader.bj(653));
+		        SetVisibleColumns(SalesBySalesPersonReportDefinition,new String[] { EmbeddedResourceLoader.GetString(22024), EmbeddedResourceLoader.GetString(22033), EmbeddedResourceLoader.GetString(306), EmbeddedResourceLoader.GetString(416), EmbeddedResourceLoader.GetString(469) }, EmbeddedResourceLoader.GetString(653));
 	        }
 
-	        SetColumnSort(SalesBySalesPersonReportDefinition,EmbeddedResourceLoader.bj(306),ReportColumn.T_SORT_DIRECTION.SD_ASCENDING);
+	        SetColumnSort(SalesBySalesPersonReportDefinition,EmbeddedResourceLoader.GetString(306),ReportColumn.T_SORT_DIRECTION.SD_ASCENDING);
 
 	        // The customer contact filter still applies even though this report groups by
 	        // salesperson.
@@ -1430,36 +1430,36 @@ namespace WeltaNo
 
 	        // No SetCustomerFilters call is made here, so this report only gets the amount filter
 	        // below and the date filter from CreateInvoiceReport.
-	        UnpaidInvoicesReportDefinition = CreateInvoiceReport(m_DataAccess,ReportStrings.UNPAID_INVOICES_TITLE,EmbeddedResourceLoader.bj(22064),true);
+	        UnpaidInvoicesReportDefinition = CreateInvoiceReport(m_DataAccess,ReportStrings.UNPAID_INVOICES_TITLE,EmbeddedResourceLoader.GetString(22064),true);
 	        SetReportColours(UnpaidInvoicesReportDefinition);
 	        UnpaidInvoicesReportDefinition.ExtraPrimaryMerged = true;
-	        SetVisibleColumns(UnpaidInvoicesReportDefinition,new String[] { EmbeddedResourceLoader.bj(22024), EmbeddedResourceLoader.bj(22033), EmbeddedResourceLoader.bj(306), EmbeddedResourceLoader.bj(469), EmbeddedResourceLoader.bj(676), EmbeddedResourceLoader.bj(697) }, EmbeddedResourceLoader.bj(416));
+	        SetVisibleColumns(UnpaidInvoicesReportDefinition,new String[] { EmbeddedResourceLoader.GetString(22024), EmbeddedResourceLoader.GetString(22033), EmbeddedResourceLoader.GetString(306), EmbeddedResourceLoader.GetString(469), EmbeddedResourceLoader.GetString(676), EmbeddedResourceLoader.GetString(697) }, EmbeddedResourceLoader.GetString(416));
 
 	        // A strictly greater-than-zero test excludes settled invoices with nothing
 	        // outstanding, and also excludes negative balances.
 	        FilterDecimal AmountDueFilter = new FilterDecimal();
 	        AmountDueFilter.Condition = FilterDecimal.T_DECIMAL_CONDITION.DC_GREATER_THAN;
 	        AmountDueFilter.Value = 0.0M;
-	        SetColumnFilter(UnpaidInvoicesReportDefinition,EmbeddedResourceLoader.bj(697),AmountDueFilter);
+	        SetColumnFilter(UnpaidInvoicesReportDefinition,EmbeddedResourceLoader.GetString(697),AmountDueFilter);
 
-	        SetColumnSort(UnpaidInvoicesReportDefinition,EmbeddedResourceLoader.bj(306),ReportColumn.T_SORT_DIRECTION.SD_ASCENDING);
+	        SetColumnSort(UnpaidInvoicesReportDefinition,EmbeddedResourceLoader.GetString(306),ReportColumn.T_SORT_DIRECTION.SD_ASCENDING);
 
 	        // Quote Reports
 
-	        QuotesByCustomerReportDefinition = CreateQuotationReport(m_DataAccess,ReportStrings.QUOTES_BY_CUSTOMER_TITLE,EmbeddedResourceLoader.bj(22067),true);
+	        QuotesByCustomerReportDefinition = CreateQuotationReport(m_DataAccess,ReportStrings.QUOTES_BY_CUSTOMER_TITLE,EmbeddedResourceLoader.GetString(22067),true);
 	        SetReportColours(QuotesByCustomerReportDefinition);
 	        QuotesByCustomerReportDefinition.ExtraPrimaryMerged = true;
 
             if (m_DataAccess.CompanyData.VATRegistered)
             {
-		        SetVisibleColumns(QuotesByCustomerReportDefinition,new String[] { EmbeddedResourceLoader.bj(291), EmbeddedResourceLoader.bj(306), EmbeddedResourceLoader.bj(22033), EmbeddedResourceLoader.bj(490), EmbeddedResourceLoader.bj(747), EmbeddedResourceLoader.bj(452), EmbeddedResourceLoader.bj(284), EmbeddedResourceLoader.bj(469) } ,EmbeddedResourceLoader.bj(416));
+		        SetVisibleColumns(QuotesByCustomerReportDefinition,new String[] { EmbeddedResourceLoader.GetString(291), EmbeddedResourceLoader.GetString(306), EmbeddedResourceLoader.GetString(22033), EmbeddedResourceLoader.GetString(490), EmbeddedResourceLoader.GetString(747), EmbeddedResourceLoader.GetString(452), EmbeddedResourceLoader.GetString(284), EmbeddedResourceLoader.GetString(469) } ,EmbeddedResourceLoader.GetString(416));
 	        }
 	        else
 	        {
-		        SetVisibleColumns(QuotesByCustomerReportDefinition,new String[] { EmbeddedResourceLoader.bj(291), EmbeddedResourceLoader.bj(306), EmbeddedResourceLoader.bj(22033), EmbeddedResourceLoader.bj(490), EmbeddedResourceLoader.bj(747), EmbeddedResourceLoader.bj(469) } ,EmbeddedResourceLoader.bj(416));
+		        SetVisibleColumns(QuotesByCustomerReportDefinition,new String[] { EmbeddedResourceLoader.GetString(291), EmbeddedResourceLoader.GetString(306), EmbeddedResourceLoader.GetString(22033), EmbeddedResourceLoader.GetString(490), EmbeddedResourceLoader.GetString(747), EmbeddedResourceLoader.GetString(469) } ,EmbeddedResourceLoader.GetString(416));
 	        }
 	
-	        Column = QuotesByCustomerReportDefinition.Columns.ColumnWithDataName(EmbeddedResourceLoader.bj(306));
+	        Column = QuotesByCustomerReportDefinition.Columns.ColumnWithDataName(EmbeddedResourceLoader.GetString(306));
 	        if (Column != null)
 	        {
 		        Column.SortDirection = ReportColumn.T_SORT_DIRECTION.SD_ASCENDING;
@@ -1467,20 +1467,20 @@ namespace WeltaNo
 
 	        SetCustomerFilters(QuotesByCustomerReportDefinition);
 
-	        QuotesBySalesPersonReportDefinition = CreateQuotationReport(m_DataAccess,ReportStrings.QUOTES_BY_SALESPERSON_TITLE,EmbeddedResourceLoader.bj(22070),true);
+	        QuotesBySalesPersonReportDefinition = CreateQuotationReport(m_DataAccess,ReportStrings.QUOTES_BY_SALESPERSON_TITLE,EmbeddedResourceLoader.GetString(22070),true);
 	        SetReportColours(QuotesBySalesPersonReportDefinition);
 	        QuotesBySalesPersonReportDefinition.ExtraPrimaryMerged = true;
 
             if (m_DataAccess.CompanyData.VATRegistered)
             {
-		        SetVisibleColumns(QuotesBySalesPersonReportDefinition,new String[] { EmbeddedResourceLoader.bj(291), EmbeddedResourceLoader.bj(490), EmbeddedResourceLoader.bj(306), EmbeddedResourceLoader.bj(416), EmbeddedResourceLoader.bj(452), EmbeddedResourceLoader.bj(284), EmbeddedResourceLoader.bj(469) }, EmbeddedResourceLoader.bj(653));
+		        SetVisibleColumns(QuotesBySalesPersonReportDefinition,new String[] { EmbeddedResourceLoader.GetString(291), EmbeddedResourceLoader.GetString(490), EmbeddedResourceLoader.GetString(306), EmbeddedResourceLoader.GetString(416), EmbeddedResourceLoader.GetString(452), EmbeddedResourceLoader.GetString(284), EmbeddedResourceLoader.GetString(469) }, EmbeddedResourceLoader.GetString(653));
 	        }
 	        else
 	        {
-		        SetVisibleColumns(QuotesBySalesPersonReportDefinition,new String[] { EmbeddedResourceLoader.bj(291), EmbeddedResourceLoader.bj(490), EmbeddedResourceLoader.bj(306), EmbeddedResourceLoader.bj(416), EmbeddedResourceLoader.bj(469) }, EmbeddedResourceLoader.bj(653));
+		        SetVisibleColumns(QuotesBySalesPersonReportDefinition,new String[] { EmbeddedResourceLoader.GetString(291), EmbeddedResourceLoader.GetString(490), EmbeddedResourceLoader.GetString(306), EmbeddedResourceLoader.GetString(416), EmbeddedResourceLoader.GetString(469) }, EmbeddedResourceLoader.GetString(653));
 	        }
 	        
-	        Column = QuotesBySalesPersonReportDefinition.Columns.ColumnWithDataName(EmbeddedResourceLoader.bj(306));
+	        Column = QuotesBySalesPersonReportDefinition.Columns.ColumnWithDataName(EmbeddedResourceLoader.GetString(306));
 	        if (Column != null)
 	        {
 		        Column.SortDirection = ReportColumn.T_SORT_DIRECTION.SD_ASCENDING;
@@ -1490,7 +1490,7 @@ namespace WeltaNo
 
 	        // Order Reports
 
-	        PurchaseOrdersReportDefinition = CreateOrderReport(m_DataAccess,ReportStrings.PURCHASE_ORDERS_TITLE,EmbeddedResourceLoader.bj(22073),true);
+	        PurchaseOrdersReportDefinition = CreateOrderReport(m_DataAccess,ReportStrings.PURCHASE_ORDERS_TITLE,EmbeddedResourceLoader.GetString(22073),true);
 	        SetReportColours(PurchaseOrdersReportDefinition);
 	        PurchaseOrdersReportDefinition.ExtraPrimaryMerged = true;
 
@@ -1499,15 +1499,15 @@ namespace WeltaNo
             if (m_DataAccess.CompanyData.VATRegistered)
             {
 		        {
-			        SetVisibleColumns(PurchaseOrdersReportDefinition,new String[] { EmbeddedResourceLoader.bj(22024), EmbeddedResourceLoader.bj(22076), EmbeddedResourceLoader.bj(306), EmbeddedResourceLoader.bj(1225), EmbeddedResourceLoader.bj(490), EmbeddedResourceLoader.bj(452), EmbeddedResourceLoader.bj(284), EmbeddedResourceLoader.bj(469) },"");
+			        SetVisibleColumns(PurchaseOrdersReportDefinition,new String[] { EmbeddedResourceLoader.GetString(22024), EmbeddedResourceLoader.GetString(22076), EmbeddedResourceLoader.GetString(306), EmbeddedResourceLoader.GetString(1225), EmbeddedResourceLoader.GetString(490), EmbeddedResourceLoader.GetString(452), EmbeddedResourceLoader.GetString(284), EmbeddedResourceLoader.GetString(469) },"");
 		        }
 	        }
 	        else
 	        {
-		        SetVisibleColumns(PurchaseOrdersReportDefinition,new String[] { EmbeddedResourceLoader.bj(22024), EmbeddedResourceLoader.bj(22076), EmbeddedResourceLoader.bj(306), EmbeddedResourceLoader.bj(1225), EmbeddedResourceLoader.bj(490), EmbeddedResourceLoader.bj(469) },"");
+		        SetVisibleColumns(PurchaseOrdersReportDefinition,new String[] { EmbeddedResourceLoader.GetString(22024), EmbeddedResourceLoader.GetString(22076), EmbeddedResourceLoader.GetString(306), EmbeddedResourceLoader.GetString(1225), EmbeddedResourceLoader.GetString(490), EmbeddedResourceLoader.GetString(469) },"");
 	        }
 	
-	        Column = PurchaseOrdersReportDefinition.Columns.ColumnWithDataName(EmbeddedResourceLoader.bj(306));
+	        Column = PurchaseOrdersReportDefinition.Columns.ColumnWithDataName(EmbeddedResourceLoader.GetString(306));
 	        if (Column != null)
 	        {
 		        Column.SortDirection = ReportColumn.T_SORT_DIRECTION.SD_ASCENDING;
@@ -1517,22 +1517,22 @@ namespace WeltaNo
 	        // and paid filters are set the same way as for customers.
 	        SetSupplierFilters(PurchaseOrdersReportDefinition);
 
-	        PurchaseOrdersBySupplierReportDefinition = CreateOrderReport(m_DataAccess,ReportStrings.PURCHASE_ORDERS_BY_SUPPLIER_TITLE,EmbeddedResourceLoader.bj(22091),true);
+	        PurchaseOrdersBySupplierReportDefinition = CreateOrderReport(m_DataAccess,ReportStrings.PURCHASE_ORDERS_BY_SUPPLIER_TITLE,EmbeddedResourceLoader.GetString(22091),true);
 	        SetReportColours(PurchaseOrdersBySupplierReportDefinition);
 	        PurchaseOrdersBySupplierReportDefinition.ExtraPrimaryMerged = true;
 
             if (m_DataAccess.CompanyData.VATRegistered)
             {
 		        {
-			        SetVisibleColumns(PurchaseOrdersBySupplierReportDefinition,new String[] { EmbeddedResourceLoader.bj(22024), EmbeddedResourceLoader.bj(22076), EmbeddedResourceLoader.bj(306), EmbeddedResourceLoader.bj(490), EmbeddedResourceLoader.bj(452), EmbeddedResourceLoader.bj(284), EmbeddedResourceLoader.bj(469) }, EmbeddedResourceLoader.bj(1225));
+			        SetVisibleColumns(PurchaseOrdersBySupplierReportDefinition,new String[] { EmbeddedResourceLoader.GetString(22024), EmbeddedResourceLoader.GetString(22076), EmbeddedResourceLoader.GetString(306), EmbeddedResourceLoader.GetString(490), EmbeddedResourceLoader.GetString(452), EmbeddedResourceLoader.GetString(284), EmbeddedResourceLoader.GetString(469) }, EmbeddedResourceLoader.GetString(1225));
 		        }
 	        }
 	        else
 	        {
-		        SetVisibleColumns(PurchaseOrdersBySupplierReportDefinition,new String[] { EmbeddedResourceLoader.bj(22024), EmbeddedResourceLoader.bj(22076), EmbeddedResourceLoader.bj(306), EmbeddedResourceLoader.bj(490), EmbeddedResourceLoader.bj(469) }, EmbeddedResourceLoader.bj(1225));
+		        SetVisibleColumns(PurchaseOrdersBySupplierReportDefinition,new String[] { EmbeddedResourceLoader.GetString(22024), EmbeddedResourceLoader.GetString(22076), EmbeddedResourceLoader.GetString(306), EmbeddedResourceLoader.GetString(490), EmbeddedResourceLoader.GetString(469) }, EmbeddedResourceLoader.GetString(1225));
 	        }
 
-	        Column = PurchaseOrdersBySupplierReportDefinition.Columns.ColumnWithDataName(EmbeddedResourceLoader.bj(306));
+	        Column = PurchaseOrdersBySupplierReportDefinition.Columns.ColumnWithDataName(EmbeddedResourceLoader.GetString(306));
 	        if (Column != null)
 	        {
 		        Column.SortDirection = ReportColumn.T_SORT_DIRECTION.SD_ASCENDING;
@@ -1540,24 +1540,24 @@ namespace WeltaNo
 
 	        SetSupplierFilters(PurchaseOrdersBySupplierReportDefinition);
 
-	        CustomerProductSalesReportDefinition = CreateCustomerProductSalesReport(m_DataAccess,ReportStrings.CUSTOMER_PRODUCT_SALES_TITLE,EmbeddedResourceLoader.bj(22096),true);
+	        CustomerProductSalesReportDefinition = CreateCustomerProductSalesReport(m_DataAccess,ReportStrings.CUSTOMER_PRODUCT_SALES_TITLE,EmbeddedResourceLoader.GetString(22096),true);
 	        SetReportColours(CustomerProductSalesReportDefinition);
 	        CustomerProductSalesReportDefinition.ExtraPrimaryMerged = true;
 
 	        // No group column, so the customer name is simply the first visible column.
-	        SetVisibleColumns(CustomerProductSalesReportDefinition,new String[] { EmbeddedResourceLoader.bj(416), EmbeddedResourceLoader.bj(22101), EmbeddedResourceLoader.bj(21368), EmbeddedResourceLoader.bj(21399) },"");
+	        SetVisibleColumns(CustomerProductSalesReportDefinition,new String[] { EmbeddedResourceLoader.GetString(416), EmbeddedResourceLoader.GetString(22101), EmbeddedResourceLoader.GetString(21368), EmbeddedResourceLoader.GetString(21399) },"");
 
 	        SetCustomerFilters(CustomerProductSalesReportDefinition);
 
-	        ProductSalesReportDefinition = CreateProductSalesReport(m_DataAccess,ReportStrings.PRODUCT_SALES_TITLE,EmbeddedResourceLoader.bj(22132),true);
+	        ProductSalesReportDefinition = CreateProductSalesReport(m_DataAccess,ReportStrings.PRODUCT_SALES_TITLE,EmbeddedResourceLoader.GetString(22132),true);
 	        SetReportColours(ProductSalesReportDefinition);
 	        ProductSalesReportDefinition.ExtraPrimaryMerged = true;
 
-	        SetVisibleColumns(ProductSalesReportDefinition,new String[] { EmbeddedResourceLoader.bj(22101), EmbeddedResourceLoader.bj(21368), EmbeddedResourceLoader.bj(21399), EmbeddedResourceLoader.bj(21935), EmbeddedResourceLoader.bj(21900) },"");
+	        SetVisibleColumns(ProductSalesReportDefinition,new String[] { EmbeddedResourceLoader.GetString(22101), EmbeddedResourceLoader.GetString(21368), EmbeddedResourceLoader.GetString(21399), EmbeddedResourceLoader.GetString(21935), EmbeddedResourceLoader.GetString(21900) },"");
 
 	        SetCustomerFilters(ProductSalesReportDefinition);
 
-	        SalesByMonthReportDefinition = CreateSalesByMonthReport(m_DataAccess,ReportStrings.SALES_BY_MONTH_TITLE,EmbeddedResourceLoader.bj(22137),true);
+	        SalesByMonthReportDefinition = CreateSalesByMonthReport(m_DataAccess,ReportStrings.SALES_BY_MONTH_TITLE,EmbeddedResourceLoader.GetString(22137),true);
 	        SetReportColours(SalesByMonthReportDefinition);
 	        SalesByMonthReportDefinition.ExtraPrimaryMerged = true;
 
@@ -1565,147 +1565,147 @@ namespace WeltaNo
             {
 		        // Grouped by year, with year also first in the list, so the group column and
 		        // column 0 coincide.
-		        SetVisibleColumns(SalesByMonthReportDefinition,new String[] { EmbeddedResourceLoader.bj(358), EmbeddedResourceLoader.bj(327), EmbeddedResourceLoader.bj(452), EmbeddedResourceLoader.bj(284), EmbeddedResourceLoader.bj(469) },EmbeddedResourceLoader.bj(358));
+		        SetVisibleColumns(SalesByMonthReportDefinition,new String[] { EmbeddedResourceLoader.GetString(358), EmbeddedResourceLoader.GetString(327), EmbeddedResourceLoader.GetString(452), EmbeddedResourceLoader.GetString(284), EmbeddedResourceLoader.GetString(469) },EmbeddedResourceLoader.GetString(358));
 	        }
 	        else
 	        {
-		        SetVisibleColumns(SalesByMonthReportDefinition,new String[] { EmbeddedResourceLoader.bj(358), EmbeddedResourceLoader.bj(327), EmbeddedResourceLoader.bj(469) },EmbeddedResourceLoader.bj(358));
+		        SetVisibleColumns(SalesByMonthReportDefinition,new String[] { EmbeddedResourceLoader.GetString(358), EmbeddedResourceLoader.GetString(327), EmbeddedResourceLoader.GetString(469) },EmbeddedResourceLoader.GetString(358));
 	        }
 	
 	        // Year then month gives chronological order. The group step already sorted year, so
 	        // this call repeats it explicitly.
-	        SetColumnSort(SalesByMonthReportDefinition,EmbeddedResourceLoader.bj(358),ReportColumn.T_SORT_DIRECTION.SD_ASCENDING);
-	        SetColumnSort(SalesByMonthReportDefinition,EmbeddedResourceLoader.bj(327),ReportColumn.T_SORT_DIRECTION.SD_ASCENDING);
+	        SetColumnSort(SalesByMonthReportDefinition,EmbeddedResourceLoader.GetString(358),ReportColumn.T_SORT_DIRECTION.SD_ASCENDING);
+	        SetColumnSort(SalesByMonthReportDefinition,EmbeddedResourceLoader.GetString(327),ReportColumn.T_SORT_DIRECTION.SD_ASCENDING);
 
 	        SetCustomerFilters(SalesByMonthReportDefinition);
 
-	        PaymentSummaryReportDefinition = CreatePaymentSummaryReport(m_DataAccess,ReportStrings.PAYMENT_SUMMARY_TITLE,EmbeddedResourceLoader.bj(22142),true);
+	        PaymentSummaryReportDefinition = CreatePaymentSummaryReport(m_DataAccess,ReportStrings.PAYMENT_SUMMARY_TITLE,EmbeddedResourceLoader.GetString(22142),true);
 	        SetReportColours(PaymentSummaryReportDefinition);
 	        PaymentSummaryReportDefinition.ExtraPrimaryMerged = true;
 
             if (m_DataAccess.CompanyData.VATRegistered)
             {
-		        SetVisibleColumns(PaymentSummaryReportDefinition,new String[] { EmbeddedResourceLoader.bj(21989), EmbeddedResourceLoader.bj(22147), EmbeddedResourceLoader.bj(416), EmbeddedResourceLoader.bj(22033), EmbeddedResourceLoader.bj(22174), EmbeddedResourceLoader.bj(22195), EmbeddedResourceLoader.bj(22216)  },"");
+		        SetVisibleColumns(PaymentSummaryReportDefinition,new String[] { EmbeddedResourceLoader.GetString(21989), EmbeddedResourceLoader.GetString(22147), EmbeddedResourceLoader.GetString(416), EmbeddedResourceLoader.GetString(22033), EmbeddedResourceLoader.GetString(22174), EmbeddedResourceLoader.GetString(22195), EmbeddedResourceLoader.GetString(22216)  },"");
 	        }
 	        else
 	        {
-		        SetVisibleColumns(PaymentSummaryReportDefinition,new String[] { EmbeddedResourceLoader.bj(21989), EmbeddedResourceLoader.bj(22147), EmbeddedResourceLoader.bj(416), EmbeddedResourceLoader.bj(22033), EmbeddedResourceLoader.bj(22216)  },"");
+		        SetVisibleColumns(PaymentSummaryReportDefinition,new String[] { EmbeddedResourceLoader.GetString(21989), EmbeddedResourceLoader.GetString(22147), EmbeddedResourceLoader.GetString(416), EmbeddedResourceLoader.GetString(22033), EmbeddedResourceLoader.GetString(22216)  },"");
 	        }
 	
 	        // The paid filter is left off here. Only the contact and date filters are set.
 	        SetCustomerFilters(PaymentSummaryReportDefinition,false,true);
 
-	        DebtorReportDefinition = CreateDebtorReport(m_DataAccess,ReportStrings.DEBTOR_REPORT_TITLE,EmbeddedResourceLoader.bj(22241),true);
+	        DebtorReportDefinition = CreateDebtorReport(m_DataAccess,ReportStrings.DEBTOR_REPORT_TITLE,EmbeddedResourceLoader.GetString(22241),true);
 	        SetReportColours(DebtorReportDefinition);
 	        DebtorReportDefinition.ExtraPrimaryMerged = true;
-	        SetVisibleColumns(DebtorReportDefinition,new String[] { EmbeddedResourceLoader.bj(22024), EmbeddedResourceLoader.bj(22033), EmbeddedResourceLoader.bj(306), EmbeddedResourceLoader.bj(469), EmbeddedResourceLoader.bj(21455), EmbeddedResourceLoader.bj(21424) },EmbeddedResourceLoader.bj(416));
+	        SetVisibleColumns(DebtorReportDefinition,new String[] { EmbeddedResourceLoader.GetString(22024), EmbeddedResourceLoader.GetString(22033), EmbeddedResourceLoader.GetString(306), EmbeddedResourceLoader.GetString(469), EmbeddedResourceLoader.GetString(21455), EmbeddedResourceLoader.GetString(21424) },EmbeddedResourceLoader.GetString(416));
 	        // Only the contact filter is set. The report's date filter is the payment-date extra
 	        // filter from CreateDebtorReport.
 	        SetCustomerFilters(DebtorReportDefinition,false,false);
 
-	        ProductPurchasesReportDefinition = CreateProductPurchasesReport(m_DataAccess,ReportStrings.PRODUCT_PURCHASES_TITLE,EmbeddedResourceLoader.bj(22246),true);
+	        ProductPurchasesReportDefinition = CreateProductPurchasesReport(m_DataAccess,ReportStrings.PRODUCT_PURCHASES_TITLE,EmbeddedResourceLoader.GetString(22246),true);
 	        SetReportColours(ProductPurchasesReportDefinition);
 	        ProductPurchasesReportDefinition.ExtraPrimaryMerged = true;
 
-	        SetVisibleColumns(ProductPurchasesReportDefinition,new String[] { EmbeddedResourceLoader.bj(22101), EmbeddedResourceLoader.bj(21368), EmbeddedResourceLoader.bj(21399), EmbeddedResourceLoader.bj(21935), EmbeddedResourceLoader.bj(21900) },"");
+	        SetVisibleColumns(ProductPurchasesReportDefinition,new String[] { EmbeddedResourceLoader.GetString(22101), EmbeddedResourceLoader.GetString(21368), EmbeddedResourceLoader.GetString(21399), EmbeddedResourceLoader.GetString(21935), EmbeddedResourceLoader.GetString(21900) },"");
 	        SetSupplierFilters(ProductPurchasesReportDefinition);
 
-            PaymentsByMonthReportDefinition = CreatePaymentsByMonthReport(m_DataAccess, ReportStrings.PAYMENTS_BY_MONTH_TITLE, EmbeddedResourceLoader.bj(22251), true);
+            PaymentsByMonthReportDefinition = CreatePaymentsByMonthReport(m_DataAccess, ReportStrings.PAYMENTS_BY_MONTH_TITLE, EmbeddedResourceLoader.GetString(22251), true);
 	        SetReportColours(PaymentsByMonthReportDefinition);
 	        PaymentsByMonthReportDefinition.ExtraPrimaryMerged = true;
 
             if (m_DataAccess.CompanyData.VATRegistered)
             {
-		        SetVisibleColumns(PaymentsByMonthReportDefinition,new String[] { EmbeddedResourceLoader.bj(1202), EmbeddedResourceLoader.bj(1177), EmbeddedResourceLoader.bj(452), EmbeddedResourceLoader.bj(284), EmbeddedResourceLoader.bj(469) },EmbeddedResourceLoader.bj(1202));
+		        SetVisibleColumns(PaymentsByMonthReportDefinition,new String[] { EmbeddedResourceLoader.GetString(1202), EmbeddedResourceLoader.GetString(1177), EmbeddedResourceLoader.GetString(452), EmbeddedResourceLoader.GetString(284), EmbeddedResourceLoader.GetString(469) },EmbeddedResourceLoader.GetString(1202));
 	        }
 	        else
 	        {
-		        SetVisibleColumns(PaymentsByMonthReportDefinition,new String[] { EmbeddedResourceLoader.bj(1202), EmbeddedResourceLoader.bj(1177), EmbeddedResourceLoader.bj(469) }, EmbeddedResourceLoader.bj(1202));
+		        SetVisibleColumns(PaymentsByMonthReportDefinition,new String[] { EmbeddedResourceLoader.GetString(1202), EmbeddedResourceLoader.GetString(1177), EmbeddedResourceLoader.GetString(469) }, EmbeddedResourceLoader.GetString(1202));
 	        }
 	
-	        SetColumnSort(PaymentsByMonthReportDefinition,EmbeddedResourceLoader.bj(1202),ReportColumn.T_SORT_DIRECTION.SD_ASCENDING);
-	        SetColumnSort(PaymentsByMonthReportDefinition,EmbeddedResourceLoader.bj(1177),ReportColumn.T_SORT_DIRECTION.SD_ASCENDING);
+	        SetColumnSort(PaymentsByMonthReportDefinition,EmbeddedResourceLoader.GetString(1202),ReportColumn.T_SORT_DIRECTION.SD_ASCENDING);
+	        SetColumnSort(PaymentsByMonthReportDefinition,EmbeddedResourceLoader.GetString(1177),ReportColumn.T_SORT_DIRECTION.SD_ASCENDING);
 
 	        SetCustomerFilters(PaymentsByMonthReportDefinition);
 
-	        OrdersByMonthReportDefinition = CreateOrdersByMonthReport(m_DataAccess,ReportStrings.ORDERS_BY_MONTH_TITLE,EmbeddedResourceLoader.bj(22256),true);
+	        OrdersByMonthReportDefinition = CreateOrdersByMonthReport(m_DataAccess,ReportStrings.ORDERS_BY_MONTH_TITLE,EmbeddedResourceLoader.GetString(22256),true);
 	        SetReportColours(OrdersByMonthReportDefinition);
 	        OrdersByMonthReportDefinition.ExtraPrimaryMerged = true;
 
             if (m_DataAccess.CompanyData.VATRegistered)
             {
-		        SetVisibleColumns(OrdersByMonthReportDefinition,new String[] { EmbeddedResourceLoader.bj(358), EmbeddedResourceLoader.bj(327), EmbeddedResourceLoader.bj(452), EmbeddedResourceLoader.bj(284), EmbeddedResourceLoader.bj(469) },EmbeddedResourceLoader.bj(358));
+		        SetVisibleColumns(OrdersByMonthReportDefinition,new String[] { EmbeddedResourceLoader.GetString(358), EmbeddedResourceLoader.GetString(327), EmbeddedResourceLoader.GetString(452), EmbeddedResourceLoader.GetString(284), EmbeddedResourceLoader.GetString(469) },EmbeddedResourceLoader.GetString(358));
 	        }
 	        else
 	        {
-		        SetVisibleColumns(OrdersByMonthReportDefinition,new String[] { EmbeddedResourceLoader.bj(358), EmbeddedResourceLoader.bj(327), EmbeddedResourceLoader.bj(469) }, EmbeddedResourceLoader.bj(358));
+		        SetVisibleColumns(OrdersByMonthReportDefinition,new String[] { EmbeddedResourceLoader.GetString(358), EmbeddedResourceLoader.GetString(327), EmbeddedResourceLoader.GetString(469) }, EmbeddedResourceLoader.GetString(358));
 	        }
 
-	        SetColumnSort(OrdersByMonthReportDefinition,EmbeddedResourceLoader.bj(358),ReportColumn.T_SORT_DIRECTION.SD_ASCENDING);
-	        SetColumnSort(OrdersByMonthReportDefinition,EmbeddedResourceLoader.bj(327),ReportColumn.T_SORT_DIRECTION.SD_ASCENDING);
+	        SetColumnSort(OrdersByMonthReportDefinition,EmbeddedResourceLoader.GetString(358),ReportColumn.T_SORT_DIRECTION.SD_ASCENDING);
+	        SetColumnSort(OrdersByMonthReportDefinition,EmbeddedResourceLoader.GetString(327),ReportColumn.T_SORT_DIRECTION.SD_ASCENDING);
 
 	        SetSupplierFilters(OrdersByMonthReportDefinition);
 
-	        SalesByInvoiceItemReportDefinition = CreateInvoiceItemReport(m_DataAccess,ReportStrings.SALES_BY_INVOICE_ITEM_TITLE,EmbeddedResourceLoader.bj(22261),true);
+	        SalesByInvoiceItemReportDefinition = CreateInvoiceItemReport(m_DataAccess,ReportStrings.SALES_BY_INVOICE_ITEM_TITLE,EmbeddedResourceLoader.GetString(22261),true);
 	        SetReportColours(SalesByInvoiceItemReportDefinition);
 	        SalesByInvoiceItemReportDefinition.ExtraPrimaryMerged = true;
 
             if (m_DataAccess.CompanyData.VATRegistered)
             {
 		        {
-			        SetVisibleColumns(SalesByInvoiceItemReportDefinition,new String[] { EmbeddedResourceLoader.bj(22024), EmbeddedResourceLoader.bj(22033), EmbeddedResourceLoader.bj(306), EmbeddedResourceLoader.bj(416), EmbeddedResourceLoader.bj(22266), EmbeddedResourceLoader.bj(22299), EmbeddedResourceLoader.bj(22326), EmbeddedResourceLoader.bj(22345), EmbeddedResourceLoader.bj(22372), EmbeddedResourceLoader.bj(22389) }, "");
+			        SetVisibleColumns(SalesByInvoiceItemReportDefinition,new String[] { EmbeddedResourceLoader.GetString(22024), EmbeddedResourceLoader.GetString(22033), EmbeddedResourceLoader.GetString(306), EmbeddedResourceLoader.GetString(416), EmbeddedResourceLoader.GetString(22266), EmbeddedResourceLoader.GetString(22299), EmbeddedResourceLoader.GetString(22326), EmbeddedResourceLoader.GetString(22345), EmbeddedResourceLoader.GetString(22372), EmbeddedResourceLoader.GetString(22389) }, "");
 		        }
 	        }
 	        else
 	        {
-		        SetVisibleColumns(SalesByInvoiceItemReportDefinition,new String[] { EmbeddedResourceLoader.bj(22024), EmbeddedResourceLoader.bj(22033), EmbeddedResourceLoader.bj(306), EmbeddedResourceLoader.bj(416), EmbeddedResourceLoader.bj(22266), EmbeddedResourceLoader.bj(22299), EmbeddedResourceLoader.bj(22326), EmbeddedResourceLoader.bj(22389) }, "");
+		        SetVisibleColumns(SalesByInvoiceItemReportDefinition,new String[] { EmbeddedResourceLoader.GetString(22024), EmbeddedResourceLoader.GetString(22033), EmbeddedResourceLoader.GetString(306), EmbeddedResourceLoader.GetString(416), EmbeddedResourceLoader.GetString(22266), EmbeddedResourceLoader.GetString(22299), EmbeddedResourceLoader.GetString(22326), EmbeddedResourceLoader.GetString(22389) }, "");
 	        }
 
 	        SetCustomerFilters(SalesByInvoiceItemReportDefinition);
 
-	        SalesByQuoteItemReportDefinition = CreateQuoteItemReport(m_DataAccess,ReportStrings.SALES_BY_QUOTE_ITEM_TITLE,EmbeddedResourceLoader.bj(22420),true);
+	        SalesByQuoteItemReportDefinition = CreateQuoteItemReport(m_DataAccess,ReportStrings.SALES_BY_QUOTE_ITEM_TITLE,EmbeddedResourceLoader.GetString(22420),true);
 	        SetReportColours(SalesByQuoteItemReportDefinition);
 	        SalesByQuoteItemReportDefinition.ExtraPrimaryMerged = true;
 
             if (m_DataAccess.CompanyData.VATRegistered)
             {
 		        {
-			        SetVisibleColumns(SalesByQuoteItemReportDefinition,new String[] { EmbeddedResourceLoader.bj(291), EmbeddedResourceLoader.bj(306), EmbeddedResourceLoader.bj(416), EmbeddedResourceLoader.bj(22266), EmbeddedResourceLoader.bj(22299), EmbeddedResourceLoader.bj(22326), EmbeddedResourceLoader.bj(22345), EmbeddedResourceLoader.bj(22372), EmbeddedResourceLoader.bj(22389) }, "");
+			        SetVisibleColumns(SalesByQuoteItemReportDefinition,new String[] { EmbeddedResourceLoader.GetString(291), EmbeddedResourceLoader.GetString(306), EmbeddedResourceLoader.GetString(416), EmbeddedResourceLoader.GetString(22266), EmbeddedResourceLoader.GetString(22299), EmbeddedResourceLoader.GetString(22326), EmbeddedResourceLoader.GetString(22345), EmbeddedResourceLoader.GetString(22372), EmbeddedResourceLoader.GetString(22389) }, "");
 		        }
 	        }
 	        else
 	        {
-		        SetVisibleColumns(SalesByQuoteItemReportDefinition,new String[] { EmbeddedResourceLoader.bj(291), EmbeddedResourceLoader.bj(306), EmbeddedResourceLoader.bj(416), EmbeddedResourceLoader.bj(22266), EmbeddedResourceLoader.bj(22299), EmbeddedResourceLoader.bj(22326), EmbeddedResourceLoader.bj(22389) }, "");
+		        SetVisibleColumns(SalesByQuoteItemReportDefinition,new String[] { EmbeddedResourceLoader.GetString(291), EmbeddedResourceLoader.GetString(306), EmbeddedResourceLoader.GetString(416), EmbeddedResourceLoader.GetString(22266), EmbeddedResourceLoader.GetString(22299), EmbeddedResourceLoader.GetString(22326), EmbeddedResourceLoader.GetString(22389) }, "");
 	        }
 
 	        SetCustomerFilters(SalesByQuoteItemReportDefinition);
 
-	        SalesByOrderItemReportDefinition = CreateOrderItemReport(m_DataAccess,ReportStrings.SALES_BY_ORDER_ITEM_TITLE,EmbeddedResourceLoader.bj(22425),true);
+	        SalesByOrderItemReportDefinition = CreateOrderItemReport(m_DataAccess,ReportStrings.SALES_BY_ORDER_ITEM_TITLE,EmbeddedResourceLoader.GetString(22425),true);
 	        SetReportColours(SalesByOrderItemReportDefinition);
 	        SalesByOrderItemReportDefinition.ExtraPrimaryMerged = true;
 
             if (m_DataAccess.CompanyData.VATRegistered)
             {
 		        {
-			        SetVisibleColumns(SalesByOrderItemReportDefinition,new String[] { EmbeddedResourceLoader.bj(22076), EmbeddedResourceLoader.bj(306), EmbeddedResourceLoader.bj(1225), EmbeddedResourceLoader.bj(22266), EmbeddedResourceLoader.bj(22299), EmbeddedResourceLoader.bj(22326), EmbeddedResourceLoader.bj(22345), EmbeddedResourceLoader.bj(22372), EmbeddedResourceLoader.bj(22389) }, "");
+			        SetVisibleColumns(SalesByOrderItemReportDefinition,new String[] { EmbeddedResourceLoader.GetString(22076), EmbeddedResourceLoader.GetString(306), EmbeddedResourceLoader.GetString(1225), EmbeddedResourceLoader.GetString(22266), EmbeddedResourceLoader.GetString(22299), EmbeddedResourceLoader.GetString(22326), EmbeddedResourceLoader.GetString(22345), EmbeddedResourceLoader.GetString(22372), EmbeddedResourceLoader.GetString(22389) }, "");
 		        }
 	        }
 	        else
 	        {
-		        SetVisibleColumns(SalesByOrderItemReportDefinition,new String[] { EmbeddedResourceLoader.bj(22076), EmbeddedResourceLoader.bj(306), EmbeddedResourceLoader.bj(1225), EmbeddedResourceLoader.bj(22266), EmbeddedResourceLoader.bj(22299), EmbeddedResourceLoader.bj(22326), EmbeddedResourceLoader.bj(22389) }, "");
+		        SetVisibleColumns(SalesByOrderItemReportDefinition,new String[] { EmbeddedResourceLoader.GetString(22076), EmbeddedResourceLoader.GetString(306), EmbeddedResourceLoader.GetString(1225), EmbeddedResourceLoader.GetString(22266), EmbeddedResourceLoader.GetString(22299), EmbeddedResourceLoader.GetString(22326), EmbeddedResourceLoader.GetString(22389) }, "");
 	        }
 
 	        SetSupplierFilters(SalesByOrderItemReportDefinition);
 
-	        ProductsOnOrderReportDefinition = CreateProductsOnOrderReport(m_DataAccess,ReportStrings.PRODUCTS_ON_ORDER_TITLE,EmbeddedResourceLoader.bj(22430),true);
+	        ProductsOnOrderReportDefinition = CreateProductsOnOrderReport(m_DataAccess,ReportStrings.PRODUCTS_ON_ORDER_TITLE,EmbeddedResourceLoader.GetString(22430),true);
 	        SetReportColours(ProductsOnOrderReportDefinition);
 	        ProductsOnOrderReportDefinition.ExtraPrimaryMerged = true;
 
-	        SetVisibleColumns(ProductsOnOrderReportDefinition,new String[] { EmbeddedResourceLoader.bj(22101), EmbeddedResourceLoader.bj(22076), EmbeddedResourceLoader.bj(22435), EmbeddedResourceLoader.bj(1225), EmbeddedResourceLoader.bj(306) },"");
+	        SetVisibleColumns(ProductsOnOrderReportDefinition,new String[] { EmbeddedResourceLoader.GetString(22101), EmbeddedResourceLoader.GetString(22076), EmbeddedResourceLoader.GetString(22435), EmbeddedResourceLoader.GetString(1225), EmbeddedResourceLoader.GetString(306) },"");
 
 	        // Only the quantity-on-order column gets a total here. Other columns keep whatever
 	        // ShowTotal the lookup gave them.
-	        Column = ProductsOnOrderReportDefinition.Columns.ColumnWithDataName(EmbeddedResourceLoader.bj(22435));
+	        Column = ProductsOnOrderReportDefinition.Columns.ColumnWithDataName(EmbeddedResourceLoader.GetString(22435));
 	        if (Column != null)
 	        {
 		        Column.ShowTotal = true;
@@ -1713,7 +1713,7 @@ namespace WeltaNo
 	
 	        // The product code becomes a text filter and an ascending sort. No SetCustomerFilters
 	        // or SetSupplierFilters call follows, so this is the only filter set here.
-	        Column = ProductsOnOrderReportDefinition.Columns.ColumnWithDataName(EmbeddedResourceLoader.bj(22101));
+	        Column = ProductsOnOrderReportDefinition.Columns.ColumnWithDataName(EmbeddedResourceLoader.GetString(22101));
 	        if (Column != null)
 	        {
 		        FilterText ProductCodeFilter = new FilterText();
@@ -1722,13 +1722,13 @@ namespace WeltaNo
 		        ProductsOnOrderReportDefinition.Columns.PrimaryFilterDataName = Column.DataName;
 	        }
 
-	        StockValueReportDefinition = CreateStockValueReport(m_DataAccess,ReportStrings.STOCK_VALUE_TITLE,EmbeddedResourceLoader.bj(22462),true);
+	        StockValueReportDefinition = CreateStockValueReport(m_DataAccess,ReportStrings.STOCK_VALUE_TITLE,EmbeddedResourceLoader.GetString(22462),true);
 	        SetReportColours(StockValueReportDefinition);
 	        StockValueReportDefinition.ExtraPrimaryMerged = true;
 
-	        SetVisibleColumns(StockValueReportDefinition,new String[] { EmbeddedResourceLoader.bj(22101), EmbeddedResourceLoader.bj(22467), EmbeddedResourceLoader.bj(22500), EmbeddedResourceLoader.bj(22533), EmbeddedResourceLoader.bj(22568), EmbeddedResourceLoader.bj(22611) },"");
+	        SetVisibleColumns(StockValueReportDefinition,new String[] { EmbeddedResourceLoader.GetString(22101), EmbeddedResourceLoader.GetString(22467), EmbeddedResourceLoader.GetString(22500), EmbeddedResourceLoader.GetString(22533), EmbeddedResourceLoader.GetString(22568), EmbeddedResourceLoader.GetString(22611) },"");
 
-	        Column = StockValueReportDefinition.Columns.ColumnWithDataName(EmbeddedResourceLoader.bj(22101));
+	        Column = StockValueReportDefinition.Columns.ColumnWithDataName(EmbeddedResourceLoader.GetString(22101));
 	        if (Column != null)
 	        {
 		        FilterText ProductCodeFilter = new FilterText();
@@ -1738,13 +1738,13 @@ namespace WeltaNo
 
 	        // Totals are turned off for these two columns because summing them down the report
 	        // gives no useful figure. The value columns keep their totals.
-	        Column = StockValueReportDefinition.Columns.ColumnWithDataName(EmbeddedResourceLoader.bj(22467));
+	        Column = StockValueReportDefinition.Columns.ColumnWithDataName(EmbeddedResourceLoader.GetString(22467));
 	        if (Column != null)
 	        {
 		        Column.ShowTotal = false;
 	        }
 
-	        Column = StockValueReportDefinition.Columns.ColumnWithDataName(EmbeddedResourceLoader.bj(22500));
+	        Column = StockValueReportDefinition.Columns.ColumnWithDataName(EmbeddedResourceLoader.GetString(22500));
 	        if (Column != null)
 	        {
 		        Column.ShowTotal = false;
@@ -1752,30 +1752,30 @@ namespace WeltaNo
 
 	        // No ExtraPrimaryMerged setting and no filters are applied here, so this report keeps
 	        // the defaults ReportDefinition starts with.
-	        CustomerReportDefinition = CreateCustomerReport(m_DataAccess,ReportStrings.CUSTOMER_TITLE,EmbeddedResourceLoader.bj(22656),true);
+	        CustomerReportDefinition = CreateCustomerReport(m_DataAccess,ReportStrings.CUSTOMER_TITLE,EmbeddedResourceLoader.GetString(22656),true);
 	        SetReportColours(CustomerReportDefinition);
-	        SetVisibleColumns(CustomerReportDefinition,new String[] { EmbeddedResourceLoader.bj(416), EmbeddedResourceLoader.bj(22661), EmbeddedResourceLoader.bj(22700), EmbeddedResourceLoader.bj(22739), EmbeddedResourceLoader.bj(22780)  },"");
+	        SetVisibleColumns(CustomerReportDefinition,new String[] { EmbeddedResourceLoader.GetString(416), EmbeddedResourceLoader.GetString(22661), EmbeddedResourceLoader.GetString(22700), EmbeddedResourceLoader.GetString(22739), EmbeddedResourceLoader.GetString(22780)  },"");
 
-	        RecurringInvoicesReportDefinition = CreateRecurringInvoiceReport(m_DataAccess,ReportStrings.RECURRING_INVOICES_TITLE,EmbeddedResourceLoader.bj(22811),true);
+	        RecurringInvoicesReportDefinition = CreateRecurringInvoiceReport(m_DataAccess,ReportStrings.RECURRING_INVOICES_TITLE,EmbeddedResourceLoader.GetString(22811),true);
 	        SetReportColours(RecurringInvoicesReportDefinition);
-	        SetVisibleColumns(RecurringInvoicesReportDefinition,new String[] { EmbeddedResourceLoader.bj(22816), EmbeddedResourceLoader.bj(21779), EmbeddedResourceLoader.bj(416), EmbeddedResourceLoader.bj(22831), EmbeddedResourceLoader.bj(22850), EmbeddedResourceLoader.bj(469)  },"");
+	        SetVisibleColumns(RecurringInvoicesReportDefinition,new String[] { EmbeddedResourceLoader.GetString(22816), EmbeddedResourceLoader.GetString(21779), EmbeddedResourceLoader.GetString(416), EmbeddedResourceLoader.GetString(22831), EmbeddedResourceLoader.GetString(22850), EmbeddedResourceLoader.GetString(469)  },"");
 
-	        CustomerSummaryReportDefinition = CreateCustomerSummaryReport(m_DataAccess,ReportStrings.CUSTOMER_SUMMARY_TITLE,EmbeddedResourceLoader.bj(22863),true);
+	        CustomerSummaryReportDefinition = CreateCustomerSummaryReport(m_DataAccess,ReportStrings.CUSTOMER_SUMMARY_TITLE,EmbeddedResourceLoader.GetString(22863),true);
 	        SetReportColours(CustomerSummaryReportDefinition);
 	        CustomerSummaryReportDefinition.ExtraPrimaryMerged = true;
-	        SetVisibleColumns(CustomerSummaryReportDefinition,new String[] { EmbeddedResourceLoader.bj(416), EmbeddedResourceLoader.bj(21869), EmbeddedResourceLoader.bj(21823) },"");
+	        SetVisibleColumns(CustomerSummaryReportDefinition,new String[] { EmbeddedResourceLoader.GetString(416), EmbeddedResourceLoader.GetString(21869), EmbeddedResourceLoader.GetString(21823) },"");
 	        SetCustomerFilters(CustomerSummaryReportDefinition);
 
-	        AgedDebtorsReportDefinition = CreateAgedDebtorsReport(m_DataAccess,ReportStrings.AGED_DEBTORS_TITLE,EmbeddedResourceLoader.bj(22868),true);
+	        AgedDebtorsReportDefinition = CreateAgedDebtorsReport(m_DataAccess,ReportStrings.AGED_DEBTORS_TITLE,EmbeddedResourceLoader.GetString(22868),true);
 	        SetReportColours(AgedDebtorsReportDefinition);
 	        // Aged debtors shows the customer first and then the age columns. There is no group
 	        // column, so the sort on name is set separately below.
-	        SetVisibleColumns(AgedDebtorsReportDefinition,new String[] { EmbeddedResourceLoader.bj(416), EmbeddedResourceLoader.bj(22873), EmbeddedResourceLoader.bj(22902), EmbeddedResourceLoader.bj(22919), EmbeddedResourceLoader.bj(22936), EmbeddedResourceLoader.bj(22953), EmbeddedResourceLoader.bj(22978) },"");
-	        SetColumnSort(AgedDebtorsReportDefinition,EmbeddedResourceLoader.bj(416),ReportColumn.T_SORT_DIRECTION.SD_ASCENDING);
+	        SetVisibleColumns(AgedDebtorsReportDefinition,new String[] { EmbeddedResourceLoader.GetString(416), EmbeddedResourceLoader.GetString(22873), EmbeddedResourceLoader.GetString(22902), EmbeddedResourceLoader.GetString(22919), EmbeddedResourceLoader.GetString(22936), EmbeddedResourceLoader.GetString(22953), EmbeddedResourceLoader.GetString(22978) },"");
+	        SetColumnSort(AgedDebtorsReportDefinition,EmbeddedResourceLoader.GetString(416),ReportColumn.T_SORT_DIRECTION.SD_ASCENDING);
 
 	        // The contact filter is set directly rather than through SetCustomerFilters, so no
 	        // date or paid filter is added.
-	        Column = AgedDebtorsReportDefinition.Columns.ColumnWithDataName(EmbeddedResourceLoader.bj(416));
+	        Column = AgedDebtorsReportDefinition.Columns.ColumnWithDataName(EmbeddedResourceLoader.GetString(416));
 	        if (Column != null)
 	        {
 		        FilterContact ContactFilter = new FilterContact(Filter.T_FILTER_KIND.FT_CONTACT);

@@ -9,8 +9,8 @@ namespace WeltaNo
 	/// </summary>
 	public sealed class MonthlyPaymentReportColumnData : InterfaceReportColumnData
 	{
-		private static readonly string YEAR = EmbeddedResourceLoader.bj(1202);
-		private static readonly string MONTH = EmbeddedResourceLoader.bj(1177);
+		private static readonly string YEAR = EmbeddedResourceLoader.GetString(1202);
+		private static readonly string MONTH = EmbeddedResourceLoader.GetString(1177);
 
 		private PaymentsInMonth m_Data;
 		private CDataAccess m_DataAccess;

@@ -79,7 +79,7 @@ namespace WeltaNo
 			if ((Report != null) && (Report.ExtraFilter != null))
 			{
 				// This report looks for an extra filter on the payment date.
-				if (Report.ExtraFilter.DataName.Equals(EmbeddedResourceLoader.bj(21989)))
+				if (Report.ExtraFilter.DataName.Equals(EmbeddedResourceLoader.GetString(21989)))
 				{
 					if (Report.ExtraFilter.FilterCriterion != null)
 					{

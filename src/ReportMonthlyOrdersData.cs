@@ -90,7 +90,7 @@ namespace WeltaNo
 
             if ((Report != null) && (Report.ExtraFilter != null))
             {
-                if (Report.ExtraFilter.DataName.Equals(EmbeddedResourceLoader.bj(21970)))
+                if (Report.ExtraFilter.DataName.Equals(EmbeddedResourceLoader.GetString(21970)))
                 {
                     if (Report.ExtraFilter.FilterCriterion != null)
                     {

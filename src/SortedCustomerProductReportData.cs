@@ -23,7 +23,7 @@ namespace WeltaNo
 			// filter is the invoice date one and holds a date criterion.
 			if (TheReport.ExtraFilter != null)
 			{
-				if (TheReport.ExtraFilter.DataName.Equals(ReportLookups.EmbeddedResourceLoader.bj(261)))
+				if (TheReport.ExtraFilter.DataName.Equals(ReportLookups.EmbeddedResourceLoader.GetString(261)))
 				{
 					if (TheReport.ExtraFilter.FilterCriterion != null)
 					{

@@ -19,7 +19,7 @@ namespace WeltaNo
             ReportDateFilter.Condition = FilterDate.T_DATE_CONDITION.DATE_NOT_DUE;
             if (TheReport.ExtraFilter != null)
             {
-                if (TheReport.ExtraFilter.DataName.Equals(ReportLookups.EmbeddedResourceLoader.bj(261)))
+                if (TheReport.ExtraFilter.DataName.Equals(ReportLookups.EmbeddedResourceLoader.GetString(261)))
                 { // Report date
                     if (TheReport.ExtraFilter.FilterCriterion != null)
                     {

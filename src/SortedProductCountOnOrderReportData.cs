@@ -21,7 +21,7 @@ namespace WeltaNo
 			DateFilter.Condition = FilterDate.T_DATE_CONDITION.ThisMonth ;
 			if (TheReport.ExtraFilter != null)
 			{
-				if (TheReport.ExtraFilter.DataName.Equals(ReportLookups.EmbeddedResourceLoader.bj(261)))
+				if (TheReport.ExtraFilter.DataName.Equals(ReportLookups.EmbeddedResourceLoader.GetString(261)))
 				{
 					if (TheReport.ExtraFilter.FilterCriterion != null)
 					{

@@ -7,7 +7,7 @@ namespace ES_LanguageExtension
     /// </summary>
     public static class Language
     {
-        /// <summary>Data name of the invoice date extra filter: bj(261).</summary>
-        public static readonly string SRD_A5_DATE = EmbeddedResourceLoader.bj(261);
+        /// <summary>Data name of the invoice date extra filter: GetString(261).</summary>
+        public static readonly string SRD_A5_DATE = EmbeddedResourceLoader.GetString(261);
     }
 }

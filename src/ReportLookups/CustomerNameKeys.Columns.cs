@@ -34,11 +34,11 @@ namespace ReportLookups
         public static object Object(CDataAccess DataAccess, string Name, CCustomerData Customer, out bool Match)
         {
             Match = true;
-            if (Name == EmbeddedResourceLoader.bj(416)) return Customer.CompanyName;
-            if (Name == EmbeddedResourceLoader.bj(22661)) return Customer.ContactName;
-            if (Name == EmbeddedResourceLoader.bj(22700)) return Customer.Phone;
-            if (Name == EmbeddedResourceLoader.bj(22739)) return Customer.Email;
-            if (Name == EmbeddedResourceLoader.bj(22780)) return Customer.Address;
+            if (Name == EmbeddedResourceLoader.GetString(416)) return Customer.CompanyName;
+            if (Name == EmbeddedResourceLoader.GetString(22661)) return Customer.ContactName;
+            if (Name == EmbeddedResourceLoader.GetString(22700)) return Customer.Phone;
+            if (Name == EmbeddedResourceLoader.GetString(22739)) return Customer.Email;
+            if (Name == EmbeddedResourceLoader.GetString(22780)) return Customer.Address;
             Match = false;
             return null;
         }

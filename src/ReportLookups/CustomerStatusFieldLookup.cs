@@ -39,12 +39,12 @@ namespace ReportLookups
         public static object dataForName(CDataAccess DataAccess, string Name, CCustomerStatus Status, out bool Match)
         {
             Match = true;
-            if (Name == EmbeddedResourceLoader.bj(22873)) return Status.Balance;
-            if (Name == EmbeddedResourceLoader.bj(22902)) return Status.NotDue;
-            if (Name == EmbeddedResourceLoader.bj(22919)) return Status.Overdue1To30;
-            if (Name == EmbeddedResourceLoader.bj(22936)) return Status.Overdue31To60;
-            if (Name == EmbeddedResourceLoader.bj(22953)) return Status.Overdue61To90;
-            if (Name == EmbeddedResourceLoader.bj(22978)) return Status.OverdueOver90;
+            if (Name == EmbeddedResourceLoader.GetString(22873)) return Status.Balance;
+            if (Name == EmbeddedResourceLoader.GetString(22902)) return Status.NotDue;
+            if (Name == EmbeddedResourceLoader.GetString(22919)) return Status.Overdue1To30;
+            if (Name == EmbeddedResourceLoader.GetString(22936)) return Status.Overdue31To60;
+            if (Name == EmbeddedResourceLoader.GetString(22953)) return Status.Overdue61To90;
+            if (Name == EmbeddedResourceLoader.GetString(22978)) return Status.OverdueOver90;
             Match = false;
             return null;
         }

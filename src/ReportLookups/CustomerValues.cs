@@ -31,7 +31,7 @@ namespace ReportLookups
         /// </summary>
         public static object Object(string Name, CCustomerData Customer, out bool Match)
         {
-            Match = Name == EmbeddedResourceLoader.bj(1225);
+            Match = Name == EmbeddedResourceLoader.GetString(1225);
             return Match ? Customer.CompanyName : null;
         }
     }

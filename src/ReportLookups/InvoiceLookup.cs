@@ -59,22 +59,22 @@ namespace ReportLookups
         public static object Object(string Name, CInvoiceData Invoice, out bool Match)
         {
             Match = true;
-            if (Name == EmbeddedResourceLoader.bj(22024)) return Invoice.Number;
-            if (Name == EmbeddedResourceLoader.bj(22033)) return Invoice.Reference;
-            if (Name == EmbeddedResourceLoader.bj(306)) return Invoice.Date;
-            if (Name == EmbeddedResourceLoader.bj(503)) return Invoice.DueDate;
-            if (Name == EmbeddedResourceLoader.bj(653)) return Invoice.SalesPerson;
-            if (Name == EmbeddedResourceLoader.bj(452)) return Invoice.Total;
-            if (Name == EmbeddedResourceLoader.bj(284)) return Invoice.Tax;
-            if (Name == EmbeddedResourceLoader.bj(469)) return Invoice.TotalIncVAT;
-            if (Name == EmbeddedResourceLoader.bj(676)) return Invoice.TotalPayments;
-            if (Name == EmbeddedResourceLoader.bj(697)) return Invoice.Outstanding;
-            if (Name == EmbeddedResourceLoader.bj(1154)) return Invoice.DaysOverdue;
-            if (Name == EmbeddedResourceLoader.bj(22012)) return Invoice.Paid;
-            if (Name == EmbeddedResourceLoader.bj(22816)) return Invoice.Number;
-            if (Name == EmbeddedResourceLoader.bj(21779)) return Invoice.NextDate;
-            if (Name == EmbeddedResourceLoader.bj(22831)) return Invoice.Frequency;
-            if (Name == EmbeddedResourceLoader.bj(22850)) return Invoice.Enabled;
+            if (Name == EmbeddedResourceLoader.GetString(22024)) return Invoice.Number;
+            if (Name == EmbeddedResourceLoader.GetString(22033)) return Invoice.Reference;
+            if (Name == EmbeddedResourceLoader.GetString(306)) return Invoice.Date;
+            if (Name == EmbeddedResourceLoader.GetString(503)) return Invoice.DueDate;
+            if (Name == EmbeddedResourceLoader.GetString(653)) return Invoice.SalesPerson;
+            if (Name == EmbeddedResourceLoader.GetString(452)) return Invoice.Total;
+            if (Name == EmbeddedResourceLoader.GetString(284)) return Invoice.Tax;
+            if (Name == EmbeddedResourceLoader.GetString(469)) return Invoice.TotalIncVAT;
+            if (Name == EmbeddedResourceLoader.GetString(676)) return Invoice.TotalPayments;
+            if (Name == EmbeddedResourceLoader.GetString(697)) return Invoice.Outstanding;
+            if (Name == EmbeddedResourceLoader.GetString(1154)) return Invoice.DaysOverdue;
+            if (Name == EmbeddedResourceLoader.GetString(22012)) return Invoice.Paid;
+            if (Name == EmbeddedResourceLoader.GetString(22816)) return Invoice.Number;
+            if (Name == EmbeddedResourceLoader.GetString(21779)) return Invoice.NextDate;
+            if (Name == EmbeddedResourceLoader.GetString(22831)) return Invoice.Frequency;
+            if (Name == EmbeddedResourceLoader.GetString(22850)) return Invoice.Enabled;
             Match = false;
             return null;
         }

@@ -40,14 +40,14 @@ namespace ReportLookups
         public static object Object(string Name, CInvoiceData Order, out bool Match)
         {
             Match = true;
-            if (Name == EmbeddedResourceLoader.bj(22024)) return Order.Number;
-            if (Name == EmbeddedResourceLoader.bj(22076)) return Order.Reference;
-            if (Name == EmbeddedResourceLoader.bj(306)) return Order.Date;
-            if (Name == EmbeddedResourceLoader.bj(490)) return Order.Status;
-            if (Name == EmbeddedResourceLoader.bj(452)) return Order.Total;
-            if (Name == EmbeddedResourceLoader.bj(284)) return Order.Tax;
-            if (Name == EmbeddedResourceLoader.bj(469)) return Order.TotalIncVAT;
-            if (Name == EmbeddedResourceLoader.bj(22012)) return Order.Paid;
+            if (Name == EmbeddedResourceLoader.GetString(22024)) return Order.Number;
+            if (Name == EmbeddedResourceLoader.GetString(22076)) return Order.Reference;
+            if (Name == EmbeddedResourceLoader.GetString(306)) return Order.Date;
+            if (Name == EmbeddedResourceLoader.GetString(490)) return Order.Status;
+            if (Name == EmbeddedResourceLoader.GetString(452)) return Order.Total;
+            if (Name == EmbeddedResourceLoader.GetString(284)) return Order.Tax;
+            if (Name == EmbeddedResourceLoader.GetString(469)) return Order.TotalIncVAT;
+            if (Name == EmbeddedResourceLoader.GetString(22012)) return Order.Paid;
             Match = false;
             return null;
         }

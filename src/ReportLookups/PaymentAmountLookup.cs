@@ -41,11 +41,11 @@ namespace ReportLookups
         {
             Match = true;
             bool NoPayment = Payment == null;
-            if (Name == EmbeddedResourceLoader.bj(21989)) return NoPayment ? null : (object)Payment.Date;
-            if (Name == EmbeddedResourceLoader.bj(22147)) return NoPayment ? null : Payment.Method;
-            if (Name == EmbeddedResourceLoader.bj(22174)) return NoPayment ? null : (object)GetNetForPaymentOnInvoice(Payment, Invoice);
-            if (Name == EmbeddedResourceLoader.bj(22195)) return NoPayment ? null : (object)(GetGrossForPaymentOnInvoice(Payment, Invoice) - GetNetForPaymentOnInvoice(Payment, Invoice));
-            if (Name == EmbeddedResourceLoader.bj(22216)) return NoPayment ? null : (object)GetGrossForPaymentOnInvoice(Payment, Invoice);
+            if (Name == EmbeddedResourceLoader.GetString(21989)) return NoPayment ? null : (object)Payment.Date;
+            if (Name == EmbeddedResourceLoader.GetString(22147)) return NoPayment ? null : Payment.Method;
+            if (Name == EmbeddedResourceLoader.GetString(22174)) return NoPayment ? null : (object)GetNetForPaymentOnInvoice(Payment, Invoice);
+            if (Name == EmbeddedResourceLoader.GetString(22195)) return NoPayment ? null : (object)(GetGrossForPaymentOnInvoice(Payment, Invoice) - GetNetForPaymentOnInvoice(Payment, Invoice));
+            if (Name == EmbeddedResourceLoader.GetString(22216)) return NoPayment ? null : (object)GetGrossForPaymentOnInvoice(Payment, Invoice);
             Match = false;
             return null;
         }

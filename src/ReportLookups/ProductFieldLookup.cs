@@ -31,7 +31,7 @@ namespace ReportLookups
         public static string Data(CDataAccess DataAccess, string Name, ProductData Product, bool IsDiscount, out bool Match)
         {
             object Value = Object(DataAccess, Name, Product, IsDiscount, out Match);
-            if ((Value != null) && (Name == EmbeddedResourceLoader.bj(22533)))
+            if ((Value != null) && (Name == EmbeddedResourceLoader.GetString(22533)))
                 return NumericConversions.FormattedDecimalToStringIntBetween0And5DP((decimal)Value);
             return ReportColumnHelpers.Text(Value);
         }
@@ -43,13 +43,13 @@ namespace ReportLookups
         public static object Object(CDataAccess DataAccess, string Name, ProductData Product, bool IsDiscount, out bool Match)
         {
             Match = true;
-            if (Name == EmbeddedResourceLoader.bj(22101)) return Product == null ? null : Product.ItemCode;
+            if (Name == EmbeddedResourceLoader.GetString(22101)) return Product == null ? null : Product.ItemCode;
             bool NoValue = (Product == null) || IsDiscount;
-            if (Name == EmbeddedResourceLoader.bj(22467)) return NoValue ? null : (object)Product.CostPrice;
-            if (Name == EmbeddedResourceLoader.bj(22500)) return NoValue ? null : (object)Product.SalesPrice;
-            if (Name == EmbeddedResourceLoader.bj(22533)) return NoValue ? null : (object)Product.StockLevel;
-            if (Name == EmbeddedResourceLoader.bj(22568)) return NoValue ? null : (object)(Product.StockLevel * Product.CostPrice);
-            if (Name == EmbeddedResourceLoader.bj(22611)) return NoValue ? null : (object)(Product.StockLevel * Product.SalesPrice);
+            if (Name == EmbeddedResourceLoader.GetString(22467)) return NoValue ? null : (object)Product.CostPrice;
+            if (Name == EmbeddedResourceLoader.GetString(22500)) return NoValue ? null : (object)Product.SalesPrice;
+            if (Name == EmbeddedResourceLoader.GetString(22533)) return NoValue ? null : (object)Product.StockLevel;
+            if (Name == EmbeddedResourceLoader.GetString(22568)) return NoValue ? null : (object)(Product.StockLevel * Product.CostPrice);
+            if (Name == EmbeddedResourceLoader.GetString(22611)) return NoValue ? null : (object)(Product.StockLevel * Product.SalesPrice);
             Match = false;
             return null;
         }

@@ -41,15 +41,15 @@ namespace ReportLookups
         public static object Object(string Name, CInvoiceData Quote, out bool Match)
         {
             Match = true;
-            if (Name == EmbeddedResourceLoader.bj(291)) return Quote.Number;
-            if (Name == EmbeddedResourceLoader.bj(22033)) return Quote.Reference;
-            if (Name == EmbeddedResourceLoader.bj(306)) return Quote.Date;
-            if (Name == EmbeddedResourceLoader.bj(490)) return Quote.Status;
-            if (Name == EmbeddedResourceLoader.bj(747)) return Quote.DueDate;
-            if (Name == EmbeddedResourceLoader.bj(653)) return Quote.SalesPerson;
-            if (Name == EmbeddedResourceLoader.bj(452)) return Quote.Total;
-            if (Name == EmbeddedResourceLoader.bj(284)) return Quote.Tax;
-            if (Name == EmbeddedResourceLoader.bj(469)) return Quote.TotalIncVAT;
+            if (Name == EmbeddedResourceLoader.GetString(291)) return Quote.Number;
+            if (Name == EmbeddedResourceLoader.GetString(22033)) return Quote.Reference;
+            if (Name == EmbeddedResourceLoader.GetString(306)) return Quote.Date;
+            if (Name == EmbeddedResourceLoader.GetString(490)) return Quote.Status;
+            if (Name == EmbeddedResourceLoader.GetString(747)) return Quote.DueDate;
+            if (Name == EmbeddedResourceLoader.GetString(653)) return Quote.SalesPerson;
+            if (Name == EmbeddedResourceLoader.GetString(452)) return Quote.Total;
+            if (Name == EmbeddedResourceLoader.GetString(284)) return Quote.Tax;
+            if (Name == EmbeddedResourceLoader.GetString(469)) return Quote.TotalIncVAT;
             Match = false;
             return null;
         }

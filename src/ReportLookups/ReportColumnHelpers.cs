@@ -35,16 +35,16 @@ namespace ReportLookups
         /// </summary>
         public static object Object(CDataAccess DataAccess, string Name, ProductCount Count, out bool Match)
         {
-            Match = Name == EmbeddedResourceLoader.bj(22435);
+            Match = Name == EmbeddedResourceLoader.GetString(22435);
             return Match ? (object)Count.Quantity : null;
         }
 
         /// <summary>
-        /// Adds a visible, unsorted, ungrouped column of width 0.2 named EmbeddedResourceLoader.bj(Offset).
+        /// Adds a visible, unsorted, ungrouped column of width 0.2 named EmbeddedResourceLoader.GetString(Offset).
         /// </summary>
         internal static void Add(List<ReportColumn> Columns, string Title, int Offset, ReportColumn.T_DATA_KIND Kind, ReportColumn.T_SOURCE Source)
         {
-            Columns.Add(new ReportColumn(Title, Title, EmbeddedResourceLoader.bj(Offset), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, Kind, Source, true));
+            Columns.Add(new ReportColumn(Title, Title, EmbeddedResourceLoader.GetString(Offset), ReportColumn.T_SORT_DIRECTION.SD_NONE, false, 0.2f, Kind, Source, true));
         }
 
         /// <summary>

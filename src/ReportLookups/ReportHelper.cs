@@ -63,7 +63,7 @@ namespace ReportLookups
         public static string VisualRepresentationOfData(CDataAccess DataAccess, string Name, InvoiceItemData Item, out bool Match)
         {
             object Value = DataForName(DataAccess, Name, Item, out Match);
-            if ((Value != null) && (Name == EmbeddedResourceLoader.bj(22299)))
+            if ((Value != null) && (Name == EmbeddedResourceLoader.GetString(22299)))
                 return NumericConversions.FormattedDecimalToStringIntBetween0And5DP((decimal)Value);
             return ReportColumnHelpers.Text(Value);
         }
@@ -74,12 +74,12 @@ namespace ReportLookups
         public static object DataForName(CDataAccess DataAccess, string Name, InvoiceItemData Item, out bool Match)
         {
             Match = true;
-            if (Name == EmbeddedResourceLoader.bj(22266)) return Item.Item.Description;
-            if (Name == EmbeddedResourceLoader.bj(22299)) return Item.Item.Quantity;
-            if (Name == EmbeddedResourceLoader.bj(22326)) return Item.Item.UnitPrice;
-            if (Name == EmbeddedResourceLoader.bj(22345)) return Item.ExcVat;
-            if (Name == EmbeddedResourceLoader.bj(22372)) return Item.Vat;
-            if (Name == EmbeddedResourceLoader.bj(22389)) return Item.IncVat;
+            if (Name == EmbeddedResourceLoader.GetString(22266)) return Item.Item.Description;
+            if (Name == EmbeddedResourceLoader.GetString(22299)) return Item.Item.Quantity;
+            if (Name == EmbeddedResourceLoader.GetString(22326)) return Item.Item.UnitPrice;
+            if (Name == EmbeddedResourceLoader.GetString(22345)) return Item.ExcVat;
+            if (Name == EmbeddedResourceLoader.GetString(22372)) return Item.Vat;
+            if (Name == EmbeddedResourceLoader.GetString(22389)) return Item.IncVat;
             Match = false;
             return null;
         }

@@ -21,12 +21,12 @@ namespace SliQDataInterface
         /// <summary>
         /// Data name of the customer-name column.
         /// </summary>
-        public static readonly string CUSTOMER_IDENTIFIER_NAME = EmbeddedResourceLoader.bj(416);
+        public static readonly string CUSTOMER_IDENTIFIER_NAME = EmbeddedResourceLoader.GetString(416);
 
         /// <summary>
         /// Data name of the supplier-name column.
         /// </summary>
-        public static readonly string CUSTOMER_KEYWORDS_NAME = EmbeddedResourceLoader.bj(1225);
+        public static readonly string CUSTOMER_KEYWORDS_NAME = EmbeddedResourceLoader.GetString(1225);
 
         /// <summary>
         /// Id of the contact in the company file.

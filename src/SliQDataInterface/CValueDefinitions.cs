@@ -10,6 +10,6 @@ namespace SliQDataInterface
         /// <summary>
         /// Data name of the transaction (payment) date.
         /// </summary>
-        public static readonly string TransactionDate = EmbeddedResourceLoader.bj(21989);
+        public static readonly string TransactionDate = EmbeddedResourceLoader.GetString(21989);
     }
 }

@@ -50,8 +50,8 @@ namespace WeltaNo.Tests
             CDataAccess DataAccess;
             ReportControl Reports = Open(FileName, out DataAccess);
             Select(Reports, SalesByInvoice);
-            ReportColumn Customer = Reports.Report.Definition.Columns.ColumnWithDataName(EmbeddedResourceLoader.bj(416));
-            ReportColumn Reference = Reports.Report.Definition.Columns.ColumnWithDataName(EmbeddedResourceLoader.bj(22033));
+            ReportColumn Customer = Reports.Report.Definition.Columns.ColumnWithDataName(EmbeddedResourceLoader.GetString(416));
+            ReportColumn Reference = Reports.Report.Definition.Columns.ColumnWithDataName(EmbeddedResourceLoader.GetString(22033));
 
             Assert.Equal(Ok, Customise(Reports, DataAccess, ReportDefinitionPropertiesControl.T_MODE.COLUMNS, Form =>
             {
@@ -79,7 +79,7 @@ namespace WeltaNo.Tests
             {
                 Assert.Equal(new[] { "Ashworth", "Beacon" }, Groups.Groups.Select(G => G.Title));
                 Assert.Equal(new[] { 2, 1 }, Groups.Groups.Select(G => G.GroupData.Count));
-                int Gross = Groups.Groups[0].TotalsDataNames.IndexOf(EmbeddedResourceLoader.bj(469));
+                int Gross = Groups.Groups[0].TotalsDataNames.IndexOf(EmbeddedResourceLoader.GetString(469));
                 Assert.Equal(new decimal?[] { 180.00M, 240.00M }, Groups.Groups.Select(G => G.Totals[Gross]));
             }
             else
@@ -92,7 +92,7 @@ namespace WeltaNo.Tests
             CDataAccess DataAccess;
             ReportControl Reports = Open(Company(), out DataAccess);
             Select(Reports, SalesByInvoice);
-            ReportColumn Paid = Reports.Report.Definition.Columns.ColumnWithDataName(EmbeddedResourceLoader.bj(22012));
+            ReportColumn Paid = Reports.Report.Definition.Columns.ColumnWithDataName(EmbeddedResourceLoader.GetString(22012));
 
             Assert.True(Customise(Reports, DataAccess, ReportDefinitionPropertiesControl.T_MODE.FILTERS, Form =>
             {
@@ -110,9 +110,9 @@ namespace WeltaNo.Tests
         {
             CDataAccess DataAccess;
             ReportControl Reports = Open(Company(), out DataAccess);
-            Select(Reports, EmbeddedResourceLoader.bj(22055));
-            ReportColumn Customer = Reports.Report.Definition.Columns.ColumnWithDataName(EmbeddedResourceLoader.bj(416));
-            ReportColumn Reference = Reports.Report.Definition.Columns.ColumnWithDataName(EmbeddedResourceLoader.bj(22033));
+            Select(Reports, EmbeddedResourceLoader.GetString(22055));
+            ReportColumn Customer = Reports.Report.Definition.Columns.ColumnWithDataName(EmbeddedResourceLoader.GetString(416));
+            ReportColumn Reference = Reports.Report.Definition.Columns.ColumnWithDataName(EmbeddedResourceLoader.GetString(22033));
             Assert.True(Customer.GroupBy);
             int Refusals = 0;
             System.Action<System.Action> Refused = Edit => Dialog(() => { Edit(); return DialogResult.None; }, Box => { Refusals++; Box.Close(); });

@@ -21,7 +21,7 @@ namespace WeltaNo.Tests
         {
             ReportControl Reports = Open(Company(), out _);
             Select(Reports, SalesByInvoice);
-            FilterCriteriaControl Panel = Find<FilterCriteriaControl>(Reports, P => P.FilterColumn != null && P.FilterColumn.DataName == EmbeddedResourceLoader.bj(306));
+            FilterCriteriaControl Panel = Find<FilterCriteriaControl>(Reports, P => P.FilterColumn != null && P.FilterColumn.DataName == EmbeddedResourceLoader.GetString(306));
             FilterDateControl Editor = Find<FilterDateControl>(Panel);
             DateTimePicker First = Find<DateTimePicker>(Editor, P => P.Name == "dtFirstDate");
             DateTimePicker Last = Find<DateTimePicker>(Editor, P => P.Name == "dtLastDate");
@@ -54,7 +54,7 @@ namespace WeltaNo.Tests
         {
             CDataAccess DataAccess = new CDataAccess(Company());
             ReportDefinition Report = new DefaultReportDefinitions(DataAccess).SalesByInvoiceReportDefinition;
-            ReportColumn Column = Report.Columns.ColumnWithDataName(EmbeddedResourceLoader.bj(Name));
+            ReportColumn Column = Report.Columns.ColumnWithDataName(EmbeddedResourceLoader.GetString(Name));
             if (Column.FilterCriterion == null)
                 Column.CreateDefaultFilterCriterion();
             FilterCriteriaControl Panel = new FilterCriteriaControl();

@@ -63,7 +63,7 @@ namespace WeltaNo.Tests
         {
             CDataAccess DataAccess = new CDataAccess(FileName);
             ReportsManager Manager = new ReportsManager(DataAccess, new DefaultReportDefinitions(DataAccess));
-            SliQReport Report = Manager.TheReports.Single(R => R.Definition.UniqueID == EmbeddedResourceLoader.bj(ReportID));
+            SliQReport Report = Manager.TheReports.Single(R => R.Definition.UniqueID == EmbeddedResourceLoader.GetString(ReportID));
             Change?.Invoke(Report.Definition);
             ReportControl Control = new ReportControl();
             Control.Initialise(Manager, DataAccess);
@@ -82,17 +82,17 @@ namespace WeltaNo.Tests
 
         internal static object[] Column(ReportGroups Groups, int Name)
         {
-            return Rows(Groups).Select(R => R.DataForName(EmbeddedResourceLoader.bj(Name))).ToArray();
+            return Rows(Groups).Select(R => R.DataForName(EmbeddedResourceLoader.GetString(Name))).ToArray();
         }
 
         internal static decimal? Total(ReportGroups Groups, int Name)
         {
-            return Groups.Totals[Groups.TotalsDataNames.IndexOf(EmbeddedResourceLoader.bj(Name))];
+            return Groups.Totals[Groups.TotalsDataNames.IndexOf(EmbeddedResourceLoader.GetString(Name))];
         }
 
         internal static decimal? GroupTotal(ReportGroup Group, int Name)
         {
-            return Group.Totals[Group.TotalsDataNames.IndexOf(EmbeddedResourceLoader.bj(Name))];
+            return Group.Totals[Group.TotalsDataNames.IndexOf(EmbeddedResourceLoader.GetString(Name))];
         }
 
         private static object[] Decimals(params double[] Values)

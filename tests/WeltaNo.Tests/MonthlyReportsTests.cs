@@ -41,7 +41,7 @@ namespace WeltaNo.Tests
 
             Assert.Equal(new[] { DateTime.Today.AddYears(-2).ToString("yyyy"), DateTime.Today.ToString("yyyy") }, Groups.Groups.Select(G => G.Title));
             Assert.All(Groups.Groups, G => Assert.Single(G.GroupData));
-            object[] Values = ProductReportsTests.Rows(Groups).SelectMany(R => new[] { 452, 284, 469 }.Select(N => R.DataForName(EmbeddedResourceLoader.bj(N)))).ToArray();
+            object[] Values = ProductReportsTests.Rows(Groups).SelectMany(R => new[] { 452, 284, 469 }.Select(N => R.DataForName(EmbeddedResourceLoader.GetString(N)))).ToArray();
             Assert.Equal(NetTaxGross.Select(V => (object)(decimal)V), Values);
             Assert.Equal((decimal)(NetTaxGross[2] + NetTaxGross[5]), ProductReportsTests.Total(Groups, 469));
         }
@@ -73,7 +73,7 @@ namespace WeltaNo.Tests
         {
             ReportGroups Groups = ProductReportsTests.Build(Company.Replace("VATRegistered='true'", "VATRegistered='false'"), ReportID);
 
-            Assert.Equal(new[] { YearName, MonthName, 469 }.Select(EmbeddedResourceLoader.bj),
+            Assert.Equal(new[] { YearName, MonthName, 469 }.Select(EmbeddedResourceLoader.GetString),
                 Groups.Definition.Columns.Columns.Where(C => C.Visible).Select(C => C.DataName));
             Assert.Equal(2, ProductReportsTests.Rows(Groups).Count);
         }

@@ -43,7 +43,7 @@ namespace WeltaNo.Tests
         {
             CDataAccess DataAccess = Data(Xml);
             ReportsManager Manager = new ReportsManager(DataAccess, new DefaultReportDefinitions(DataAccess));
-            SliQReport Report = Manager.TheReports.Single(R => R.Definition.UniqueID == EmbeddedResourceLoader.bj(ReportID));
+            SliQReport Report = Manager.TheReports.Single(R => R.Definition.UniqueID == EmbeddedResourceLoader.GetString(ReportID));
             Change?.Invoke(Report.Definition);
             // With its list empty Initialise starts no build of the first report on a worker.
             Manager.TheReports.Clear();
@@ -68,12 +68,12 @@ namespace WeltaNo.Tests
 
         internal static object[] Column(ReportGroups Groups, int Name)
         {
-            return Rows(Groups).Select(R => R.DataForName(EmbeddedResourceLoader.bj(Name))).ToArray();
+            return Rows(Groups).Select(R => R.DataForName(EmbeddedResourceLoader.GetString(Name))).ToArray();
         }
 
         internal static decimal? Total(ReportGroups Groups, int Name)
         {
-            return Groups.Totals[Groups.TotalsDataNames.IndexOf(EmbeddedResourceLoader.bj(Name))];
+            return Groups.Totals[Groups.TotalsDataNames.IndexOf(EmbeddedResourceLoader.GetString(Name))];
         }
 
         private static object[] Decimals(params double[] Values)
@@ -124,7 +124,7 @@ namespace WeltaNo.Tests
             Assert.Equal(4.0M, Column(Groups, 22435)[2]);
             Assert.Equal(19.0M, Total(Groups, 22435));
             // The total is a quantity, drawn as ReportPaintControl draws it: no currency.
-            ReportColumn Quantity = Groups.Definition.Columns.ColumnWithDataName(EmbeddedResourceLoader.bj(22435));
+            ReportColumn Quantity = Groups.Definition.Columns.ColumnWithDataName(EmbeddedResourceLoader.GetString(22435));
             Assert.Equal("19", Rows(Groups)[0].VisualRepresentationOfTotal(Quantity.DataName, Quantity.DataKind, Total(Groups, 22435).Value));
         }
 

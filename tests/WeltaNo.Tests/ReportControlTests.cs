@@ -22,7 +22,7 @@ namespace WeltaNo.Tests
         /// <summary>
         /// Id of the "Sales by invoice" report.
         /// </summary>
-        internal static readonly string SalesByInvoice = EmbeddedResourceLoader.bj(22021);
+        internal static readonly string SalesByInvoice = EmbeddedResourceLoader.GetString(22021);
 
         /// <summary>
         /// Customers C1..C3 (C3 buys nothing) and supplier S1; invoices dated from today: I1 paid,
@@ -175,7 +175,7 @@ namespace WeltaNo.Tests
         /// </summary>
         internal static string[] Numbers(ReportGroups Groups)
         {
-            return Groups.Groups.SelectMany(G => G.GroupData).Select(R => (string)R.DataForName(EmbeddedResourceLoader.bj(22024))).OrderBy(N => N).ToArray();
+            return Groups.Groups.SelectMany(G => G.GroupData).Select(R => (string)R.DataForName(EmbeddedResourceLoader.GetString(22024))).OrderBy(N => N).ToArray();
         }
 
         /// <summary>
@@ -196,8 +196,8 @@ namespace WeltaNo.Tests
             ReportGroups Groups = Shown(Reports);
             Assert.Same(Reports.Report.Definition, Groups.Definition);
             Assert.Single(Groups.Groups);
-            Assert.Equal(new[] { "Ashworth", "Beacon", "Castle" }, Groups.Groups[0].GroupData.Select(R => R.DataForName(EmbeddedResourceLoader.bj(416))));
-            Assert.Equal(300.00M, Groups.Totals[Groups.TotalsDataNames.IndexOf(EmbeddedResourceLoader.bj(22873))]);
+            Assert.Equal(new[] { "Ashworth", "Beacon", "Castle" }, Groups.Groups[0].GroupData.Select(R => R.DataForName(EmbeddedResourceLoader.GetString(416))));
+            Assert.Equal(300.00M, Groups.Totals[Groups.TotalsDataNames.IndexOf(EmbeddedResourceLoader.GetString(22873))]);
         }
 
         [Fact]
@@ -273,7 +273,7 @@ namespace WeltaNo.Tests
             string FileName = Company();
             ReportControl Reports = Open(FileName, out _);
             string Title = Reports.Report.Definition.Title;
-            string Balance = EmbeddedResourceLoader.bj(22873);
+            string Balance = EmbeddedResourceLoader.GetString(22873);
             for (int Pass = 0; Pass < 2; Pass++)
             {
                 // Edited as the customisation dialog leaves it; the second pass shows the restored

@@ -46,22 +46,22 @@ namespace WeltaNo.Tests
             CDataAccess DataAccess = new CDataAccess(FileName);
             ReportDefinition Stored = new DefaultReportDefinitions(DataAccess).SalesByInvoiceReportDefinition;
             Stored.Title = "My sales";
-            Stored.Columns.Columns.Remove(Stored.Columns.ColumnWithDataName(EmbeddedResourceLoader.bj(284)));
-            Stored.Columns.ColumnWithDataName(EmbeddedResourceLoader.bj(452)).Visible = false;
+            Stored.Columns.Columns.Remove(Stored.Columns.ColumnWithDataName(EmbeddedResourceLoader.GetString(284)));
+            Stored.Columns.ColumnWithDataName(EmbeddedResourceLoader.GetString(452)).Visible = false;
             DataAccess.SaveReport(new SliQReport(Stored).DBReport);
 
             Manager(FileName);
 
             CDataAccess Reread = new CDataAccess(FileName);
             Assert.Equal(27, Reread.DatabaseReports.Count);
-            ReportDefinition Merged = SliQReport.ReportwithUniqueID(SliQReport.FromDatabaseReports(Reread.DatabaseReports), EmbeddedResourceLoader.bj(22021)).Definition;
+            ReportDefinition Merged = SliQReport.ReportwithUniqueID(SliQReport.FromDatabaseReports(Reread.DatabaseReports), EmbeddedResourceLoader.GetString(22021)).Definition;
             ReportDefinition Default = new DefaultReportDefinitions(Reread).SalesByInvoiceReportDefinition;
             Assert.Equal("My sales", Merged.Title);
             Assert.True(Merged.Columns.SetMatch(Default.Columns));
-            Assert.False(Merged.Columns.ColumnWithDataName(EmbeddedResourceLoader.bj(284)).Visible);
-            Assert.False(Merged.Columns.ColumnWithDataName(EmbeddedResourceLoader.bj(452)).Visible);
-            Assert.True(Merged.Columns.ColumnWithDataName(EmbeddedResourceLoader.bj(469)).Visible);
-            Assert.Equal(EmbeddedResourceLoader.bj(416), Merged.PrimaryFilterDataName);
+            Assert.False(Merged.Columns.ColumnWithDataName(EmbeddedResourceLoader.GetString(284)).Visible);
+            Assert.False(Merged.Columns.ColumnWithDataName(EmbeddedResourceLoader.GetString(452)).Visible);
+            Assert.True(Merged.Columns.ColumnWithDataName(EmbeddedResourceLoader.GetString(469)).Visible);
+            Assert.Equal(EmbeddedResourceLoader.GetString(416), Merged.PrimaryFilterDataName);
         }
 
         [Fact]
@@ -72,15 +72,15 @@ namespace WeltaNo.Tests
             ReportDefinition Definition = Defaults.OverdueInvoicesReportDefinition;
             FilterContact Contacts = new FilterContact(Filter.T_FILTER_KIND.FT_CONTACT);
             Contacts.Contacts.AddRange(new[] { "Beacon", "Castle" });
-            Definition.Columns.ColumnWithDataName(EmbeddedResourceLoader.bj(416)).FilterCriterion = Contacts;
+            Definition.Columns.ColumnWithDataName(EmbeddedResourceLoader.GetString(416)).FilterCriterion = Contacts;
             ((FilterDate)Definition.PrimaryFilterColumn.FilterCriterion).SetConditionAndDates(FilterDate.T_DATE_CONDITION.DATE_BETWEEN, new DateTime(2026, 1, 2), new DateTime(2026, 3, 4));
             FilterPaid Paid = new FilterPaid();
             Paid.Condition = FilterPaid.T_PAID_CONDITION.PC_UNPAID;
-            Definition.Columns.ColumnWithDataName(EmbeddedResourceLoader.bj(22012)).FilterCriterion = Paid;
+            Definition.Columns.ColumnWithDataName(EmbeddedResourceLoader.GetString(22012)).FilterCriterion = Paid;
             FilterDecimal Outstanding = new FilterDecimal();
             Outstanding.Condition = FilterDecimal.T_DECIMAL_CONDITION.DC_GREATER_THAN;
             Outstanding.Value = 12.5M;
-            Definition.Columns.ColumnWithDataName(EmbeddedResourceLoader.bj(697)).FilterCriterion = Outstanding;
+            Definition.Columns.ColumnWithDataName(EmbeddedResourceLoader.GetString(697)).FilterCriterion = Outstanding;
             Definition.ExtraFilter = Defaults.DebtorReportDefinition.ExtraFilter;
 
             string Text = SliQReport.ReportToString(Definition);
@@ -91,11 +91,11 @@ namespace WeltaNo.Tests
             Assert.Equal(Definition.Columns.Columns.Select(C => C.DataName), Read.Columns.Columns.Select(C => C.DataName));
             foreach (int Name in new[] { 416, 306, 22012, 697, 1154 })
             {
-                Filter Written = Definition.Columns.ColumnWithDataName(EmbeddedResourceLoader.bj(Name)).FilterCriterion;
-                Assert.True(Written.FilterMatches(Read.Columns.ColumnWithDataName(EmbeddedResourceLoader.bj(Name)).FilterCriterion), Name.ToString());
+                Filter Written = Definition.Columns.ColumnWithDataName(EmbeddedResourceLoader.GetString(Name)).FilterCriterion;
+                Assert.True(Written.FilterMatches(Read.Columns.ColumnWithDataName(EmbeddedResourceLoader.GetString(Name)).FilterCriterion), Name.ToString());
             }
             Assert.True(Definition.ExtraFilter.FilterCriterion.FilterMatches(Read.ExtraFilter.FilterCriterion));
-            Assert.Equal(EmbeddedResourceLoader.bj(21989), Read.ExtraFilter.DataName);
+            Assert.Equal(EmbeddedResourceLoader.GetString(21989), Read.ExtraFilter.DataName);
         }
     }
 }

@@ -88,8 +88,8 @@ namespace WeltaNo.Tests
             ReportGroups Groups = InvoiceReportsTests.Build(22058);
 
             Assert.Equal(new[] { "Ashworth", "Beacon" }, Groups.Groups.Select(G => G.Title));
-            Assert.Equal(new[] { "INV-1", "INV-3" }, Groups.Groups[0].GroupData.Select(R => R.DataForName(EmbeddedResourceLoader.bj(22024))));
-            Assert.Equal(new[] { "INV-2", "CN-1" }, Groups.Groups[1].GroupData.Select(R => R.DataForName(EmbeddedResourceLoader.bj(22024))));
+            Assert.Equal(new[] { "INV-1", "INV-3" }, Groups.Groups[0].GroupData.Select(R => R.DataForName(EmbeddedResourceLoader.GetString(22024))));
+            Assert.Equal(new[] { "INV-2", "CN-1" }, Groups.Groups[1].GroupData.Select(R => R.DataForName(EmbeddedResourceLoader.GetString(22024))));
             Assert.Equal(new decimal?[] { 180, 210 }, Groups.Groups.Select(G => InvoiceReportsTests.GroupTotal(G, 469)));
             Assert.Equal(new decimal?[] { 150, 175 }, Groups.Groups.Select(G => InvoiceReportsTests.GroupTotal(G, 452)));
             Assert.Equal(390.0M, InvoiceReportsTests.Total(Groups, 469));
@@ -106,7 +106,7 @@ namespace WeltaNo.Tests
             int[] Reports = { 22021, 22052, 22055, 22058, 22061, 22064, 22811, 22656, 22067, 22070, 22073, 22091, 22142, 22241, 22863, 22868 };
             foreach (int ReportID in Reports)
             {
-                SliQReport Report = Manager.TheReports.Single(R => R.Definition.UniqueID == EmbeddedResourceLoader.bj(ReportID));
+                SliQReport Report = Manager.TheReports.Single(R => R.Definition.UniqueID == EmbeddedResourceLoader.GetString(ReportID));
                 ReportGroups Groups = Control.DataForReport(Report);
                 Assert.True(InvoiceReportsTests.Rows(Groups).Count > 0, Report.Definition.Title);
                 // Every row has a customer or supplier name.
