@@ -19,7 +19,6 @@ namespace WeltaNo
         private TableLayoutPanel tableLayout;
         private Button bButton;
         private Label filterLabel;
-		private EventHandler onEvent;
 		private FilterContact filterData;
         private CCustomerData.T_TYPE filterKind;
         private CDataAccess theDataAccess;
@@ -113,40 +112,7 @@ namespace WeltaNo
         #endregion Component Designer generated code
         #region Events
 
-        /// <summary>
-        /// Handlers are combined with a compare-exchange loop so concurrent add or remove calls
-        /// never lose a subscriber; the loop retries until no other thread changed onEvent between
-        /// the read and the swap.
-        /// </summary>
-        public event EventHandler Updated
-        {
-            add
-            {
-                EventHandler handler = this.onEvent;
-                EventHandler toCombine;
-
-                do
-                {
-                    toCombine = handler;
-                    EventHandler newDel = (EventHandler)Delegate.Combine(toCombine, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.onEvent, newDel, toCombine);
-                } while (handler != toCombine);
-            }
-            // Same lock-free retry as add; removing a handler that was never added leaves the
-            // delegate unchanged and the loop ends after one pass.
-            remove
-            {
-                EventHandler handler = this.onEvent;
-                EventHandler toRemove;
-
-                do
-                {
-                    toRemove = handler;
-                    EventHandler newDel = (EventHandler)Delegate.Remove(toRemove, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.onEvent, newDel, toRemove);
-                } while (handler != toRemove);
-            }
-        }
+        public event EventHandler Updated;
 
         #endregion Events
         #region Properties
@@ -239,14 +205,12 @@ namespace WeltaNo
                 this.filterLabel.Text = this.filterData.ToString();
 
                 // Invoke Back
-                if (this.onEvent != null)
+                if (this.Updated != null)
                 {
                     // Raised after every OK, even when the selection did not change.
-                    this.onEvent(this, new EventArgs());
+                    this.Updated(this, new EventArgs());
                 }
             }
-
-            return;
         }
 
         #endregion Events

@@ -47,7 +47,7 @@ namespace WeltaNo
         public event PropertiesUpdatedHandler PropertiesUpdated;
 
 
-        #region Constructor and Destructor and Initialization and Event Signalling*/
+        #region Constructor and Destructor and Initialization and Event Signalling
 
         public FilterControl()
         {
@@ -443,17 +443,17 @@ namespace WeltaNo
                             // The sender's type picks which child filter object becomes the
                             // column's criterion.
                             if( sender is FilterIntControl )
-                                column.FilterCriterion = (sender as FilterIntControl).Filter as SliQReportingLibrary.Filter;
+                                column.FilterCriterion = (sender as FilterIntControl).Filter;
                             else if( sender is FilterDecimalControl )
-                                column.FilterCriterion = (sender as FilterDecimalControl).Filter as SliQReportingLibrary.Filter;
+                                column.FilterCriterion = (sender as FilterDecimalControl).Filter;
                             else if( sender is FilterPaidControl )
-                                column.FilterCriterion = (sender as FilterPaidControl).Filter as SliQReportingLibrary.Filter;
+                                column.FilterCriterion = (sender as FilterPaidControl).Filter;
                             else if( sender is FilterTextControl )
-                                column.FilterCriterion = (sender as FilterTextControl).Filter as SliQReportingLibrary.Filter;
+                                column.FilterCriterion = (sender as FilterTextControl).Filter;
                             else if( sender is FilterContactsControl )
-                                column.FilterCriterion = (sender as FilterContactsControl).Filter as SliQReportingLibrary.Filter;
+                                column.FilterCriterion = (sender as FilterContactsControl).Filter;
                             else if( sender is FilterDateControl )
-                                column.FilterCriterion = (sender as FilterDateControl).Filter as SliQReportingLibrary.Filter;
+                                column.FilterCriterion = (sender as FilterDateControl).Filter;
 
                             // Fires only when the selected column already had a criterion.
                             SendUpdatedNotification();
@@ -463,7 +463,7 @@ namespace WeltaNo
             }
         }
 
-        private void UpdateOneCombo( ComboBox cb, ReportColumn proposed_sel, ReportColumn previous_sel )
+        private void UpdateOneCombo( ComboBox cb, ReportColumn proposed_sel, ReportColumn extra_column )
         {
             // Unhooking the handler while the list is rebuilt keeps Clear and the selection change
             // below from writing back into the report and notifying the host.
@@ -472,12 +472,12 @@ namespace WeltaNo
 
             // The empty first entry stands for "no filter column"; comboBoxChanged maps any
             // non-column selection to an empty data name.
-            int index = cb.Items.Add("");
+            cb.Items.Add("");
 
             // The extra filter column is offered ahead of the report columns because it is not
             // part of mReport.Columns.
-            if( previous_sel != null )
-                cb.Items.Add( previous_sel );
+            if( extra_column != null )
+                cb.Items.Add( extra_column );
 
             foreach( ReportColumn column in mReport.Columns.Columns )
             {
@@ -502,9 +502,9 @@ namespace WeltaNo
             UpdateOneCombo( cbTertiary, mReport.TertiaryFilterColumn, mReport.ExtraFilter );
         }
 
-        private void comboBoxChanged(object obj, EventArgs e)
+        private void comboBoxChanged(object sender, EventArgs e)
         {
-            if( obj == cbPrimary )
+            if( sender == cbPrimary )
             {
                 object selected = cbPrimary.SelectedItem;
                 if( selected is ReportColumn )
@@ -532,7 +532,7 @@ namespace WeltaNo
                     mReport.PrimaryFilterDataName = "";
             }
 
-            else if( obj == cbSecondary )
+            else if( sender == cbSecondary )
             {
                 object selected = cbSecondary.SelectedItem;
                 if( selected is ReportColumn )
@@ -554,7 +554,7 @@ namespace WeltaNo
                     mReport.SecondaryFilterDataName = "";
             }
 
-            else if( obj == cbTertiary )
+            else if( sender == cbTertiary )
             {
                 object selected = cbTertiary.SelectedItem;
                 if( selected is ReportColumn )
@@ -833,7 +833,7 @@ namespace WeltaNo
         }
         #endregion
 
-        #region Public Properties and Methods*/
+        #region Public Properties and Methods
         /// <summary>
         /// This method sets up the control.
         /// </summary>

@@ -292,7 +292,7 @@ namespace WeltaNo
             FilterDateControl.Visible = false;
             FilterPaidControl.Visible = false;
 
-            bool f = true;
+            bool hasCriterion = true;
 
             if (FilterContactsControl != null)
                 FilterContactsControl.DataAccess = DataAccess;
@@ -335,18 +335,18 @@ namespace WeltaNo
                     }
                 }
                 else
-                    f = false;
+                    hasCriterion = false;
             }
             else
             {
                 // With no column every editor stays hidden, yet the contacts editor still takes
                 // the new data access.
-                f = false;
+                hasCriterion = false;
             }
             // Hidden rows are laid out again so the auto-sized panel shrinks to the one visible
             // editor.
             this.FilterControls.PerformLayout();
-            return f;
+            return hasCriterion;
 		}
     }
 }

@@ -28,7 +28,7 @@ namespace WeltaNo
             // Index 0 is selected before the handler is attached, so setting up the control raises
             // no Updated event.
             cbDateSelection.SelectedIndex = 0;
-            UpdateDaterControls();
+            UpdateDateControls();
             this.cbDateSelection.SelectedIndexChanged += new System.EventHandler(this.cbDateSelection_SelectedIndexChanged);
         } //end constructor
 
@@ -185,7 +185,7 @@ namespace WeltaNo
         /// ValueChanged handlers are detached while the pickers are set, so loading dates from the
         /// filter is not taken as a user change.
         /// </summary>
-        private void UpdateDaterControls()
+        private void UpdateDateControls()
         {
             dtFirstDate.ValueChanged -= new EventHandler(this.FilterCriterionChanged);
             dtLastDate.ValueChanged -= new EventHandler(this.FilterCriterionChanged);
@@ -218,7 +218,7 @@ namespace WeltaNo
             dtFirstDate.Visible = VisibleFirstControl;
             lblBetween.Visible = VisibleSecondControl;
             dtLastDate.Visible = VisibleSecondControl;
-        } //end UpdateDaterControls
+        } //end UpdateDateControls
 
         public FilterDate Filter
         {
@@ -242,8 +242,8 @@ namespace WeltaNo
                 // enum value is used directly as the list index.
                 int CriterionIndex = (int)mFilterDate.Condition;
                 cbDateSelection.SelectedIndex = CriterionIndex;
-                // UpdateDaterControls attaches the pickers' handlers again, once.
-                UpdateDaterControls();
+                // UpdateDateControls attaches the pickers' handlers again, once.
+                UpdateDateControls();
                 this.cbDateSelection.SelectedIndexChanged += new System.EventHandler(this.cbDateSelection_SelectedIndexChanged);
             } //end Set
         } //end Filter
@@ -288,7 +288,7 @@ namespace WeltaNo
             FilterDate.T_DATE_CONDITION NewCondition = (FilterDate.T_DATE_CONDITION)cbDateSelection.SelectedIndex;
             // Type of condition changed, update FilterObject and dates in controls
             mFilterDate.Condition = NewCondition;
-            UpdateDaterControls();
+            UpdateDateControls();
             // and call event handler
             if (FilterUpdated != null)
             {

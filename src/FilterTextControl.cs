@@ -15,7 +15,6 @@ namespace WeltaNo
 		private System.Windows.Forms.TableLayoutPanel tableLayoutPanelMain;
 		private System.Windows.Forms.ComboBox comboBoxStringComparisonType;
 		private System.Windows.Forms.TextBox textBoxValue;
-		private EventHandler m_Updated = null;
 		private FilterText m_FilterToUse = null;
 
 		public FilterTextControl()
@@ -25,8 +24,8 @@ namespace WeltaNo
 			// The only item in the list is "Contains", so index 0 always selects it. Handlers are
 			// attached after this so that the initial selection raises no Updated event.
 			comboBoxStringComparisonType.SelectedIndex = 0; // Always "Contains"
-			comboBoxStringComparisonType.SelectedIndexChanged += new EventHandler(comboBox1_SelectedIndexChanged);
-			textBoxValue.TextChanged += new EventHandler(textBox1_TextChanged);
+			comboBoxStringComparisonType.SelectedIndexChanged += new EventHandler(comboBoxStringComparisonType_SelectedIndexChanged);
+			textBoxValue.TextChanged += new EventHandler(textBoxValue_TextChanged);
 		}
 
 		/// <summary> 
@@ -112,37 +111,7 @@ namespace WeltaNo
 
 		#region Public 
 
-		public event EventHandler Updated
-		{
-			add
-			{
-				EventHandler OurHandler, InitialHandler;
-
-				InitialHandler = m_Updated;
-				// Lock-free add: retry until no other thread has replaced m_Updated between
-				// reading it and swapping in the combined delegate.
-				do
-				{
-					OurHandler = InitialHandler;
-					EventHandler NewHandler = (EventHandler)Delegate.Combine(OurHandler, value);
-					InitialHandler = System.Threading.Interlocked.CompareExchange(ref m_Updated, NewHandler, OurHandler);
-				} while (InitialHandler != OurHandler);
-			}
-
-			remove
-			{
-				EventHandler OurHandler, InitialHandler;
-
-				InitialHandler = m_Updated;
-				// Same compare-and-swap loop as add, so a concurrent add or remove is never lost.
-				do
-				{
-					OurHandler = InitialHandler;
-					EventHandler NewHandler = (EventHandler)Delegate.Remove(OurHandler, value);
-					InitialHandler = System.Threading.Interlocked.CompareExchange(ref m_Updated, NewHandler, OurHandler);
-				} while (InitialHandler != OurHandler);
-			}
-		}
+		public event EventHandler Updated;
 
 		public void SetFocus()
 		{
@@ -172,8 +141,8 @@ namespace WeltaNo
 			{
 				// Handlers are detached while the text box is loaded from the new filter, so
 				// setting Filter does not raise Updated. They are reattached afterwards.
-				comboBoxStringComparisonType.SelectedIndexChanged -= new EventHandler(comboBox1_SelectedIndexChanged);
-				textBoxValue.TextChanged -= new EventHandler(textBox1_TextChanged);
+				comboBoxStringComparisonType.SelectedIndexChanged -= new EventHandler(comboBoxStringComparisonType_SelectedIndexChanged);
+				textBoxValue.TextChanged -= new EventHandler(textBoxValue_TextChanged);
 
 				m_FilterToUse = value;
 				// value must not be null, because Contains is read from it straight away. The same
@@ -181,8 +150,8 @@ namespace WeltaNo
 				if (textBoxValue.Text != m_FilterToUse.Contains)
 					textBoxValue.Text = m_FilterToUse.Contains;
 
-				comboBoxStringComparisonType.SelectedIndexChanged += new EventHandler(comboBox1_SelectedIndexChanged); 
-				textBoxValue.TextChanged += new EventHandler(textBox1_TextChanged);
+				comboBoxStringComparisonType.SelectedIndexChanged += new EventHandler(comboBoxStringComparisonType_SelectedIndexChanged); 
+				textBoxValue.TextChanged += new EventHandler(textBoxValue_TextChanged);
 			}
 		}
 
@@ -190,17 +159,17 @@ namespace WeltaNo
 
 		#region Private
 
-		private void textBox1_TextChanged(object sender, EventArgs e)
+		private void textBoxValue_TextChanged(object sender, EventArgs e)
 		{
 			// Raised on every keystroke; subscribers read Filter to get the trimmed text.
-			if (m_Updated != null)
-				m_Updated(this, new EventArgs());
+			if (Updated != null)
+				Updated(this, new EventArgs());
 		}
 
-		private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
+		private void comboBoxStringComparisonType_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			if (m_Updated != null)
-				m_Updated(this, new EventArgs());
+			if (Updated != null)
+				Updated(this, new EventArgs());
 		}
 
 		#endregion
