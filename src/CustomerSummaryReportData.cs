@@ -95,7 +95,7 @@ namespace WeltaNo
         {
           CustomerSummaryReportColumnData customerData = new CustomerSummaryReportColumnData(DataAccess, c);
 
-          bool match = DataMatchReportFilter.Match(customerData as InterfaceReportColumnData, Report);
+          bool match = DataMatchReportFilter.Match(customerData, Report);
           if (match)
           {
             data.Add(customerData);

@@ -14,12 +14,12 @@ namespace WeltaNo
         /// </summary>
         public InvoiceDataFiltered(CDataAccess DataAccess, FilterDate FDate, ReportDefinition Report)
         {
-            NewIt(DataAccess, DataAccess.InvoiceDataList, FDate, Report);
+            PopulateData(DataAccess, DataAccess.InvoiceDataList, FDate, Report);
         } //end InvoiceDataFiltered
 
         public InvoiceDataFiltered(CDataAccess DataAccess, CInvoiceDataList DataList, FilterDate FDate, ReportDefinition Report)
         {
-            NewIt(DataAccess, DataList, FDate, Report);
+            PopulateData(DataAccess, DataList, FDate, Report);
         } //end InvoiceDataFiltered
 
         /// <summary>
@@ -27,7 +27,7 @@ namespace WeltaNo
         /// FDate; a null FDate accepts every date. A null Report accepts every such invoice,
         /// otherwise the invoice must match the report filter.
         /// </summary>
-        private void NewIt(CDataAccess DataAccess, CInvoiceDataList DataList, FilterDate FDate, ReportDefinition Report)
+        private void PopulateData(CDataAccess DataAccess, CInvoiceDataList DataList, FilterDate FDate, ReportDefinition Report)
         {
             for (int i = 0; i < DataList.NumberOfInvoices; i++)
             {
@@ -57,6 +57,6 @@ namespace WeltaNo
                     } //end if Customer data
                 } //end if not Void
             } //end for i
-        } //end NewIt
+        } //end PopulateData
     } // end InvoiceDataFiltered
 } //namespace WeltaNo

@@ -74,12 +74,12 @@ namespace WeltaNo
 
 					// The payment passed on is the last item of the Payments list. It is null when
 					// the invoice has no payments.
-					CPayment FirstPayment=null;
+					CPayment LastPayment=null;
 					if (m_InvoiceData.Payments!=null)
 					    if (m_InvoiceData.Payments.Count>0)
-						FirstPayment=m_InvoiceData.Payments[m_InvoiceData.Payments.Count-1] as CPayment;
+						LastPayment=m_InvoiceData.Payments[m_InvoiceData.Payments.Count-1];
 
-					ReturnString=PaymentAmountLookup.VisualRepresentationOfData(Name, m_InvoiceData, FirstPayment, m_DataAccess, out Found);
+					ReturnString=PaymentAmountLookup.VisualRepresentationOfData(Name, m_InvoiceData, LastPayment, m_DataAccess, out Found);
 					if(Found)
 						return ReturnString;
 				}
@@ -113,12 +113,12 @@ namespace WeltaNo
 					if(Found)
 						return OB;
 
-					CPayment FirstPayment=null;
+					CPayment LastPayment=null;
 					if (m_InvoiceData.Payments != null)
                         if (m_InvoiceData.Payments.Count > 0)
-						    FirstPayment=m_InvoiceData.Payments[m_InvoiceData.Payments.Count-1] as CPayment;
+						    LastPayment=m_InvoiceData.Payments[m_InvoiceData.Payments.Count-1];
 
-					OB=PaymentAmountLookup.DataForName(Name, m_InvoiceData, FirstPayment, m_DataAccess, out Found);
+					OB=PaymentAmountLookup.DataForName(Name, m_InvoiceData, LastPayment, m_DataAccess, out Found);
 					if(Found)
 						return OB;
 				}

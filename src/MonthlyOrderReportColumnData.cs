@@ -51,7 +51,7 @@ namespace WeltaNo
         {
           case DataDictionary.REPORT_MONTH:
             // Both month and year are derived from the month's start date.
-            return InvoiceLookup.StartOfMonth(FData.MonthStart).ToString("MMM yyyy");
+            return InvoiceLookup.StartOfMonth(FData.MonthStart).ToString(Strings.DISPLAY_MONTH);
 
           case DataDictionary.REPORT_YEAR:
             return InvoiceLookup.StartOfYear(FData.MonthStart).ToString(Strings.DISPLAY_YEAR);

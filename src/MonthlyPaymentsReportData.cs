@@ -79,7 +79,7 @@ namespace WeltaNo
 			if ((Report != null) && (Report.ExtraFilter != null))
 			{
 				// This report looks for an extra filter on the payment date.
-				if (Report.ExtraFilter.DataName.Equals(EmbeddedResourceLoader.GetString(21989)))
+				if (Report.ExtraFilter.DataName.Equals(CValueDefinitions.TransactionDate))
 				{
 					if (Report.ExtraFilter.FilterCriterion != null)
 					{
@@ -121,8 +121,7 @@ namespace WeltaNo
 			// populate the data from the Payments in month data
 			foreach (PaymentsInMonth Item in PaymentsPerMonthList)
 			{
-				InterfaceReportColumnData New = new MonthlyPaymentReportColumnData(DataAccess, Item)  ;
-				this.Add(New) ;
+				this.Add(new MonthlyPaymentReportColumnData(DataAccess, Item)) ;
 			}
 		}		
     }

@@ -14,12 +14,12 @@ namespace WeltaNo
         /// </summary>
         public OrderReportData(CDataAccess DataAccess, ReportDefinition Report)
         {
-            NewIt(DataAccess, DataAccess.OrdersDataList, Report);
+            PopulateData(DataAccess, DataAccess.OrdersDataList, Report);
         } //end OrderReportData
 
         //-------------------------Private procedures ------------------------------------------------------------
 
-        private void NewIt(CDataAccess DataAccess, CInvoiceDataList DataList, ReportDefinition Report)
+        private void PopulateData(CDataAccess DataAccess, CInvoiceDataList DataList, ReportDefinition Report)
         {
             for (int i = 0; i < DataList.NumberOfInvoices; i++)
             {
@@ -41,6 +41,6 @@ namespace WeltaNo
                     } //end else not Report == null
                 } //end if not Void
             } //end for i
-        } //end NewIt
+        } //end PopulateData
     } // end OrderReportData
 } //namespace WeltaNo

@@ -118,8 +118,7 @@ namespace WeltaNo
             // Rows are built only after sorting, so they come out newest first.
             foreach (PaymentInvoiceDetails PID in Payments)
             {
-                PaymentReportColumnData RCD = new PaymentReportColumnData(DataAccess, PID.Invoice, PID.Payment);
-                Add(RCD);
+                Add(new PaymentReportColumnData(DataAccess, PID.Invoice, PID.Payment));
             }
 
 			// Only the ordered rows in this list are kept. The working pairs are dropped.

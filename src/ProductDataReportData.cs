@@ -13,12 +13,12 @@ namespace WeltaNo
         /// </summary>
         public ProductDataReportData(CDataAccess DataAccess, ReportDefinition Report)
         {
-            NewIt(DataAccess, DataAccess.ProductList, Report);
+            PopulateData(DataAccess, DataAccess.ProductList, Report);
         } //end ProductDataReportData
 
         //-------------------------Private procedures ------------------------------------------------------------
 
-        private void NewIt(CDataAccess DataAccess, ProductDataList DataList, ReportDefinition Report)
+        private void PopulateData(CDataAccess DataAccess, ProductDataList DataList, ReportDefinition Report)
         {
             // Report is passed to the matcher as it stands, with no null test like the one in the
             // invoice and order lists.
@@ -36,6 +36,6 @@ namespace WeltaNo
                     } //end if Matched
                 } //end if IsProduct only, not product groups
             } //end for i
-        } //end NewIt
+        } //end PopulateData
     } // end ProductDataReportData
 } //namespace WeltaNo

@@ -33,13 +33,13 @@ namespace WeltaNo
 
         public ProductReportData(CDataAccess DataAccess, ReportDefinition Report, FilterDate FDate, bool ProductOnly)
         {
-            NewIt(DataAccess, DataAccess.InvoiceDataList, Report, FDate, ProductOnly);
+            PopulateData(DataAccess, DataAccess.InvoiceDataList, Report, FDate, ProductOnly);
         } //end ProductReportData
 
         public ProductReportData(CDataAccess DataAccess, CInvoiceDataList DataList, ReportDefinition Report,
                                  FilterDate FDate, bool ProductOnly)
         {
-            NewIt(DataAccess, DataList, Report, FDate, ProductOnly);
+            PopulateData(DataAccess, DataList, Report, FDate, ProductOnly);
         } //end ProductReportData
 
         /// <summary>
@@ -115,7 +115,7 @@ namespace WeltaNo
 
         //-------------------------Private procedures ------------------------------------------------------------
 
-        private void NewIt(CDataAccess DataAccess, CInvoiceDataList DataList, ReportDefinition Report, FilterDate FDate, bool ProductOnly)
+        private void PopulateData(CDataAccess DataAccess, CInvoiceDataList DataList, ReportDefinition Report, FilterDate FDate, bool ProductOnly)
         {
             InvoiceDataFiltered InvoiceDataList = new InvoiceDataFiltered(DataAccess, DataList, FDate, Report);
             mReport = Report;
@@ -230,6 +230,6 @@ namespace WeltaNo
             // Clears only the temporary filtered list; the invoices themselves stay referenced by
             // the dictionaries.
             InvoiceDataList.Clear();
-        } //end NewIt
+        } //end PopulateData
     } // end ProductReportData
 } //namespace WeltaNo

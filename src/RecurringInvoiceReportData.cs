@@ -31,14 +31,14 @@ namespace WeltaNo
           // report filter accepts.
           if (Report == null)
           {
-            Add(idata as InterfaceReportColumnData);
+            Add(idata);
           }
           else
           {
-            bool match = DataMatchReportFilter.Match(idata as InterfaceReportColumnData, Report);
+            bool match = DataMatchReportFilter.Match(idata, Report);
             if (match)
             {
-              Add(idata as InterfaceReportColumnData);
+              Add(idata);
             }
           }
         }

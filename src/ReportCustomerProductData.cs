@@ -67,7 +67,6 @@ namespace WeltaNo
                 decimal lineTaxValueTotal = 0.0M;
                 decimal lineGrossValue = 0.0M;
 
-                CustomerProductReportItem item = new CustomerProductReportItem();
                 // Invoices without a customer are skipped for line totals yet still counted in the
                 // total sales value above.
                 if (iDataOne.CustomerData != null)

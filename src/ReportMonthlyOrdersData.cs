@@ -135,8 +135,7 @@ namespace WeltaNo
             // Now I have the totals I need to update matching rows in Data
             foreach(OrdersInMonth mItem in _listPerMonth)
             {
-                InterfaceReportColumnData nData = new MonthlyOrderReportColumnData(DataAccess, mItem);
-                Add(nData);
+                Add(new MonthlyOrderReportColumnData(DataAccess, mItem));
             }
         }
 	}

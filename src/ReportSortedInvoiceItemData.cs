@@ -164,7 +164,7 @@ namespace WeltaNo
                                     {
                                         // Only the last payment in the list is used for payment
                                         // fields.
-                                        payment = _data.Invoice.Payments[_data.Invoice.Payments.Count-1] as CPayment;
+                                        payment = _data.Invoice.Payments[_data.Invoice.Payments.Count-1];
                                     }
                                 }
 
@@ -253,7 +253,7 @@ namespace WeltaNo
                             {
                                 if (_data.Invoice.Payments.Count > 0)
                                 {
-                                    payment = _data.Invoice.Payments[_data.Invoice.Payments.Count-1] as CPayment;
+                                    payment = _data.Invoice.Payments[_data.Invoice.Payments.Count-1];
                                 }
                             }
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using SliQDataInterface;
 using SliQReportingLibrary;
+using ES_LanguageExtension;
 
 namespace WeltaNo
 {
@@ -23,7 +24,7 @@ namespace WeltaNo
 			// filter is the invoice date one and holds a date criterion.
 			if (TheReport.ExtraFilter != null)
 			{
-				if (TheReport.ExtraFilter.DataName.Equals(ReportLookups.EmbeddedResourceLoader.GetString(261)))
+				if (TheReport.ExtraFilter.DataName.Equals(Language.SRD_A5_DATE))
 				{
 					if (TheReport.ExtraFilter.FilterCriterion != null)
 					{

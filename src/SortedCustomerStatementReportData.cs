@@ -19,16 +19,16 @@ namespace WeltaNo
     public static ReportGroups SetupData(CDataAccess DataAccess,
                                   ReportDefinition TheReport)
     {
-      object data = new CustomerStatementReportData(DataAccess, TheReport);
+      CustomerStatementReportData data = new CustomerStatementReportData(DataAccess, TheReport);
 
       if (TheReport.SortingNeeded)
       {
         GenericComparer<InterfaceReportColumnData> Comparer = new GenericComparer<InterfaceReportColumnData>(TheReport.Columns.Columns, true);
         // The sort takes inclusive bounds, so the last index is the count minus one.
-        Comparer.sort(data as List<InterfaceReportColumnData>, 0, ((List<InterfaceReportColumnData>)data).Count - 1);
+        Comparer.sort(data, 0, data.Count - 1);
       }
 
-      ReportGroups Groups = new ReportGroups(TheReport, data as List<InterfaceReportColumnData>);
+      ReportGroups Groups = new ReportGroups(TheReport, data);
 
       if (TheReport.CollapseGroupIndicated)
       {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 
 using SliQDataInterface;
 using SliQReportingLibrary;
+using ES_LanguageExtension;
 
 namespace WeltaNo
 {
@@ -19,7 +20,7 @@ namespace WeltaNo
             ReportDateFilter.Condition = FilterDate.T_DATE_CONDITION.DATE_NOT_DUE;
             if (TheReport.ExtraFilter != null)
             {
-                if (TheReport.ExtraFilter.DataName.Equals(ReportLookups.EmbeddedResourceLoader.GetString(261)))
+                if (TheReport.ExtraFilter.DataName.Equals(Language.SRD_A5_DATE))
                 { // Report date
                     if (TheReport.ExtraFilter.FilterCriterion != null)
                     {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using SliQDataInterface;
 using SliQReportingLibrary;
+using ES_LanguageExtension;
 
 namespace WeltaNo
 {
@@ -21,7 +22,7 @@ namespace WeltaNo
 			DateFilter.Condition = FilterDate.T_DATE_CONDITION.ThisMonth ;
 			if (TheReport.ExtraFilter != null)
 			{
-				if (TheReport.ExtraFilter.DataName.Equals(ReportLookups.EmbeddedResourceLoader.GetString(261)))
+				if (TheReport.ExtraFilter.DataName.Equals(Language.SRD_A5_DATE))
 				{
 					if (TheReport.ExtraFilter.FilterCriterion != null)
 					{
