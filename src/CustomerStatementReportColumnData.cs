@@ -45,7 +45,7 @@ namespace WeltaNo
         bool ok;
         // The status lookup takes precedence, so a name it recognises hides a customer field with
         // the same name.
-        string s = CustomerStatusFieldLookup.visualRepresentationOfData(Fda, Name, FData, out ok);
+        string s = CustomerStatusFieldLookup.VisualRepresentationOfData(Fda, Name, FData, out ok);
         if (ok)
           return s;
         s = CustomerNameKeys.Data(Fda, Name, FData.Customer, out ok);
@@ -62,7 +62,7 @@ namespace WeltaNo
       if (FData != null)
       {
         bool ok;
-        object s = CustomerStatusFieldLookup.dataForName(Fda, Name, FData, out ok);
+        object s = CustomerStatusFieldLookup.DataForName(Fda, Name, FData, out ok);
         if (ok)
           return s;
         // The customer lookup is tried only when the status lookup does not recognise the name.

@@ -89,15 +89,15 @@ namespace WeltaNo
             } // end for i
             // Rows come out ordered by company name because Data is a SortedDictionary; the order
             // inside each customer is not defined.
-            foreach (string Key1 in Data.Keys)
+            foreach (string CompanyName in Data.Keys)
             {
                 Dictionary<string, PaymentData> DictItem;
-                if (Data.TryGetValue(Key1, out DictItem))
+                if (Data.TryGetValue(CompanyName, out DictItem))
                 {
-                    foreach (string Key2 in DictItem.Keys)
+                    foreach (string UniqueID in DictItem.Keys)
                     {
                         PaymentData PaymentDataItem = null;
-                        if (DictItem.TryGetValue(Key2, out PaymentDataItem))
+                        if (DictItem.TryGetValue(UniqueID, out PaymentDataItem))
                         {
                             DebtorReportColumnData RColumnData = new DebtorReportColumnData(DataAccess, PaymentDataItem);
                             bool Matched = DataMatchReportFilter.Match(RColumnData, Report);
@@ -106,9 +106,9 @@ namespace WeltaNo
                                 Add(RColumnData);
                             }
                         } //end if TryGetValue
-                    } //end foreach Key2
+                    } //end foreach UniqueID
                 } //end if TryGetValue
-            } //end foreach Key1
+            } //end foreach CompanyName
             Data.Clear();
         } //end constructor
 

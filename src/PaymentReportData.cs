@@ -111,8 +111,8 @@ namespace WeltaNo
                 if (TheInvoiceData.IsCreditNote)
                     continue;
 
-                foreach (CPayment T in TheInvoiceData.Payments)
-                    AddPayment(DataAccess, T, TheInvoiceData, Report);
+                foreach (CPayment Payment in TheInvoiceData.Payments)
+                    AddPayment(DataAccess, Payment, TheInvoiceData, Report);
             }
 
             // Rows are built only after sorting, so they come out newest first.

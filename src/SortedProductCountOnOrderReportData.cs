@@ -34,11 +34,7 @@ namespace WeltaNo
 				}			
 			}
 
-			// TheData is a list itself, so sorting DataInList sorts TheData in place.
 			ProductCountOnOrderReportData TheData = new ProductCountOnOrderReportData(DataAccess, DataList, DateFilter, TheReport) ;
-
-       		// SETUP datalist		
-			List<InterfaceReportColumnData> DataInList = TheData ;
 
             // SORT the report - but only if some of the fields need sorting!
 
@@ -46,12 +42,12 @@ namespace WeltaNo
 			{
             	GenericComparer<InterfaceReportColumnData> Comparer = new GenericComparer<InterfaceReportColumnData>(TheReport.Columns.Columns, true) ;
             	// Rows are sorted before grouping so that ReportGroups receives them in order.
-            	DataInList.Sort(Comparer);
+            	TheData.Sort(Comparer);
 			}
 
            	// now put it in the report group variable
 
-           	ReportGroups Groups = new ReportGroups(TheReport, DataInList) ;
+           	ReportGroups Groups = new ReportGroups(TheReport, TheData) ;
 
            	// if collapse needed..
 

@@ -28,15 +28,15 @@ namespace ReportLookups
         /// <summary>
         /// Display text of an aged debt column; Match tells whether the name is one of them.
         /// </summary>
-        public static string visualRepresentationOfData(CDataAccess DataAccess, string Name, CCustomerStatus Status, out bool Match)
+        public static string VisualRepresentationOfData(CDataAccess DataAccess, string Name, CCustomerStatus Status, out bool Match)
         {
-            return ReportColumnHelpers.Text(dataForName(DataAccess, Name, Status, out Match));
+            return ReportColumnHelpers.Text(DataForName(DataAccess, Name, Status, out Match));
         }
 
         /// <summary>
         /// Raw value of an aged debt column; Match tells whether the name is one of them.
         /// </summary>
-        public static object dataForName(CDataAccess DataAccess, string Name, CCustomerStatus Status, out bool Match)
+        public static object DataForName(CDataAccess DataAccess, string Name, CCustomerStatus Status, out bool Match)
         {
             Match = true;
             if (Name == EmbeddedResourceLoader.GetString(22873)) return Status.Balance;
