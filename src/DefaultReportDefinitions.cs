@@ -75,7 +75,6 @@ namespace WeltaNo
         public DefaultReportDefinitions(CDataAccess DataAccess)
         {
             m_DataAccess = DataAccess;
-            String nTaxName = m_DataAccess.ControlData.TaxName;
             InitialiseDefaultReports();
         }
 
@@ -456,9 +455,9 @@ namespace WeltaNo
         {
             // DefaultReports builds a new list on every read, so this lookup is linear over all 27
             // definitions.
-            foreach (ReportDefinition loop_report in DefaultReports)
+            foreach (ReportDefinition Default in DefaultReports)
             {
-                if (loop_report.UniqueID == Report.UniqueID) return loop_report;
+                if (Default.UniqueID == Report.UniqueID) return Default;
             }
             return null;
         }
@@ -1165,16 +1164,16 @@ namespace WeltaNo
         }
 
         /// <summary>
-        /// Tops up the first iVisableColumns widths so that together they reach 1.0. The shortfall
+        /// Tops up the first iVisibleColumns widths so that together they reach 1.0. The shortfall
         /// is shared equally. For example, three columns at 0.2 each total 0.6, so each gains 0.4 /
         /// 3 ≈ 0.133 and ends near 0.333. Five columns at 0.2 already total 1.0 and stay unchanged.
         /// A total above 1.0 is left as it is, and widths are never reduced.
         /// </summary>
-        private static void AdjustColumnWidths(ReportDefinition ReportDef, int iVisableColumns)
+        private static void AdjustColumnWidths(ReportDefinition ReportDef, int iVisibleColumns)
         {
 	        float fTotal = 0;
 
-	        for (int iLoop = 0; iLoop < iVisableColumns; iLoop++)
+	        for (int iLoop = 0; iLoop < iVisibleColumns; iLoop++)
             {
 		        ReportColumn Column = ReportDef.Columns.Columns[iLoop];
 		        fTotal += Column.PreferredProportionalWidth;
@@ -1185,8 +1184,8 @@ namespace WeltaNo
             {
 		        // The gap is split evenly rather than in proportion, so narrow and wide columns
 		        // gain the same amount.
-		        float fAdd = (1 - fTotal) / iVisableColumns;
-		        for (int iLoop = 0; iLoop < iVisableColumns; iLoop++)
+		        float fAdd = (1 - fTotal) / iVisibleColumns;
+		        for (int iLoop = 0; iLoop < iVisibleColumns; iLoop++)
                 {
 			        ReportColumn Column = ReportDef.Columns.Columns[iLoop];
 			        Column.PreferredProportionalWidth += fAdd;
@@ -1340,8 +1339,8 @@ namespace WeltaNo
 	        if (Column != null)
 	        {
 		        Column.FilterCriterion = new FilterDate();
-		        FilterDate DueDate = (FilterDate)(Column.FilterCriterion);
-		        DueDate.Condition = FilterDate.T_DATE_CONDITION.DC_DOESNT_MATTER;
+		        FilterDate DueDateFilter = (FilterDate)(Column.FilterCriterion);
+		        DueDateFilter.Condition = FilterDate.T_DATE_CONDITION.DC_DOESNT_MATTER;
 		        // This replaces the primary filter that CreateInvoiceReport set to the invoice
 		        // date.
 		        SalesByDueDateReportDefinition.PrimaryFilterDataName = EmbeddedResourceLoader.GetString(503);

@@ -13,7 +13,7 @@ namespace WeltaNo
     {
         #region Instance Variables
 
-		private SliQDataInterface.CDataAccess DA;
+		private SliQDataInterface.CDataAccess m_DataAccess;
 
         #endregion
 
@@ -37,7 +37,7 @@ namespace WeltaNo
                 info1_pbox.Visible = false;
             }
 
-            DA = DataAccess;
+            m_DataAccess = DataAccess;
             FillContactsList(Kind,SelectedContacts);
         }
 
@@ -125,9 +125,9 @@ namespace WeltaNo
 
 			// Rows are added inside BeginUpdate/EndUpdate so the list is not redrawn for each row.
 			ContactsList.BeginUpdate();
-            for (int i = 0; i < DA.ContactsList(Type).NumberOfCustomers; i++)
+            for (int i = 0; i < m_DataAccess.ContactsList(Type).NumberOfCustomers; i++)
             {
-                CCustomerData Row = DA.ContactsList(Type).CustomerAtIndex(i);
+                CCustomerData Row = m_DataAccess.ContactsList(Type).CustomerAtIndex(i);
 
 				// Rows are matched by exact company name, so every contact sharing a selected name
 				// comes back ticked.
@@ -161,8 +161,8 @@ namespace WeltaNo
 					{                        
 						// Only rows tagged with a CCustomerData add a name. Duplicate company
 						// names are returned once per checked row.
-						case CCustomerData C:
-							CheckedItems.Add(C.CompanyName);
+						case CCustomerData Customer:
+							CheckedItems.Add(Customer.CompanyName);
 							break;
 					}
 				}

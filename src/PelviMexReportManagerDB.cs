@@ -42,8 +42,7 @@ namespace WeltaNo
         {
             // Drops the time of day and keeps Kind; for example 14:35 on 3 March becomes midnight
             // on 3 March.
-            DateTime DateForMonth = new DateTime(Date.Year, Date.Month, Date.Day);
-            return DateForMonth;
+            return new DateTime(Date.Year, Date.Month, Date.Day);
         }
 
         public static string YesNo(bool Val)

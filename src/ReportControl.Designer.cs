@@ -273,7 +273,7 @@ namespace WeltaNo
             this.filterCriteriaControlPrimary.Size = new System.Drawing.Size(644, 131);
             this.filterCriteriaControlPrimary.TabIndex = 1;
             this.filterCriteriaControlPrimary.Visible = false;
-            this.filterCriteriaControlPrimary.PropertiesUpdated += new FilterCriteriaControl.PropertiesUpdatedHandler(this.p_DBLayoutPanel1_PropertiesUpdated);
+            this.filterCriteriaControlPrimary.PropertiesUpdated += new FilterCriteriaControl.PropertiesUpdatedHandler(this.filterCriteriaControl_PropertiesUpdated);
             // 
             // filterCriteriaControlSecondary
             // 
@@ -286,7 +286,7 @@ namespace WeltaNo
             this.filterCriteriaControlSecondary.Name = EmbeddedResourceLoader.GetString(24537);
             this.filterCriteriaControlSecondary.Size = new System.Drawing.Size(318, 131);
             this.filterCriteriaControlSecondary.TabIndex = 2;
-            this.filterCriteriaControlSecondary.PropertiesUpdated += new FilterCriteriaControl.PropertiesUpdatedHandler(this.p_DBLayoutPanel1_PropertiesUpdated);
+            this.filterCriteriaControlSecondary.PropertiesUpdated += new FilterCriteriaControl.PropertiesUpdatedHandler(this.filterCriteriaControl_PropertiesUpdated);
             // 
             // filterCriteriaControlTertiary
             // 
@@ -299,7 +299,7 @@ namespace WeltaNo
             this.filterCriteriaControlTertiary.Name = EmbeddedResourceLoader.GetString(24584);
             this.filterCriteriaControlTertiary.Size = new System.Drawing.Size(318, 131);
             this.filterCriteriaControlTertiary.TabIndex = 3;
-            this.filterCriteriaControlTertiary.PropertiesUpdated += new FilterCriteriaControl.PropertiesUpdatedHandler(this.p_DBLayoutPanel1_PropertiesUpdated);
+            this.filterCriteriaControlTertiary.PropertiesUpdated += new FilterCriteriaControl.PropertiesUpdatedHandler(this.filterCriteriaControl_PropertiesUpdated);
             // 
             // ReportControl
             // 
@@ -330,7 +330,6 @@ namespace WeltaNo
 
         #endregion
 
-        private C1.Win.C1SuperTooltip.C1SuperTooltip c1SuperTooltip1;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanelMain;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanelReports;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanelReportsHeader;

@@ -22,7 +22,7 @@ namespace WeltaNo
         private ReportsManager m_Manager = null;
         private CDataAccess m_DataAccess = null;
 
-        private BackgroundWorker m_bg = null;
+        private BackgroundWorker m_Worker = null;
         private Boolean m_Busy = false;
 
         // Define the event:
@@ -83,8 +83,8 @@ namespace WeltaNo
                 m_Manager.TheReports.Add(NewReport);
                 // The list is Sorted, so Add's return value may not be the item's final position;
                 // IndexOf looks it up again before selecting.
-                int Index = listReports.Items.Add(NewReport);
-                Index = listReports.Items.IndexOf(NewReport);
+                listReports.Items.Add(NewReport);
+                int Index = listReports.Items.IndexOf(NewReport);
                 if (Index != -1)
                 {
                     listReports.SelectedIndex = Index;
@@ -235,7 +235,7 @@ namespace WeltaNo
                 listReports.Items.Clear();
                 foreach (SliQReport Report in m_Manager.TheReports)
                 {
-                    int NewItem = listReports.Items.Add(Report);
+                    listReports.Items.Add(Report);
                 }
                 listReports.ResumeLayout();
                 listReports.SelectedIndexChanged += new EventHandler(ChangedSelectedReport);
@@ -264,20 +264,20 @@ namespace WeltaNo
                 {
                     // Any running build is cancelled and its handlers detached, so a late result
                     // from an older worker cannot overwrite the newer one.
-                    if (m_bg != null)
+                    if (m_Worker != null)
                     {
-                        m_bg.CancelAsync();
-                        m_bg.DoWork -= new DoWorkEventHandler(BuildReport);
-                        m_bg.RunWorkerCompleted -= new RunWorkerCompletedEventHandler(BuildReportCompleted);
+                        m_Worker.CancelAsync();
+                        m_Worker.DoWork -= new DoWorkEventHandler(BuildReport);
+                        m_Worker.RunWorkerCompleted -= new RunWorkerCompletedEventHandler(BuildReportCompleted);
                         // Cleared here because the detached worker's completion handler will no
                         // longer run to clear it.
                         m_Busy = false;
                     }
-                    m_bg = new BackgroundWorker();
-                    m_bg.WorkerSupportsCancellation = true;
-                    m_bg.DoWork += new DoWorkEventHandler(BuildReport);
-                    m_bg.RunWorkerCompleted += new RunWorkerCompletedEventHandler(BuildReportCompleted);
-                    m_bg.RunWorkerAsync(CurrentReport);
+                    m_Worker = new BackgroundWorker();
+                    m_Worker.WorkerSupportsCancellation = true;
+                    m_Worker.DoWork += new DoWorkEventHandler(BuildReport);
+                    m_Worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(BuildReportCompleted);
+                    m_Worker.RunWorkerAsync(CurrentReport);
                 }
             }
         }
@@ -333,53 +333,53 @@ namespace WeltaNo
             // Each of the three filter slots follows the same rule: with no column or no criterion
             // the slot is hidden and emptied; otherwise the control is reloaded only when the
             // column, the data access or the criterion has changed.
-            ReportColumn P = m_Report.Definition.PrimaryFilterColumn;
+            ReportColumn FilterColumn = m_Report.Definition.PrimaryFilterColumn;
             // The title is hidden up front; when the control needs no reload it stays hidden while
             // the control keeps its last visibility.
             labelFilterPrimaryTitle.Visible = false;
-            if (P == null || P.FilterCriterion == null)
+            if (FilterColumn == null || FilterColumn.FilterCriterion == null)
             {
                 filterCriteriaControlPrimary.Visible = false;
                 filterCriteriaControlPrimary.ShowFilterControl(m_DataAccess, null);
             }
-            else if (P != filterCriteriaControlPrimary.FilterColumn || 
+            else if (FilterColumn != filterCriteriaControlPrimary.FilterColumn || 
                         m_DataAccess != filterCriteriaControlPrimary.DataAccess ||
-                            filterCriteriaControlPrimary.FilterNeedsUpdate(P.FilterCriterion))
+                            filterCriteriaControlPrimary.FilterNeedsUpdate(FilterColumn.FilterCriterion))
             {
-                filterCriteriaControlPrimary.ShowFilterControl(m_DataAccess, P);
-                labelFilterPrimaryTitle.Text = P.Title + ":";
+                filterCriteriaControlPrimary.ShowFilterControl(m_DataAccess, FilterColumn);
+                labelFilterPrimaryTitle.Text = FilterColumn.Title + ":";
                 labelFilterPrimaryTitle.Visible = true;
                 filterCriteriaControlPrimary.Visible = true;
             }
-            P = m_Report.Definition.SecondaryFilterColumn;
+            FilterColumn = m_Report.Definition.SecondaryFilterColumn;
             labelFilterSecondaryTitle.Visible = false;
-            if (P == null || P.FilterCriterion == null)
+            if (FilterColumn == null || FilterColumn.FilterCriterion == null)
             {
                 filterCriteriaControlSecondary.Visible = false;
                 filterCriteriaControlSecondary.ShowFilterControl(m_DataAccess, null);
             }
-            else if (P != filterCriteriaControlSecondary.FilterColumn || 
+            else if (FilterColumn != filterCriteriaControlSecondary.FilterColumn || 
                         m_DataAccess != filterCriteriaControlSecondary.DataAccess ||
-                            filterCriteriaControlSecondary.FilterNeedsUpdate(P.FilterCriterion))
+                            filterCriteriaControlSecondary.FilterNeedsUpdate(FilterColumn.FilterCriterion))
             {
-                filterCriteriaControlSecondary.ShowFilterControl(m_DataAccess, P);
-                labelFilterSecondaryTitle.Text = P.Title + ":";
+                filterCriteriaControlSecondary.ShowFilterControl(m_DataAccess, FilterColumn);
+                labelFilterSecondaryTitle.Text = FilterColumn.Title + ":";
                 labelFilterSecondaryTitle.Visible = true;
                 filterCriteriaControlSecondary.Visible = true;
             }
-            P = m_Report.Definition.TertiaryFilterColumn;
+            FilterColumn = m_Report.Definition.TertiaryFilterColumn;
             labelFilterTertiaryTitle.Visible = false;
-            if (P == null || P.FilterCriterion == null)
+            if (FilterColumn == null || FilterColumn.FilterCriterion == null)
             {
                 filterCriteriaControlTertiary.Visible = false;
                 filterCriteriaControlTertiary.ShowFilterControl(m_DataAccess, null);
             }
-            else if (P != filterCriteriaControlTertiary.FilterColumn || 
+            else if (FilterColumn != filterCriteriaControlTertiary.FilterColumn || 
                         m_DataAccess != filterCriteriaControlTertiary.DataAccess ||
-                            filterCriteriaControlTertiary.FilterNeedsUpdate(P.FilterCriterion))
+                            filterCriteriaControlTertiary.FilterNeedsUpdate(FilterColumn.FilterCriterion))
             {
-                filterCriteriaControlTertiary.ShowFilterControl(m_DataAccess, P);
-                labelFilterTertiaryTitle.Text = P.Title + ":";
+                filterCriteriaControlTertiary.ShowFilterControl(m_DataAccess, FilterColumn);
+                labelFilterTertiaryTitle.Text = FilterColumn.Title + ":";
                 labelFilterTertiaryTitle.Visible = true;
                 filterCriteriaControlTertiary.Visible = true;
             }
@@ -477,8 +477,7 @@ namespace WeltaNo
                 {
                     // Set on the worker thread; OkToClose polls it before saving.
                     m_Busy = true;
-                    SliQReport Report = e.Argument as SliQReport;
-                    e.Result = DataForReport(Report);
+                    e.Result = DataForReport(e.Argument as SliQReport);
                 }
             }
         }
@@ -522,7 +521,7 @@ namespace WeltaNo
         }
 
         // ================================================================
-        private void p_DBLayoutPanel1_PropertiesUpdated(object sender, FilterEventArgs e)
+        private void filterCriteriaControl_PropertiesUpdated(object sender, FilterEventArgs e)
         {
             this.SuspendLayout();
             // A filter change rebuilds the data, since the filters decide which rows the report

@@ -138,13 +138,13 @@ namespace WeltaNo
         public void ApplyChanges()
         {
             // A copy, so that further edits here do not reach the report before the next apply.
-            ReportDefinition Edited = m_Working.ClonedReport();
+            ReportDefinition EditedCopy = m_Working.ClonedReport();
             // A report with an empty title is not read back from the data file, so it keeps its title.
-            if (Edited.Title.Trim() != "")
-                m_Report.Title = Edited.Title;
+            if (EditedCopy.Title.Trim() != "")
+                m_Report.Title = EditedCopy.Title;
             // The filter column names are kept in Columns, so they come with it.
-            m_Report.Columns = Edited.Columns;
-            m_Report.ExtraFilter = Edited.ExtraFilter;
+            m_Report.Columns = EditedCopy.Columns;
+            m_Report.ExtraFilter = EditedCopy.ExtraFilter;
             m_Changed = false;
             if (PropertiesUpdated != null)
                 PropertiesUpdated(this, new ReportDefinitionPropertiesEventArgs(m_Report));

@@ -45,13 +45,13 @@ namespace WeltaNo
 			if(Name!=null && Name!="")
 			{
 				// At least one digit is needed, so "X ()" is not a copied name.
-				System.Text.RegularExpressions.Regex e=new System.Text.RegularExpressions.Regex(@"\([0-9]+\)$");
-				System.Text.RegularExpressions.Match M=e.Match(Name);
+				System.Text.RegularExpressions.Regex CopySuffix=new System.Text.RegularExpressions.Regex(@"\([0-9]+\)$");
+				System.Text.RegularExpressions.Match SuffixMatch=CopySuffix.Match(Name);
 
-				if(M.Success)
+				if(SuffixMatch.Success)
 				{
-					NameMinusIterator=Name.Substring(0, M.Index);
-					Iterator=Name.Substring(M.Index);
+					NameMinusIterator=Name.Substring(0, SuffixMatch.Index);
+					Iterator=Name.Substring(SuffixMatch.Index);
 					return true;
 				}
 
@@ -77,9 +77,9 @@ namespace WeltaNo
 			{
 				// This removes the surrounding brackets before parsing the number.
 				string SubI=Iterator.Substring(1, Iterator.Length-2);
-				int V=int.Parse(SubI);
-				V+=1;
-				SubI="("+V.ToString()+")";
+				int Number=int.Parse(SubI);
+				Number+=1;
+				SubI="("+Number.ToString()+")";
 				Name=NameMinusIterator+SubI;
 			}
 			else
@@ -97,10 +97,10 @@ namespace WeltaNo
 			// database.
 			if(l_DatabaseReports==null || l_DatabaseReports.Count==0) {
 				//Create fresh report definitions in database
-				foreach(ReportDefinition RD in DefaultReports)
+				foreach(ReportDefinition Default in DefaultReports)
 				{
-					SliQReport R=new SliQReport(RD);
-					DataAccess.SaveReport(R.DBReport);
+					SliQReport NewReport=new SliQReport(Default);
+					DataAccess.SaveReport(NewReport.DBReport);
 				}
 
 				l_DatabaseReports=DataAccess.DatabaseReports;
@@ -115,7 +115,7 @@ namespace WeltaNo
 
 				//Update old reports
 				foreach(ReportDefinition L_DefaultReport in DefaultReports) {
-					SliQReport OldReport=SliQReport.ReportwithUniqueID(OldReports, L_DefaultReport.UniqueID);
+					SliQReport OldReport=SliQReport.ReportWithUniqueID(OldReports, L_DefaultReport.UniqueID);
 					if(OldReport==null)
 						NewReports.Add(new SliQReport(L_DefaultReport));
 					else {
@@ -165,8 +165,7 @@ namespace WeltaNo
 		{
 			if(Def!=null)
 			{
-				Def=m_StandardReportDefinitions.DefaultForReport(Def);
-				return Def;
+				return m_StandardReportDefinitions.DefaultForReport(Def);
 			}
 			return null;
 		}

@@ -137,7 +137,7 @@ namespace WeltaNo
     	/// <summary>
     	/// Method to identify report with a given UniqueID
     	/// </summary>
-        public static SliQReport ReportwithUniqueID(List<SliQReport> Reports, string UniqueID)
+        public static SliQReport ReportWithUniqueID(List<SliQReport> Reports, string UniqueID)
     	{
     		foreach (SliQReport Report in Reports)
     		{

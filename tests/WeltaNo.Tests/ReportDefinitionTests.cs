@@ -54,7 +54,7 @@ namespace WeltaNo.Tests
 
             CDataAccess Reread = new CDataAccess(FileName);
             Assert.Equal(27, Reread.DatabaseReports.Count);
-            ReportDefinition Merged = SliQReport.ReportwithUniqueID(SliQReport.FromDatabaseReports(Reread.DatabaseReports), EmbeddedResourceLoader.GetString(22021)).Definition;
+            ReportDefinition Merged = SliQReport.ReportWithUniqueID(SliQReport.FromDatabaseReports(Reread.DatabaseReports), EmbeddedResourceLoader.GetString(22021)).Definition;
             ReportDefinition Default = new DefaultReportDefinitions(Reread).SalesByInvoiceReportDefinition;
             Assert.Equal("My sales", Merged.Title);
             Assert.True(Merged.Columns.SetMatch(Default.Columns));
