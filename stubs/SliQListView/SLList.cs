@@ -210,15 +210,15 @@ namespace SliQListView
         internal void ItemAdded(GLItem Item)
         {
             bool selected = Item.Selected; // not yet attached: the value set before adding
-            ListViewItem item = new ListViewItem(Item.SubItems[0].Text);
+            ListViewItem ViewItem = new ListViewItem(Item.SubItems[0].Text);
             for (int i = 1; i < Math.Max(Columns.Count, Item.SubItems.Count); i++)
-                item.SubItems.Add(Item.SubItems[i].Text);
-            item.Checked = Item.SubItems[0].Checked;
-            item.Tag = Item;
-            m_ListView.Items.Add(item);
-            Item.Attach(this, item);
+                ViewItem.SubItems.Add(Item.SubItems[i].Text);
+            ViewItem.Checked = Item.SubItems[0].Checked;
+            ViewItem.Tag = Item;
+            m_ListView.Items.Add(ViewItem);
+            Item.Attach(this, ViewItem);
             if (selected)
-                SelectItem(item, true);
+                SelectItem(ViewItem, true);
         }
 
         internal void ItemsCleared()

@@ -62,7 +62,7 @@ namespace WeltaNo.Tests
         [Fact]
         public void OrdersWithoutAReportAreListedOneByOne()
         {
-            Assert.Equal(3, new MonthlyOrdersReportData(ProductReportsTests.Data(Company), null).Count);
+            Assert.Equal(3, new MonthlyOrdersReportData(ProductReportsTests.DatedCompany(Company), null).Count);
         }
 
         [Theory]

@@ -41,7 +41,7 @@ namespace WeltaNo.Tests
         /// </summary>
         internal static ReportGroups Build(string Xml, int ReportID, Action<ReportDefinition> Change = null)
         {
-            CDataAccess DataAccess = Data(Xml);
+            CDataAccess DataAccess = DatedCompany(Xml);
             ReportsManager Manager = new ReportsManager(DataAccess, new DefaultReportDefinitions(DataAccess));
             SliQReport Report = Manager.TheReports.Single(R => R.Definition.UniqueID == EmbeddedResourceLoader.GetString(ReportID));
             Change?.Invoke(Report.Definition);
@@ -55,7 +55,7 @@ namespace WeltaNo.Tests
         /// <summary>
         /// The company of the XML with {0} as today and {1} as two years ago.
         /// </summary>
-        internal static CDataAccess Data(string Xml)
+        internal static CDataAccess DatedCompany(string Xml)
         {
             DateTime Today = DateTime.Today;
             return new CDataAccess(TestData.Company(string.Format(Xml, Today.ToString("yyyy-MM-dd"), Today.AddYears(-2).ToString("yyyy-MM-dd"))));
@@ -101,7 +101,7 @@ namespace WeltaNo.Tests
         public void CostValueCountsEachUnitSold()
         {
             // A1: 3 sold, 4 sold two years ago, 1 credited, at a cost of 6 each.
-            Assert.Equal(36.0M, new ProductReportData(Data(Company), null, null, false).Sales["A1"].CostValue);
+            Assert.Equal(36.0M, new ProductReportData(DatedCompany(Company), null, null, false).Sales["A1"].CostValue);
         }
 
         [Fact]
