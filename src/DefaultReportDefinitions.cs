@@ -665,12 +665,12 @@ namespace WeltaNo
 	        ReportDef.ReportDataType = ReportDefinition.T_REPORT_DATA_TYPE.RDT_CUSTOMER_SUMMARY;
 
 	        ReportDef.ExtraFilter = new ReportColumn();
-	        FilterDate PrimaryProductFilter = new FilterDate();
-	        PrimaryProductFilter.Condition = FilterDate.T_DATE_CONDITION.DC_DOESNT_MATTER;
+	        FilterDate PrimaryReportFilter = new FilterDate();
+	        PrimaryReportFilter.Condition = FilterDate.T_DATE_CONDITION.DC_DOESNT_MATTER;
 	        ReportDef.ExtraFilter.Title = ReportStrings.DEFAULT_INVOICE_DATE_TITLE;
 	        ReportDef.ExtraFilter.DataKind = ReportColumn.T_DATA_KIND.DK_DATE;
 	        ReportDef.ExtraFilter.DataName = EmbeddedResourceLoader.GetString(261);
-	        ReportDef.ExtraFilter.FilterCriterion = PrimaryProductFilter;
+	        ReportDef.ExtraFilter.FilterCriterion = PrimaryReportFilter;
 	        ReportDef.ExtraFilter.Source = ReportColumn.T_SOURCE.SRC_INVOICE;
 
 	        ReportDef.PrimaryFilterDataName = EmbeddedResourceLoader.GetString(261);
@@ -998,12 +998,12 @@ namespace WeltaNo
 	        }
 
 	        ReportDef.ExtraFilter = new ReportColumn();
-	        FilterDate PrimaryProductFilter = new FilterDate();
-	        PrimaryProductFilter.Condition = FilterDate.T_DATE_CONDITION.DC_DOESNT_MATTER;
+	        FilterDate PrimaryReportFilter = new FilterDate();
+	        PrimaryReportFilter.Condition = FilterDate.T_DATE_CONDITION.DC_DOESNT_MATTER;
 	        ReportDef.ExtraFilter.Title = ReportStrings.DEFAULT_REPORT_DATE_TITLE;
 	        ReportDef.ExtraFilter.DataKind = ReportColumn.T_DATA_KIND.DK_DATE;
 	        ReportDef.ExtraFilter.DataName = EmbeddedResourceLoader.GetString(21989);
-	        ReportDef.ExtraFilter.FilterCriterion = PrimaryProductFilter;
+	        ReportDef.ExtraFilter.FilterCriterion = PrimaryReportFilter;
 	        ReportDef.ExtraFilter.Source = ReportColumn.T_SOURCE.SRC_PAYMENT;
 
 	        ReportDef.ReportDataType = ReportDefinition.T_REPORT_DATA_TYPE.RDT_DEBTORS_CREDITORS;
