@@ -17,7 +17,6 @@ namespace WeltaNo
         private Label lblAnd;
         private DateTimePicker dtLastDate;
         private Label lblBetween;
-        private EventHandler FilterUpdated;
 
         private bool InEvent = false;
         private FilterDate mFilterDate = new FilterDate();
@@ -146,20 +145,9 @@ namespace WeltaNo
         } //end InitializeComponent
 
         /// <summary>
-        /// Forwards subscriptions to the private FilterUpdated delegate, which is raised after any
-        /// change of condition or date.
+        /// Raised after any change of condition or date.
         /// </summary>
-        public event EventHandler Updated
-        {
-            add
-            {
-                FilterUpdated += value;
-            }
-            remove
-            {
-                FilterUpdated -= value;
-            }
-        } //end Updated
+        public event EventHandler Updated;
 
         /// <summary>
         /// Clamps the date into the picker's MinDate..MaxDate range, because setting Value outside
@@ -267,10 +255,10 @@ namespace WeltaNo
             // must match.
             mFilterDate.SetConditionAndDates((FilterDate.T_DATE_CONDITION)cbDateSelection.SelectedIndex, dtFirstDate.Value, dtLastDate.Value);
             // Subscribers are raised only once the new dates are stored in the filter.
-            if (FilterUpdated != null)
+            if (Updated != null)
             {
-                FilterUpdated(this, new EventArgs());
-            } //end if FilterUpdated != null
+                Updated(this, new EventArgs());
+            } //end if Updated != null
         } //end UpdateFilterChange
 
         private void FilterCriterionChanged(object sender, EventArgs e)
@@ -290,10 +278,10 @@ namespace WeltaNo
             mFilterDate.Condition = NewCondition;
             UpdateDateControls();
             // and call event handler
-            if (FilterUpdated != null)
+            if (Updated != null)
             {
-                FilterUpdated(this, new EventArgs());
-            } //end if FilterUpdated != null
+                Updated(this, new EventArgs());
+            } //end if Updated != null
         } //end cbDateSelection_SelectedIndexChanged
     }
 } //namespace WeltaNo
